@@ -1,0 +1,81 @@
+using System;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using System.Windows.Forms;
+using Z.Core.Interface;
+using DevExpress.XtraTab;
+using DevExpress.XtraLayout.Helpers;
+using System.Xml;
+using Z.Core.Windows;
+using System.IO;
+
+namespace Advanced_JALDELIX.Core.CustomDevExpress
+{
+    public class TabPageControl : XtraTabControl
+    {
+        public TabPageControl()
+        {
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(AtTabBageControl_KeyDown);
+        }
+        private void AtTabBageControl_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyData == (System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control))
+                TabPages.Move(SelectedTabPageIndex - 1, SelectedTabPage);
+            else if (e.KeyData == (System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control))
+                TabPages.Move(SelectedTabPageIndex + 2, SelectedTabPage);
+        }
+
+
+        
+        #region HELP Functions
+        public void SaveLayoutToXml(string xmlFile)
+        {
+            XmlDocument xml = new XmlDocument();
+            XmlProcessingInstruction xmlDec = xml.CreateProcessingInstruction("xml", "version='1.0'");
+            xml.AppendChild(xmlDec);
+
+            XmlElement content = xml.CreateElement("TabControl");
+            xml.AppendChild(content);
+
+            foreach (XtraTabPage page in TabPages)
+            {
+                XmlElement e = xml.CreateElement("Page");
+                content.AppendChild(e);
+                Useful.SetStringAttr(e, "Name", page.Name);
+                Useful.SetIntAttr(e, "Index", TabPages.IndexOf(page));
+            }
+            xml.Save(xmlFile);
+
+        }
+        public void RestoreLayoutFromXml(string xmlFile)
+       {
+           if (!File.Exists(xmlFile)) return;
+               XmlDocument xml = new XmlDocument();
+               xml.XmlResolver = null;
+               xml.Load(xmlFile);
+
+               XmlElement content = xml["TabControl"];
+
+               if (content == null) return;
+
+               foreach (XmlElement x in content)
+               {
+                   string name = Useful.GetStringAttr(x, "Name");
+                   int index = Useful.GetIntAttr(x, "Index", -1);
+                   if (name == "" || index == -1) continue;
+
+                   XtraTabPage page = GetPageFromName(name);
+                   if (page != null)
+                       TabPages.Move(index, page);
+               }
+       }
+        public XtraTabPage GetPageFromName(string Name)
+        {
+            foreach (XtraTabPage tp in TabPages) if (tp.Name == Name) return tp;
+            return null;
+
+        }
+        #endregion
+
+    }
+}

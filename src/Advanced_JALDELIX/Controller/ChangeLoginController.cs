@@ -1,0 +1,25 @@
+using Z.Data.Model;
+
+namespace Advanced_JALDELIX.Controller
+{
+    class ChangeLoginController
+    {
+        internal bool Save(string name, string Password)
+        {
+            bool flag = false;
+
+            using (AdvancedJALDELIX_WinFormsEntities db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                var user = db.Users.Find(2);
+                if (user != null)
+                {
+                    user.UserName = name;
+                    user.Password = Password;
+                    db.SaveChanges();
+                    flag = true;
+                }
+                return flag;
+            }
+        }
+    }
+}

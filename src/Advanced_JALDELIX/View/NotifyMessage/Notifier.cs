@@ -1,0 +1,4 @@
+namespace Advanced_JALDELIX.View
+{
+    public enum NotifyType{ Success, Info, Warning,Danger };  
+}

@@ -1,0 +1,13 @@
+using System;
+using System.ComponentModel;
+
+namespace Advanced_JALDELIX.Model
+{
+    class dgvCategories
+    {
+        public Int32 ID { get; set; }
+        
+        [DisplayName("الاسم")]
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,154 @@
+using System.Collections.Generic;
+using System.Linq;
+using Advanced_JALDELIX.Model;
+using Z.Data.Model;
+using Z.Core.Models;
+
+namespace Advanced_JALDELIX.Controller
+{
+    class EmployeeController
+    {
+        public List<Employee> Employees { get; set; }
+        private AdvancedJALDELIX_WinFormsEntities db = new AdvancedJALDELIX_WinFormsEntities();
+
+        public EmployeeController()
+        {
+            UpdateEmployeesProperty();
+        }
+        internal bool IsEmployeePresent_For_Update(int Id, string name)
+        {
+            var item = Employees.Where(x => x.Name == name && x.Id != Id).FirstOrDefault();
+            if (item != null)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        internal bool IsEmployeePresent_For_New(string name)
+        {
+            var item = Employees.Where(x => x.Name == name).FirstOrDefault();
+
+            if (item != null)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        internal List<ComboBoxItem<int>> get_ComboBox_Employees()
+        {
+            return Employees.Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
+        }
+
+        public Employee getEmployeeById(int EmployeeId)
+        {
+            return Employees.Where(x => x.Id == EmployeeId).FirstOrDefault();
+        }
+
+        internal List<ComboBoxItem<int>> get_ComboBox_EmployeeGender()
+        {
+            var Data = db.Genders;
+            return Data.Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
+        } 
+
+        internal List<ComboBoxItem<int>> get_ComboBox_EmployeeStatus()
+        {
+            var Data = db.SocialStates;
+            return Data.Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
+        }
+
+        internal List<ComboBoxItem<int>> get_ComboBox_EmployeecbPaymentSalaryTime()
+        {
+            var Data = db.Cycles;
+            return Data.Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
+        }
+        internal List<ComboBoxItem<int>> get_ComboBox_EmployeePercentForWork()
+        {
+            var db = new AdvancedJALDELIX_WinFormsEntities();
+            var Data = db.Works;
+            return Data.Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
+        }
+
+        internal List<Advanced_JALDELIX.Model.dgvEmployee> getAllEmployees_For_DataGridView()
+        {
+            return Employees.Select(x => new Advanced_JALDELIX.Model.dgvEmployee
+            {
+                ID = x.Id.ToString(),
+                Name = x.Name,
+            }).ToList();
+        }
+
+        internal List<EmployeeCapability> getEmployeeCapabilities_By_EmpId(int EmployeeID)
+        {
+            var db = new AdvancedJALDELIX_WinFormsEntities();
+            var capabilities =
+                    (from s in db.EmployeeCapabilities
+                     where s.EmployeeId == EmployeeID
+                     select s).ToList();
+            return capabilities;
+
+        }
+        internal List<EmployeeExperience> getEmployeeExperiences_By_EmpId(int EmployeeID)
+        {
+            var db = new AdvancedJALDELIX_WinFormsEntities();
+            var experiences =
+                    (from s in db.EmployeeExperiences
+                     where s.EmployeeId == EmployeeID
+                     select s).ToList();
+            return experiences;
+
+        }
+        public string Delete(int Id)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                string x = "Failed";
+                return x;
+            }
+        }
+
+        public int getEmployeeIndex(int Id)
+        {
+            var employee = 0;
+            for (int i = 0; i < Employees.Count; i++)
+            {
+                if (Employees[i].Id == Id)
+                {
+                    employee = i;
+                }
+            }
+            return employee;
+        }
+
+
+        private void UpdateEmployeesProperty()
+        {
+            var db = new AdvancedJALDELIX_WinFormsEntities();
+            Employees = db.Employees.OrderBy(x => x.Name).ToList();
+        }
+
+
+    }
+}

@@ -1,0 +1,315 @@
+using DevExpress.XtraEditors;
+using System;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net.Mail;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using Z.Data.Model;
+using Z.Core;
+
+namespace Advanced_JALDELIX.View
+{
+    public partial class FRM_Employee : XtraForm
+    {
+        //=====================================
+        string Validate_Fields()
+        {
+            string m_message = "";
+            //============
+            if (string.IsNullOrEmpty(tbName.Text.Trim()))
+                m_message += "اسم الموظف لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(dtpBirthDate.Text.Trim()))
+                m_message += "تاريخ الميلاد لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(dtpHiringDate.Text.Trim()))
+                m_message += "تاريخ التوظيف لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbEducationalQualification.Text.Trim()))
+                m_message += "المؤهل الدراسى لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (cbSocialStatus.SelectedIndex == -1)
+                m_message += "الحاله الاجتماعيه لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (cbGender.SelectedIndex == -1)
+                m_message += "النوع(الجنس ) لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (cbJob.SelectedIndex == -1)
+                m_message += "اختيار الوظيفه لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (cbSalaryDurationPayment.SelectedIndex == -1)
+                m_message += "مدة دفع الراتب ( أسبوعى أو شهرى ) لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (cbDepartment.SelectedIndex == -1)
+                m_message += "اختيار القسم لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+
+            if (string.IsNullOrEmpty(tbFixedSalaryAmount.Text.Trim()))
+                m_message += "قيمه الراتب الثابت  لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (chHasPercent.Checked && cbPercentForWork.SelectedIndex == -1)
+                m_message += " اختيار العمل مقابل النسبه لايجب انن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbPercentAmount.Text.Trim()))
+                m_message += " قيمه النسبه لايجب ان تكون فارغا !" + Environment.NewLine;
+
+
+            if (string.IsNullOrEmpty(tbNoOfWorkDays.Text.Trim()))
+                m_message += " عدد ايام العمل فى الاسبوع لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbNumberDailyWorkHours.Text.Trim()))
+                m_message += " عدد ساعات العمل فى اليوم قم بضبط البدايه والنهايه للعمل وسيتم الضبط تلاقى لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbBasicSalary.Text.Trim()))
+                m_message += "الراتب الاساسى لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+
+            if (string.IsNullOrEmpty(tbAddress.Text.Trim()))
+                m_message += "العنوان لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbMail1.Text.Trim()))
+                m_message += "البريد الالكترونى لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+            if (string.IsNullOrEmpty(tbMobile1.Text.Trim()))
+                m_message += "الموبيل لا يجب أن يكون فارغا !" + Environment.NewLine;
+
+
+            if (!string.IsNullOrEmpty(tbMail2.Text.Trim()))
+            {
+                try
+                {
+                    MailAddress m = new MailAddress(tbMail2.Text);
+                }
+                catch
+                {
+                    return m_message += " أدخل الايميل بصورة صحيحة !" + Environment.NewLine;
+                }
+            }
+            if (!string.IsNullOrEmpty(tbMail1.Text.Trim()))
+            {
+                try
+                {
+                    MailAddress m = new MailAddress(tbMail1.Text);
+                }
+                catch
+                {
+                    return m_message += " أدخل الايميل بصورة صحيحة !" + Environment.NewLine;
+                }
+            }
+
+
+            if (chVacation.Checked)
+            {
+                if (string.IsNullOrEmpty(tbVacationHours.Text.Trim()))
+                {
+                    m_message += "عدد ساعات الاجازه لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+                if (string.IsNullOrEmpty(tbVacationMonths.Text.Trim()))
+                {
+                    m_message += "المده بالشهور المسموح فيها بالاجازه لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+                if (string.IsNullOrEmpty(tbMaxVacationHours.Text.Trim()))
+                {
+                    m_message += "اقصى عدد ساعات الاجازه للموظف لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+            }
+
+            if (chSick.Checked)
+            {
+                if (string.IsNullOrEmpty(tbSickVacationHour.Text.Trim()))
+                {
+                    m_message += "عدد ساعات الاجازه المرضى لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+                if (string.IsNullOrEmpty(tbSickVacationMonths.Text.Trim()))
+                {
+                    m_message += "المده بالشهور المسموح فيها بالاجازه المرضى لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+                if (string.IsNullOrEmpty(tbMaxSickAbsent.Text.Trim()))
+                {
+                    m_message += "اقصى عدد ساعات غياب  للموظف  المرضى لا يجب أن يكون فارغا !" + Environment.NewLine;
+                }
+            }
+            return m_message;
+        }
+        //=====================================
+        #region New_Fields
+        void New_Fields()
+        {
+        }
+        #endregion
+        //=====================================
+        #region Save
+        string Save()
+        {
+            string m_result = "failed";
+            return m_result;
+        }
+        #endregion
+        //=====================================
+        public void Refresh_lblPosition()
+        {
+            lblPosition.Text = "0 / 0";
+            if (Employee.Employees.Count != 0)
+            {
+                lblPosition.Text = (Position + 1) + " / " + Employee.Employees.Count;
+            }
+
+        }
+        //=====================================
+        public void refreshFields(int Index)
+        {
+            chIsActive.Checked = Employee.Employees[Index].IsActive;
+            tbId.Text = Employee.Employees[Index].Id.ToString();
+            tbName.Text = Employee.Employees[Index].Name;
+            dtpBirthDate.EditValue = Employee.Employees[Index].BirthDate.ToString();
+            dtpHiringDate.EditValue = Employee.Employees[Index].HiringDate.ToString();
+            tbNationalId.Text = Employee.Employees[Index].NationalNumber;
+            tbEducationalQualification.Text = Employee.Employees[Index].EducationalQualification;
+            cbSocialStatus.SelectedValue = Employee.Employees[Index].SocialStateId;
+            tbDependants.Text = Employee.Employees[Index].Dependants.ToString();
+            cbGender.SelectedValue = Employee.Employees[Index].GenderId;
+            cbJob.SelectedValue = Employee.Employees[Index].JobId;
+            cbDepartment.SelectedValue = Employee.Employees[Index].DepartmentId;
+            cbManger.SelectedValue = Employee.Employees[Index].ManagerId;
+            cbCountry.SelectedValue = Employee.Employees[Index].CountryId;
+            cbCity.SelectedValue = Employee.Employees[Index].CityId;
+            tbArea.Text = Employee.Employees[Index].Region;
+            tbAddress.Text = Employee.Employees[Index].Address;
+            tbMail1.Text = Employee.Employees[Index].Mail1;
+            tbMail2.Text = Employee.Employees[Index].Mail2;
+            tbMobile1.Text = Employee.Employees[Index].Mobile1;
+            tbMobile2.Text = Employee.Employees[Index].Mobile2;
+            tbTelephone1.Text = Employee.Employees[Index].Telephone1;
+            tbTelephone2.Text = Employee.Employees[Index].Telephone2;
+            tbTwitter.Text = Employee.Employees[Index].Twitter;
+            tbFaceBook.Text = Employee.Employees[Index].Facebook;
+            dtpDismissalDate.EditValue = Employee.Employees[Index].DismissDate.ToString();
+            tbDismissalReason.Text = Employee.Employees[Index].DismissCause;
+            byte[] StrmPicyur = Employee.Employees[Index].PersonalPicture;
+            pbPersonalPicture.Image = null;
+            if (StrmPicyur != null)
+            {
+                MemoryStream ms = new MemoryStream(StrmPicyur);
+                pbPersonalPicture.Image = System.Drawing.Image.FromStream(ms);
+            }
+            cbSalaryDurationPayment.SelectedValue = Employee.Employees[Index].CycleId;
+            dtpEndWorkingHour.Value = Employee.Employees[Index].WorkEndTime;
+            dtpStartWorkingHour.Value = Employee.Employees[Index].WorkStartTime;
+            tbNoOfWorkDays.Text = Employee.Employees[Index].NoWorkDaysPerWeek.ToString();
+            tbNumberDailyWorkHours.Text = Employee.Employees[Index].NoWorkHoursPerDays.ToString();
+            chIsPartner.Checked = Employee.Employees[Index].IsPartner;
+            tbFixedSalaryAmount.Text = Employee.Employees[Index].FixedSalary.ToString();
+            tbBasicSalary.Text = Employee.Employees[Index].BasicSalary.ToString();
+            chHasPercent.Checked = Employee.Employees[Index].IsHasPercentSalary;
+            cbPercentForWork.SelectedValue = Employee.Employees[Index].SalaryPercentWorkId;
+            tbPercentAmount.Text = Employee.Employees[Index].PercentSalary.ToString();
+            tbMaxSolfa.Text = Employee.Employees[Index].MaxSolfa.ToString();
+            chHasInsurance.Checked = Employee.Employees[Index].IsHasInsurance;
+            tbInsuranceAmount.Text = Employee.Employees[Index].InsuranceAmount.ToString();
+            chIsHasCompanyClaim.Checked = Employee.Employees[Index].IsInsuranceCompanyClaimPercent;
+            tbInsuranceCompanyClaim.Text = Employee.Employees[Index].InsuranceCompanyClaim.ToString();
+            //==============
+            if (Employee.Employees[Index].IsHasSickDays)
+            {
+                chSick.Checked = true;
+                tbSickVacationHour.Text = Employee.Employees[Index].SickDaysCountInHours.ToString();
+                tbSickVacationMonths.Text = Employee.Employees[Index].SickDaysMonths.ToString();
+                tbMaxSickAbsent.Text = Employee.Employees[Index].SickDaysMaxInHours.ToString();
+            }
+            else
+            {
+                chSick.Checked = false;
+                tbSickVacationHour.Text = tbSickVacationMonths.Text = tbMaxSickAbsent.Text = String.Empty;
+            }
+
+            if (Employee.Employees[Index].IsHasHolidays)
+            {
+                chVacation.Checked = true;
+                tbVacationHours.Text = Employee.Employees[Index].HolidaysCountInHours.ToString();
+                tbVacationMonths.Text = Employee.Employees[Index].HolidaysMonths.ToString();
+                tbMaxVacationHours.Text = Employee.Employees[Index].HolidaysMaxInHours.ToString();
+            }
+            else
+            {
+                chVacation.Checked = false;
+                tbVacationHours.Text = tbVacationMonths.Text = tbMaxVacationHours.Text = String.Empty;
+            }
+            //===============
+            dgvSkills.Rows.Clear();
+            foreach (EmployeeCapability i in Employee.Employees[Index].EmployeeCapabilities)
+            {
+                int n = dgvSkills.Rows.Add();
+                DataGridViewTextBoxCell C_ID = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsColID"];
+                C_ID.Value = i.Id;
+                DataGridViewTextBoxCell C_Name = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsColName"];
+                C_Name.Value = i.Name;
+                DataGridViewTextBoxCell C_Degree = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsColDegree"];
+                C_Degree.Value = i.Degree.Name;
+                DataGridViewTextBoxCell C_Date = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsCollDate"];
+                C_Date.Value = i.Date;
+                DataGridViewTextBoxCell C_Place = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsColPlace"];
+                C_Place.Value = i.Place;
+                DataGridViewTextBoxCell C_Note = (DataGridViewTextBoxCell)dgvSkills.Rows[n].Cells["dgvSkillsColNote"];
+                C_Note.Value = i.Note;
+            }
+
+            dgvExpeience.Rows.Clear();
+            foreach (EmployeeExperience i in Employee.Employees[Index].EmployeeExperiences)
+            {
+                int n = dgvExpeience.Rows.Add();
+                DataGridViewTextBoxCell C_ID = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColID"];
+                C_ID.Value = i.Id;
+                DataGridViewTextBoxCell C_Place = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColPlace"];
+                C_Place.Value = i.CompanyName;
+                DataGridViewTextBoxCell C_Natural = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColNatural"];
+                C_Natural.Value = i.Position;
+                DataGridViewTextBoxCell C_Date_From = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColStart"];
+                C_Date_From.Value = i.StartDate;
+                DataGridViewTextBoxCell C_Date_To = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColEnd"];
+                C_Date_To.Value = i.EndDate;
+                DataGridViewTextBoxCell C_Note = (DataGridViewTextBoxCell)dgvExpeience.Rows[n].Cells["dgvExperienceColNote"];
+                C_Note.Value = i.Note;
+            }
+            //==============
+            dgvEmployeeDeduction.Rows.Clear();
+            foreach (EmployeeDeduction i in Employee.Employees[Index].EmployeeDeductions)
+            {
+                int n = dgvEmployeeDeduction.Rows.Add();
+                DataGridViewTextBoxCell C_IID = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColId"];
+                C_IID.Value = i.Id;
+                DataGridViewTextBoxCell C_Name = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColName"];
+                C_Name.Value = i.Deduction.Name;
+                DataGridViewTextBoxCell C_Cost = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColCost"];
+                C_Cost.Value = i.Amount;
+            }
+             //=========dgv_Motivation
+            dgvEmployeeDeduction.Rows.Clear();
+            foreach (EmployeeDeduction i in Employee.Employees[Index].EmployeeDeductions)
+            {
+                int n = dgvEmployeeDeduction.Rows.Add();
+                DataGridViewTextBoxCell C_ID = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColID"];
+                C_ID.Value = i.Id;
+                DataGridViewTextBoxCell C_Name = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColName"];
+                C_Name.Value = i.Deduction.Name;
+                DataGridViewTextBoxCell C_Amount = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColAmount"];
+                C_Amount.Value = i.Amount;
+            }
+        }
+        //=====================================
+        void Bind_dgvEmployees()
+        {
+            dgvEmployees.DataSource = Employee.getAllEmployees_For_DataGridView();
+        }
+        //=====================================
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}
