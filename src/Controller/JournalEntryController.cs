@@ -2,7 +2,6 @@ using Advanced_JALDELIX.Model;
 using System.Collections.Generic;
 using System;
 using Z.Core.Models;
-using Z.Core.Reports;
 using Z.Data;
 using Z.Data.Model;
 using Z.Data.Core;
@@ -13,7 +12,7 @@ using System.Reflection;
 using Reports.BtwUdfs;
 using System.Data.Common;
 using System.Data;
-using System.Data.SqlClient;
+using Npgsql;
 
 namespace Advanced_JALDELIX.Controller
 {
@@ -245,7 +244,7 @@ namespace Advanced_JALDELIX.Controller
             return JournalEntryHeaderRepository.GetMaxNumber(FinancialYearID, JournalEntryCategoryID);
         }
 
-        internal static long getMaxNumber(SqlConnection con, SqlTransaction trans, int FinancialYearID, int? JournalEntryCategoryID = null)
+        internal static long getMaxNumber(NpgsqlConnection con, NpgsqlTransaction trans, int FinancialYearID, int? JournalEntryCategoryID = null)
         {
             return JournalEntryHeaderRepository.GetMaxNumber(con, trans, FinancialYearID, JournalEntryCategoryID);
         }
@@ -280,7 +279,7 @@ namespace Advanced_JALDELIX.Controller
             return integrationModel;
         }
 
-        public static JournalEntryHeader PrepareJournalEntryHeader_OpeningBalance(SqlConnection con, SqlTransaction trans)
+        public static JournalEntryHeader PrepareJournalEntryHeader_OpeningBalance(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             return JournalEntryHeaderRepository.Insert(new JournalEntryHeader()
             {
@@ -558,7 +557,7 @@ namespace Advanced_JALDELIX.Controller
                 });
         }
 
-        public static void PrepareJournalEntry_Purchase(SqlConnection con, SqlTransaction trans, Transaction tbltransaction, PurchaseHeader ph, List<PurchaseDetail> pd, Vendor vendor)
+        public static void PrepareJournalEntry_Purchase(NpgsqlConnection con, NpgsqlTransaction trans, Transaction tbltransaction, PurchaseHeader ph, List<PurchaseDetail> pd, Vendor vendor)
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
@@ -839,7 +838,7 @@ namespace Advanced_JALDELIX.Controller
                 });
         }
 
-        public static void PrepareJournalEntry_OpeningBalanceCustomer(SqlConnection con, SqlTransaction trans, Customer customer)
+        public static void PrepareJournalEntry_OpeningBalanceCustomer(NpgsqlConnection con, NpgsqlTransaction trans, Customer customer)
         {
             IntegrationModel accounts = getIntegrationAccounts();
             var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();
@@ -900,7 +899,7 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal static void PrepareJournalEntry_OpeningBalanceVendor(Vendor vendor, SqlConnection con, SqlTransaction trans)
+        internal static void PrepareJournalEntry_OpeningBalanceVendor(Vendor vendor, NpgsqlConnection con, NpgsqlTransaction trans)
         {
             IntegrationModel accounts = getIntegrationAccounts();
             var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader
@@ -1019,7 +1018,7 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal static void PrepareJournalEntry_OpeningBalanceProduct(SqlConnection con, SqlTransaction trans)
+        internal static void PrepareJournalEntry_OpeningBalanceProduct(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             IntegrationModel accounts = getIntegrationAccounts();
             var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();
@@ -1085,7 +1084,7 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal static void PrepareJournalEntry_OpeningBalanceAccounts(SqlConnection con, SqlTransaction trans, int AccountChartId, double Debit, double Credit)
+        internal static void PrepareJournalEntry_OpeningBalanceAccounts(NpgsqlConnection con, NpgsqlTransaction trans, int AccountChartId, double Debit, double Credit)
         {
             var AccountChart = AccountChartRepository.GetById(AccountChartId);
             var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();

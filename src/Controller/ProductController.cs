@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using Advanced_JALDELIX.Model;
 using Z.Data.Model;
 using Z.Core;
-using System.Data.SqlClient;
+using Npgsql;
 using System.Data.Entity;
 using Z.Data;
 using System.Linq;
 using Z.Core.Models;
 using Z.Data.Core;
 using Z.Core.Db;
-using Z.Core.Util;
 
 namespace Advanced_JALDELIX.Controller {
 	class ProductService {
@@ -227,8 +226,8 @@ namespace Advanced_JALDELIX.Controller {
 		internal long add(ModelPrepareProduct ProductModel) {
 			string productType = (ProductModel.Product.ProductOptionId == (int)ProductOptionEnum.Service) ? "خدمة" : "منتج";
 
-			SqlConnection proConect = DbClass.InitNewCon();
-			SqlTransaction Transaction = proConect.BeginTransaction();
+			NpgsqlConnection proConect = DbClass.InitNewCon();
+			NpgsqlTransaction Transaction = proConect.BeginTransaction();
 			try {
 				Product product = ProductModel.Product;
 				ProductRepository.Insert(ref product, proConect, Transaction);
@@ -327,8 +326,8 @@ namespace Advanced_JALDELIX.Controller {
 		internal long Update(ModelPrepareProduct ProductModel) {
 			string productType = (ProductModel.Product.ProductOptionId == (int)ProductOptionEnum.Service) ? "خدمة" : "منتج";
 
-			SqlConnection proConect = DbClass.InitNewCon();
-			SqlTransaction Transaction = proConect.BeginTransaction();
+			NpgsqlConnection proConect = DbClass.InitNewCon();
+			NpgsqlTransaction Transaction = proConect.BeginTransaction();
 
 			try {
 				// Start Saving Product :
@@ -547,7 +546,7 @@ namespace Advanced_JALDELIX.Controller {
 		public string Delete(int ProductId) {
 			using(AdvancedJALDELIX_WinFormsEntities dbe = new AdvancedJALDELIX_WinFormsEntities()) {
 				string flag = "Failed";
-				var product = dbe.Products.Find(ProductId);
+				var product = dbe.Products.Find((long)ProductId);
 
 				if(product != null) {
 					var type = product.ProductOptionId;
@@ -577,8 +576,8 @@ namespace Advanced_JALDELIX.Controller {
 						dbe.SaveChanges();
 
 						if(type != (int)ProductOptionEnum.Service ) {
-							SqlConnection proConect = DbClass.InitNewCon();
-							SqlTransaction Transaction2 = proConect.BeginTransaction();
+							NpgsqlConnection proConect = DbClass.InitNewCon();
+							NpgsqlTransaction Transaction2 = proConect.BeginTransaction();
 							JournalEntryController.PrepareJournalEntry_OpeningBalanceProduct(proConect, Transaction2);
 							Transaction2.Commit();
 							proConect.Close();
@@ -593,8 +592,8 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		public Tuple<bool, string> Save_FirstStockTacking(List<dgvProductFirstStockTacking> data) {
-			SqlConnection Con = DbClass.InitNewCon();
-			SqlTransaction Transaction = Con.BeginTransaction();
+			NpgsqlConnection Con = DbClass.InitNewCon();
+			NpgsqlTransaction Transaction = Con.BeginTransaction();
 			try {
 				List<Z.Data.Model.Transaction> Transactions = TransactionRepository.Search(new sTransaction { ActionType = "Obp", }, Con, Transaction);
 				List<Stock> Stocks = StockRepository.Search(new sStock() { });
@@ -898,7 +897,7 @@ namespace Advanced_JALDELIX.Controller {
 		internal static DateTime? getProductLastInDateById(int ProductId, AdvancedJALDELIX_WinFormsEntities dbe) {
 			DateTime? result;
 			result = null;
-			var product = dbe.Products.Find(ProductId);
+			var product = dbe.Products.Find((long)ProductId);
 			if(product != null) {
 				result = product.EnterDate;
 			}
@@ -951,7 +950,7 @@ namespace Advanced_JALDELIX.Controller {
 			return result;
 		}
 
-		public static double getCostOfThisSoldProduct(long ProductId, double count_unitvalue, double price_unitvalue, SqlConnection con, SqlTransaction trans) {
+		public static double getCostOfThisSoldProduct(long ProductId, double count_unitvalue, double price_unitvalue, NpgsqlConnection con, NpgsqlTransaction trans) {
 			double result = 0;
 
 			var Stocks = StockRepository.Search(new sStock { ProductId = ProductId }, con, trans);

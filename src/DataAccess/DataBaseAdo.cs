@@ -8,7 +8,7 @@ using DevExpress.XtraReports.ReportGeneration;
 using System;
 using System.Configuration;
 using System.Data;
-using System.Data.SqlClient;
+using Npgsql;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -19,7 +19,7 @@ namespace Advanced_JALDELIX.DataBaseAccess
 {
     static class DataBaseAdo
     {
-        static string _DatabaseName => new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AdvancedJALDELIX_WinForms_SqlClient"].ConnectionString).InitialCatalog;
+        static string _DatabaseName => new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AdvancedJALDELIX_WinForms_SqlClient"].ConnectionString).Database;
         static string SqlQuote(string value) => value?.Replace("'", "''");
         public static void BackUpDatabase(string FilePath)
         {

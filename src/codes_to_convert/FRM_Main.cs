@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Migrations;
-using System.Data.SqlClient;
+using Npgsql;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -323,8 +323,8 @@ namespace Advanced_JALDELIX.View
             if (frmBackUp.ShowDialog() == DialogResult.OK)
             {
                 FRM_Wait.Create();
-                SqlConnection connection = DbClass.InitNewCon();
-                SqlTransaction transaction = connection.BeginTransaction();
+                NpgsqlConnection connection = DbClass.InitNewCon();
+                NpgsqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
                     FinancialService.UpdateTables(connection, transaction);

@@ -4,12 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.Entity;
-using System.Data.SqlClient;
+using Npgsql;
 using Z.Data;
 using Z.Data.Core;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
-using Z.Data.Core.Extensions;
 using Z.Data.Domains;
 
 namespace Advanced_JALDELIX.Controller
@@ -80,7 +79,7 @@ namespace Advanced_JALDELIX.Controller
             return ProductId;
         }
 
-        internal static double getTotalPaidForInvoice(long InvoiceId, SqlConnection con, SqlTransaction trans)
+        internal static double getTotalPaidForInvoice(long InvoiceId, NpgsqlConnection con, NpgsqlTransaction trans)
         {
             var totalPaid = SalesInvoiceHeaderRepository.GetById(InvoiceId, con, trans).Paid;
             var results = ReceiptInDetailRepository.Search(new sReceiptInDetail { SalesInvoiceHeaderId = InvoiceId }, con, trans);
@@ -126,9 +125,9 @@ namespace Advanced_JALDELIX.Controller
                 {
                     sh.IsFullPaid = sh.Paid == sh.TotalAfter;
                     var sb = new StringBuilder();
-                    var parameters = new List<SqlParameter>();
-                    parameters.Add(new SqlParameter("@Note", sh.Note ?? ""));
-                    parameters.Add(new SqlParameter("@CustomerName", sh.CustomerName ?? ""));
+                    var parameters = new List<NpgsqlParameter>();
+                    parameters.Add(new NpgsqlParameter("@Note", sh.Note ?? ""));
+                    parameters.Add(new NpgsqlParameter("@CustomerName", sh.CustomerName ?? ""));
                     sb.Append("SET NOCOUNT ON;" + Environment.NewLine);
                     sb.Append("DECLARE @SalesInvoiceHeaderKey table (ID bigint) ; " + Environment.NewLine);
                     sb.Append(" INSERT INTO [cus].[SalesInvoiceHeader] " + Environment.NewLine);
@@ -159,7 +158,7 @@ namespace Advanced_JALDELIX.Controller
                         sb.Append($"{sid[i].Discount},");
                         sb.Append($"{sid[i].DiscountPercent},");
                         sb.Append($"@Serial_{i},");
-                        parameters.Add(new SqlParameter($"@Serial_{i}", sid[i].Serial ?? ""));
+                        parameters.Add(new NpgsqlParameter($"@Serial_{i}", sid[i].Serial ?? ""));
                         sb.Append($"{sid[i].Bonus},");
                         sb.Append($"{sid[i].Total},");
                         sb.Append($"'{(sid[i].ExpireDate == null ? "" : sid[i].ExpireDate.Value.ToString("MM/dd/yyyy"))}')" + ((i == (sid.Count - 1)) ? "" : ","));
@@ -219,7 +218,7 @@ namespace Advanced_JALDELIX.Controller
                     sb.Append($"Values ( [acc].FN_Get_JournalEntryHeader_MaxNumber({WorkContext.CurrentFinancialYear.Id} , NULL),");
                     sb.Append($"[acc].FN_Get_JournalEntryHeader_MaxNumber({WorkContext.CurrentFinancialYear.Id},{1}),");
                     sb.Append($"'{sh.Date.ToString("MM/dd/yyyy")}', (SELECT TOP 1 ID FROM @Transactionkey) ,{WorkContext.CurrentFinancialYear.Id},");
-                    sb.Append($"{(int)JournalEntryCategory.SalesInvoice},");
+                    sb.Append($"{(int)JournalEntryCategoryEnum.SalesInvoice},");
                     sb.Append("'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName,");
                     sb.Append($"{WorkContext.CurrentCompany.Id},");
                     sb.Append($"{WorkContext.CurrentBranch.Id},");

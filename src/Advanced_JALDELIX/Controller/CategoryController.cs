@@ -5,7 +5,6 @@ using Z.Data;
 using Advanced_JALDELIX.Model; 
 using Z.Data.Model; 
 using Z.Core.Models; 
-using Z.Core.Core;
 
 namespace Advanced_JALDELIX.Controller
 {

@@ -7,7 +7,6 @@ using Advanced_JALDELIX.Model;
 using Z.Data.Model; 
 using Z.Data.Core;
 using Z.Core.Models; 
-using Z.Core.Core;
 
 namespace Advanced_JALDELIX.Controller
 {

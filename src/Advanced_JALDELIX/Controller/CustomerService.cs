@@ -1,16 +1,13 @@
 using Advanced_JALDELIX.Model;
 using Z.Core.Db;
 using Z.Core.Models;
-using Z.Core.Log;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using Npgsql;
 using System.Linq;
-using Z.Data.Exceptions;
 using Z.Data.Model;
 using Z.Data;
 using System.Data.Entity;
-using Z.Core.Enums;
 
 namespace Advanced_JALDELIX.Controller
 {
@@ -120,8 +117,8 @@ namespace Advanced_JALDELIX.Controller
 
         internal long add(string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsNotActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
         {
-            SqlConnection con = DbClass.InitNewCon();
-            SqlTransaction trans = con.BeginTransaction();
+            NpgsqlConnection con = DbClass.InitNewCon();
+            NpgsqlTransaction trans = con.BeginTransaction();
             try
             {
                 var accounts = JournalEntryController.getIntegrationAccounts();
@@ -226,8 +223,8 @@ namespace Advanced_JALDELIX.Controller
 
         internal long Update(int CustomerId, string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsNotActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
         {
-            SqlConnection con = DbClass.InitNewCon();
-            SqlTransaction trans = con.BeginTransaction();
+            NpgsqlConnection con = DbClass.InitNewCon();
+            NpgsqlTransaction trans = con.BeginTransaction();
             try
             {
                 Z.Data.Model.Customer customer = CustomerRepository.GetById(CustomerId, con, trans);
@@ -392,7 +389,7 @@ namespace Advanced_JALDELIX.Controller
         /// <summary>
         /// رصيد العميل الدائن بالسالب والمدين بالموجب
         /// </summary>
-        public static double getCustomerBalance(Z.Data.Model.Customer customer, SqlConnection con, SqlTransaction trans)
+        public static double getCustomerBalance(Z.Data.Model.Customer customer, NpgsqlConnection con, NpgsqlTransaction trans)
         {
             var list = JournalEntryDetailRepository.Search(new sJournalEntryDetail
             {

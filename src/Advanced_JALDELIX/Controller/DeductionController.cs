@@ -2,7 +2,6 @@ using Advanced_JALDELIX.Model;
 using System.Collections.Generic;
 using System.Linq;
 using Z.Data.Model;
-using Z.Core.Static;
 using Z.Core.Models;
 
 namespace Advanced_JALDELIX.Controller

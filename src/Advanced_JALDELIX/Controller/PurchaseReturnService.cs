@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using Advanced_JALDELIX.IRepository;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
 using Z.Core.Models;

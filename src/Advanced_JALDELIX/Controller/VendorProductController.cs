@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Advanced_JALDELIX.IRepository;
 using Z.Data.Model;
 using Z.Data;
 

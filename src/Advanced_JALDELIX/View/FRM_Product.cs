@@ -7,19 +7,16 @@ using System.Windows.Forms;
 
 using System.Data.Entity;
 using System.Data.Entity.Validation;
-using System.Data.SqlClient;
+using Npgsql;
 
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 
 using Z.Data;
 using Z.Data.Model;
-using Z.Core.UI;
 using Advanced_JALDELIX.Model;
 
 using Preference = Advanced_JALDELIX.Model.Preference;
-using Z.Core.ExceptionHandling;
-using Advanced_JALDELIX.Core.Helper;
 using Advanced_JALDELIX.Core.Base;
 using static Advanced_JALDELIX.Core.Global.ApplicationEnums;
 

@@ -24,7 +24,7 @@ namespace Advanced_JALDELIX.Controller
         {
             AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
             Transaction transactionn = new Transaction();
-            transactionn = context.Transactions.Find(TransactionId);
+            transactionn = context.Transactions.Find((long)TransactionId);
             if (transactionn != null)
             {
                 int index = 0;

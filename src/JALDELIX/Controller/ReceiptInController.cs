@@ -5,7 +5,7 @@ using System.Data.Entity;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
 using Z.Data.Core;
-using System.Data.SqlClient;
+using Npgsql;
 
 namespace Advanced_JALDELIX.Controller
 {

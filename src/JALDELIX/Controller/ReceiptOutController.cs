@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data.Entity;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
-using System.Data.SqlClient;
+using Npgsql;
 using Z.Data.Core;
 
 namespace Advanced_JALDELIX.Controller

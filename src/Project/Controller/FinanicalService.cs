@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Data.SqlClient;
+using Npgsql;
 using Z.Data;
 using Z.Data.Model;
 
@@ -8,7 +8,7 @@ namespace Advanced_JALDELIX.Controller
 {
     public class FinancialService
     {
-        public static void ResetDataBase(System.Data.SqlClient.SqlConnection con, System.Data.SqlClient.SqlTransaction trans)
+        public static void ResetDataBase(Npgsql.NpgsqlConnection con, Npgsql.NpgsqlTransaction trans)
         {
             Z.Core.Db.DbClass.ExecuteNonQuery(con, trans,
             @"
@@ -102,7 +102,7 @@ namespace Advanced_JALDELIX.Controller
             ");
         }
 
-        public static void UpdateTables(SqlConnection con, SqlTransaction trans)
+        public static void UpdateTables(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             var customers = CustomerRepository.GetAll(con, trans);
 
@@ -175,7 +175,7 @@ namespace Advanced_JALDELIX.Controller
             Z.Core.Db.DbClass.ExecuteNonQuery(con, trans, q);
 
         }
-        public static void AddInitialRows(SqlConnection con, SqlTransaction trans)
+        public static void AddInitialRows(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             var customers = CustomerRepository.GetAll(con,trans);
             

@@ -1,5 +1,5 @@
 using Z.Data;
-using System.Data.SqlClient;
+using Npgsql;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
 using System.IO;

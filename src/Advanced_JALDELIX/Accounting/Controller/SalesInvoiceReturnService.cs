@@ -5,9 +5,7 @@ using System.Linq;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Z.Data.Core;
-using Z.Data.IService;
 using Z.Data.Model;
-using Z.Data.Service;
 
 namespace Advanced_JALDELIX.Controller
 {

@@ -6,7 +6,7 @@ using Z.Data.Model;
 using Z.Core;
 using Z.Core.Db;
 using Z.Core.Models;
-using System.Data.SqlClient;
+using Npgsql;
 using System.Data;
 
 namespace Advanced_JALDELIX.Controller
@@ -42,9 +42,9 @@ namespace Advanced_JALDELIX.Controller
 
         internal int add(string Name, string Number, string Address, string Tel1, string Tel2, string Tel3, bool isactive, DateTime dtpDate,double area)
         {
-            SqlConnection con = DbClass.InitNewCon();
+            NpgsqlConnection con = DbClass.InitNewCon();
 
-            SqlTransaction trans = con.BeginTransaction();
+            NpgsqlTransaction trans = con.BeginTransaction();
 
             try
             {
@@ -100,9 +100,9 @@ namespace Advanced_JALDELIX.Controller
 
         internal int Update(int StoreID, string Name, string Number, string Address, string Tel1, string Tel2, string Tel3, bool isactive, DateTime dtpDate, double area)
         {
-            SqlConnection con = DbClass.InitNewCon();
+            NpgsqlConnection con = DbClass.InitNewCon();
 
-            SqlTransaction trans = con.BeginTransaction();
+            NpgsqlTransaction trans = con.BeginTransaction();
 
             try
             {

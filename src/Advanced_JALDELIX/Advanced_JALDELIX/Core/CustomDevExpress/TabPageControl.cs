@@ -2,11 +2,9 @@ using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
-using Z.Core.Interface;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout.Helpers;
 using System.Xml;
-using Z.Core.Windows;
 using System.IO;
 
 namespace Advanced_JALDELIX.Core.CustomDevExpress

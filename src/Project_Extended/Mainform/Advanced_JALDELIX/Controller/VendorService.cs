@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using Advanced_JALDELIX.Model;
 using DevExpress.XtraEditors;
-using Z.Class;
 using Z.Core.Models;
 using Z.Data;
 using Z.Data.Core;
@@ -352,7 +351,7 @@ namespace Advanced_JALDELIX.Controller
                           .FirstOrDefault();
         }
 
-        public static double getVendorBalance(Vendor vendor, System.Data.SqlClient.SqlConnection con, System.Data.SqlClient.SqlTransaction trans)
+        public static double getVendorBalance(Vendor vendor, Npgsql.NpgsqlConnection con, Npgsql.NpgsqlTransaction trans)
         {
             var journalEntryDetails = JournalEntryDetailRepository.Search(new sJournalEntryDetail() { AccountChartId = vendor.AccountChartId }, con, trans);
             if (!journalEntryDetails.Any())

@@ -1,0 +1,8 @@
+namespace Z.Data.Core
+{
+    /// <summary>Values of Product.ProductOptionId.</summary>
+    public enum ProductOptionEnum
+    {
+        Service = 5
+    }
+}

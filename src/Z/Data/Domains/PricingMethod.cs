@@ -1,0 +1,8 @@
+namespace Z.Data.Domains
+{
+    public enum PricingMethod
+    {
+        LastCost = 1,
+        AverageCost = 2
+    }
+}
