@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh
 export PGPASSWORD=postgres
 psql -q -h 127.0.0.1 -U postgres -c 'DROP DATABASE IF EXISTS "AdvancedJALDELIX_WinForms" WITH (FORCE)'
-dotnet build tests/Advanced_JALDELIX.Tests -c Release -nologo -v q
+dotnet build tests/Advanced_JALDELIX.Tests -c Release -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=tests/Advanced_JALDELIX.Tests/bin/Release/net48
 status=0

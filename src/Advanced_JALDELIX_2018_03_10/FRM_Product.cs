@@ -10,7 +10,6 @@ using Advanced_JALDELIX.Model;
 using Z.Core.Models;
 using Z.Data.Model;
 using Attribute = Z.Data.Model.Attribute;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 namespace Advanced_JALDELIX.View
 {

@@ -64,7 +64,7 @@ namespace Advanced_JALDELIX.View
 
             BaseApiService.RunAsync();
 
-            string licenseFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Sysreg.FA_";
+            string licenseFilePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Sysreg.FA_");
             if (File.Exists(licenseFilePath))
                 WorkContext.LicenseAndConfigurations = ObjectToFromFile.DeSerializeObject_With_Decryption<LicenseAndConfigurations>("<license-key>", true, licenseFilePath);
 

@@ -1,4 +1,3 @@
-using DevExpress.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 

@@ -10,15 +10,12 @@ using System.Data.Entity.Validation;
 using Npgsql;
 
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Columns;
 
 using Z.Data;
 using Z.Data.Model;
 using Advanced_JALDELIX.Model;
 
-using Preference = Advanced_JALDELIX.Model.Preference;
 using Advanced_JALDELIX.Core.Base;
-using static Advanced_JALDELIX.Core.Global.ApplicationEnums;
 
 namespace Advanced_JALDELIX.View
 {

@@ -11,7 +11,6 @@ using System.Drawing;
 using Z.Core.DependencyInjection;
 using Z.Data;
 using Z.Core.Models;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 
 namespace Advanced_JALDELIX.View
 {

@@ -2,17 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTreeList.Nodes;
 using Advanced_JALDELIX.Core;
 using Advanced_JALDELIX.Model;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using Advanced_JALDELIX.Controller;
 using Z.Data;
 

@@ -4,6 +4,7 @@ namespace Advanced_JALDELIX.Controller
     using System.Data.Entity;
     using System.Linq;
     using System.Windows.Forms;
+    using View = Advanced_JALDELIX.View;
     using Z.Core;
     using Z.Core.DependencyInjection;
     using Z.Core.Models;

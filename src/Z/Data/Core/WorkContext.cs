@@ -12,5 +12,13 @@ namespace Z.Data.Core
         public static FinancialYear CurrentFinancialYear { get; set; }
         public static SysSetting SysSetting { get; set; } = new SysSetting();
         public static LicenseAndConfigurations LicenseAndConfigurations { get; set; }
+
+        public static void clearWorkContext()
+        {
+            CurrentUser = null;
+            CurrentCompany = null;
+            CurrentBranch = null;
+            CurrentFinancialYear = null;
+        }
     }
 }

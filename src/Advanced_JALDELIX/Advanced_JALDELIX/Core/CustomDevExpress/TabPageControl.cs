@@ -1,9 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
-using DevExpress.XtraLayout.Helpers;
 using System.Xml;
 using System.IO;
 

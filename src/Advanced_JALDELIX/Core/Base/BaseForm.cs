@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Z.Core.Models;
+
+namespace Advanced_JALDELIX.Core.Base
+{
+    /// <summary>
+    /// The base of the program's screens: right-to-left, with the Arabic message boxes and the
+    /// combo box loading that the screens share.
+    /// </summary>
+    public class BaseForm : XtraForm
+    {
+        private const MessageBoxOptions ArabicOptions = MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading;
+
+        public BaseForm()
+        {
+            RightToLeft = RightToLeft.Yes;
+            RightToLeftLayout = true;
+        }
+
+        public void ErrorNotification(string message, string caption)
+        {
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, ArabicOptions);
+        }
+
+        public void SuccessNotification(string message, string caption)
+        {
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, ArabicOptions);
+        }
+
+        public void WarningNotification(string message, string caption)
+        {
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, ArabicOptions);
+        }
+
+        public DialogResult ConfirmNotification(string message, string caption)
+        {
+            return MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, ArabicOptions);
+        }
+
+        /// <summary>
+        /// Binds <paramref name="items"/> to the combo box (DisplayMember "Display", ValueMember "Value").
+        /// With <paramref name="addPromptItem"/> the prompt comes first as an item of value -1, which the
+        /// screens read as "nothing chosen" (value &lt; 1); without it the prompt is only the box's text
+        /// and nothing is selected. <paramref name="selected"/>, when given, is then selected.
+        /// </summary>
+        public void LoadComboBox(ComboBox comboBox, List<ComboBoxItem<int>> items, string prompt, bool addPromptItem, int? selected = null)
+        {
+            List<ComboBoxItem<int>> list = items == null ? new List<ComboBoxItem<int>>() : new List<ComboBoxItem<int>>(items);
+            if (addPromptItem)
+                list.Insert(0, new ComboBoxItem<int> { Display = prompt, Value = -1 });
+
+            comboBox.DataSource = null;
+            comboBox.DisplayMember = "Display";
+            comboBox.ValueMember = "Value";
+            comboBox.DataSource = list;
+
+            if (selected.HasValue)
+                comboBox.SelectedValue = selected.Value;
+            else if (addPromptItem)
+                comboBox.SelectedIndex = 0;
+            else
+            {
+                comboBox.SelectedIndex = -1;
+                comboBox.Text = prompt;
+            }
+        }
+    }
+}

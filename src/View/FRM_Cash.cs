@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using Advanced_JALDELIX.Core.Base;
+
+namespace Advanced_JALDELIX.View
+{
+    public partial class FRM_Cash : BaseForm
+    {
+        #region Singleton Pattern
+        private static FRM_Cash frmCash;
+
+        public static FRM_Cash getFRM_Cash
+        {
+            get
+            {
+                if (frmCash == null || frmCash.IsDisposed)
+                    frmCash = new FRM_Cash();
+                return frmCash;
+            }
+        }
+
+        private static void frmCash_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (sender == frmCash)
+                frmCash = null;
+        }
+        #endregion
+
+        public FRM_Cash()
+        {
+            InitializeComponent();
+            if (frmCash == null || frmCash.IsDisposed)
+                frmCash = this;
+            FormClosed += frmCash_FormClosed;
+        }
+    }
+}

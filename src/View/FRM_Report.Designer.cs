@@ -1,0 +1,60 @@
+namespace Advanced_JALDELIX.View
+{
+    partial class FRM_Report
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.dv = new DevExpress.XtraPrinting.Preview.DocumentViewer();
+            this.SuspendLayout();
+            // 
+            // dv
+            // 
+            this.dv.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dv.Location = new System.Drawing.Point(0, 0);
+            this.dv.Name = "dv";
+            this.dv.Size = new System.Drawing.Size(784, 561);
+            this.dv.TabIndex = 0;
+            // 
+            // FRM_Report
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(784, 561);
+            this.Controls.Add(this.dv);
+            this.Name = "FRM_Report";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "معاينة التقرير";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        public DevExpress.XtraPrinting.Preview.DocumentViewer dv;
+    }
+}

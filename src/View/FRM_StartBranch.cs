@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using Advanced_JALDELIX.Core.Base;
+
+namespace Advanced_JALDELIX.View
+{
+    public partial class FRM_StartBranch : BaseForm
+    {
+        #region Singleton Pattern
+        private static FRM_StartBranch frmStartBranch;
+
+        public static FRM_StartBranch getFRM_StartBranch
+        {
+            get
+            {
+                if (frmStartBranch == null || frmStartBranch.IsDisposed)
+                    frmStartBranch = new FRM_StartBranch();
+                return frmStartBranch;
+            }
+        }
+
+        private static void frmStartBranch_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (sender == frmStartBranch)
+                frmStartBranch = null;
+        }
+        #endregion
+
+        public FRM_StartBranch()
+        {
+            InitializeComponent();
+            if (frmStartBranch == null || frmStartBranch.IsDisposed)
+                frmStartBranch = this;
+            FormClosed += frmStartBranch_FormClosed;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.IO;
+using System.Reflection;
+using Advanced_JALDELIX.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using Xunit;
+using Z.Data.API;
+using Z.Data.Core;
+
+namespace Advanced_JALDELIX.Tests
+{
+    [Collection("db")]
+    public class MainWindowTests
+    {
+        static T Field<T>(FRM_Main main, string name) => (T)typeof(FRM_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+
+        [Fact]
+        public void Without_a_licence_file_the_main_window_starts_unlicensed()
+        {
+            File.Delete(LicenseAndConfigurationsApiService.FilePath);
+            WorkContext.LicenseAndConfigurations = null;
+
+            FRM_Main main = FRM_Main.getMainForm;
+            try
+            {
+                Assert.False(LicenseAndConfigurationsApiService.IsLicensed());
+                Assert.Empty(WorkContext.LicenseAndConfigurations.Configurations);
+                foreach (string item in new[] { "BtnVendorProducts", "btnPurchaseOrderPrepare", "btnPurchaseOrder", "btnSalesInvoiceReturn", "btnPurchaseReturn", "btnProductAttribute", "btnFinancialYear", "btnCurrency", "btnRPTIncomeStatement", "btnRPTTrialBalance" })
+                    Assert.Equal(BarItemVisibility.Never, Field<BarItem>(main, item).Visibility);
+                Assert.False(Field<RibbonPage>(main, "ribbonPageFixData").Visible);
+                Assert.False(Field<RibbonPageGroup>(main, "rbgSalesReturns").Visible);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+    }
+}
