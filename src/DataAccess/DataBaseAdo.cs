@@ -8,6 +8,7 @@ using DevExpress.XtraReports.ReportGeneration;
 using System;
 using System.Configuration;
 using System.Data;
+using System.Diagnostics;
 using Npgsql;
 using System.IO;
 using System.Linq;
@@ -21,13 +22,26 @@ namespace Advanced_JALDELIX.DataBaseAccess
     {
         static string _DatabaseName => new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AdvancedJALDELIX_WinForms_SqlClient"].ConnectionString).Database;
         static string SqlQuote(string value) => value?.Replace("'", "''");
+        // Runs Debian's pg_dump / pg_restore on the program's database; a failure throws with what the tool printed.
+        static void RunPgTool(string tool, string arguments)
+        {
+            NpgsqlConnectionStringBuilder con = new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AdvancedJALDELIX_WinForms_SqlClient"].ConnectionString);
+            ProcessStartInfo info = new ProcessStartInfo(tool, $"-h {con.Host} -p {con.Port} -U \"{con.Username}\" -d \"{con.Database}\" {arguments}") { UseShellExecute = false, RedirectStandardError = true };
+            info.EnvironmentVariables["PGPASSWORD"] = con.Password;
+            using (Process process = Process.Start(info))
+            {
+                string error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                    throw new Exception(error);
+            }
+        }
         public static void BackUpDatabase(string FilePath)
         {
-            string GetFileName = FilePath + "\\AdvancedJALDELIX _ " + DateTime.Now.ToShortDateString().Replace("/", "-") + " _ " + DateTime.Now.ToShortTimeString().Replace(":", "-");
-            string cmd = "Backup Database " + _DatabaseName + " to Disk='" + SqlQuote(GetFileName) + ".bak' WITH COPY_ONLY ;";
+            string GetFileName = Path.Combine(FilePath, "AdvancedJALDELIX _ ") + DateTime.Now.ToShortDateString().Replace("/", "-") + " _ " + DateTime.Now.ToShortTimeString().Replace(":", "-");
             if (!Directory.Exists(FilePath))
                 Directory.CreateDirectory(FilePath);
-            DbClass.ExecuteNonQuery(cmd, CommandType.Text, null);
+            RunPgTool("pg_dump", "-F c -f \"" + GetFileName + ".bak\"");
         }
         public static void RestoreDatabase(string FilePath)
         {
@@ -35,20 +49,8 @@ namespace Advanced_JALDELIX.DataBaseAccess
             {
                 string UserPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
 
-                StringBuilder restoreDatabase = new StringBuilder();
-                restoreDatabase.Append("ALTER Database " + _DatabaseName + " SET OFFLINE WITH ROLLBACK IMMEDIATE;");
-                restoreDatabase.Append("Restore Database " + _DatabaseName + " From Disk='" + SqlQuote(FilePath) + "' ");
-                restoreDatabase.Append("WITH ");
-                restoreDatabase.Append("MOVE N'" + _DatabaseName + "' TO N'" + SqlQuote(UserPath) + "\\" + _DatabaseName + ".mdf', ");
-                restoreDatabase.Append("MOVE N'" + _DatabaseName + "_log' TO N'" + SqlQuote(UserPath) + "\\" + _DatabaseName + ".ldf', ");
-                restoreDatabase.Append("REPLACE ");
-                restoreDatabase.Append(";");
-                restoreDatabase.Append("ALTER Database " + _DatabaseName + " SET ONLINE;");
-                DbClass.ExecuteNonQuery(restoreDatabase.ToString(), CommandType.Text, null);
-
-                string restoreDatabaseToOnline = "USE master " + Environment.NewLine +
-                                       "ALTER Database " + _DatabaseName + " SET ONLINE";
-                DbClass.ExecuteNonQuery(restoreDatabaseToOnline, CommandType.Text, null);
+                // The database's objects are dropped and made again from the file, so the rows saved after it are gone.
+                RunPgTool("pg_restore", "--clean --if-exists --single-transaction \"" + FilePath + "\"");
             }
             catch (Exception ex)
             {

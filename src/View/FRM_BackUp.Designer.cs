@@ -28,21 +28,63 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
+            this.lblPath = new System.Windows.Forms.Label();
+            this.tbPath = new System.Windows.Forms.TextBox();
+            this.btnBrowse = new System.Windows.Forms.Button();
+            this.btnBackUp = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // lblPath
+            // 
+            this.lblPath.AutoSize = true;
+            this.lblPath.Location = new System.Drawing.Point(330, 30);
+            this.lblPath.Text = "مكان الحفظ";
+            // 
+            // tbPath
+            // 
+            this.tbPath.Location = new System.Drawing.Point(60, 27);
+            this.tbPath.Name = "tbPath";
+            this.tbPath.Size = new System.Drawing.Size(265, 20);
+            // 
+            // btnBrowse
+            // 
+            this.btnBrowse.Location = new System.Drawing.Point(15, 25);
+            this.btnBrowse.Name = "btnBrowse";
+            this.btnBrowse.Size = new System.Drawing.Size(40, 23);
+            this.btnBrowse.Text = "...";
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+            // 
+            // btnBackUp
+            // 
+            this.btnBackUp.Location = new System.Drawing.Point(150, 90);
+            this.btnBackUp.Name = "btnBackUp";
+            this.btnBackUp.Size = new System.Drawing.Size(140, 30);
+            this.btnBackUp.Text = "إنشاء نسخة احتياطية";
+            this.btnBackUp.Click += new System.EventHandler(this.btnBackUp_Click);
             // 
             // FRM_BackUp
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(420, 160);
+            this.Controls.Add(this.btnBackUp);
+            this.Controls.Add(this.btnBrowse);
+            this.Controls.Add(this.tbPath);
+            this.Controls.Add(this.lblPath);
             this.Name = "FRM_BackUp";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "إنشاء نسخة احتياطية";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblPath;
+        private System.Windows.Forms.TextBox tbPath;
+        private System.Windows.Forms.Button btnBrowse;
+        private System.Windows.Forms.Button btnBackUp;
     }
 }

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Advanced_JALDELIX.Tests
+{
+    /// <summary>Works a screen as a user does: its controls by name, and the modal windows that a click opens.</summary>
+    public static class Screens
+    {
+        public static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>Clicks a ribbon, bar or backstage item of the main window, as a user does.</summary>
+        public static void ClickItem(Form main, string item)
+        {
+            object bar = Field<object>(main, item);
+            bar.GetType().GetMethod("RaiseItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { main });
+        }
+
+        /// <summary>Runs the action (a click) and, while it runs, answers each message box it shows with Yes/OK
+        /// (or <paramref name="answer"/>) and hands each other dialog it opens to the next of <paramref name="dialogs"/>.
+        /// Returns the texts of the message boxes.</summary>
+        public static List<string> Run(Action action, DialogResult answer, params Action<Form>[] dialogs)
+        {
+            List<string> texts = new List<string>();
+            Queue<Action<Form>> steps = new Queue<Action<Form>>(dialogs);
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
+                    if (top == null || (!top.GetType().Name.Contains("MessageBox") && steps.Count == 0))
+                        return;
+                    seen.Add(top);
+                    if (top.GetType().Name.Contains("MessageBox"))
+                    {
+                        texts.Add(top.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(top)).FirstOrDefault(x => !string.IsNullOrEmpty(x) && x != top.Text));
+                        Button[] buttons = top.Controls.OfType<Button>().ToArray();
+                        (buttons.FirstOrDefault(b => b.DialogResult == answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+                    }
+                    else
+                    {
+                        // Posted, so that this tick ends and the timer answers the message boxes the step shows.
+                        Action<Form> step = steps.Dequeue();
+                        top.BeginInvoke((Action)(() => step(top)));
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        public static List<string> Run(Action action, params Action<Form>[] dialogs) => Run(action, DialogResult.Yes, dialogs);
+    }
+}
