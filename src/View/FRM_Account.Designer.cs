@@ -28,6 +28,8 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
+            this.lblName = new System.Windows.Forms.Label();
+            this.tbName = new System.Windows.Forms.TextBox();
             this.lblParent = new System.Windows.Forms.Label();
             this.cbParent = new System.Windows.Forms.ComboBox();
             this.lblLevel = new System.Windows.Forms.Label();
@@ -40,13 +42,28 @@ namespace Advanced_JALDELIX.View
             this.gbNature = new System.Windows.Forms.GroupBox();
             this.rbDebit = new System.Windows.Forms.RadioButton();
             this.rbCredit = new System.Windows.Forms.RadioButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDelete = new DevExpress.XtraEditors.SimpleButton();
             this.gbParent.SuspendLayout();
             this.gbNature.SuspendLayout();
             this.SuspendLayout();
             // 
+            // lblName
+            // 
+            this.lblName.Location = new System.Drawing.Point(300, 15);
+            this.lblName.Size = new System.Drawing.Size(100, 21);
+            this.lblName.Text = "اسم الحساب";
+            this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // tbName
+            // 
+            this.tbName.Location = new System.Drawing.Point(20, 15);
+            this.tbName.Name = "tbName";
+            this.tbName.Size = new System.Drawing.Size(274, 20);
+            // 
             // lblParent
             // 
-            this.lblParent.Location = new System.Drawing.Point(300, 15);
+            this.lblParent.Location = new System.Drawing.Point(300, 45);
             this.lblParent.Name = "lblParent";
             this.lblParent.Size = new System.Drawing.Size(100, 21);
             this.lblParent.TabIndex = 0;
@@ -56,14 +73,14 @@ namespace Advanced_JALDELIX.View
             // cbParent
             // 
             this.cbParent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbParent.Location = new System.Drawing.Point(20, 15);
+            this.cbParent.Location = new System.Drawing.Point(20, 45);
             this.cbParent.Name = "cbParent";
             this.cbParent.Size = new System.Drawing.Size(274, 21);
             this.cbParent.TabIndex = 1;
             // 
             // lblLevel
             // 
-            this.lblLevel.Location = new System.Drawing.Point(300, 45);
+            this.lblLevel.Location = new System.Drawing.Point(300, 75);
             this.lblLevel.Name = "lblLevel";
             this.lblLevel.Size = new System.Drawing.Size(100, 21);
             this.lblLevel.TabIndex = 2;
@@ -72,14 +89,14 @@ namespace Advanced_JALDELIX.View
             // 
             // tbLevel
             // 
-            this.tbLevel.Location = new System.Drawing.Point(194, 45);
+            this.tbLevel.Location = new System.Drawing.Point(194, 75);
             this.tbLevel.Name = "tbLevel";
             this.tbLevel.Size = new System.Drawing.Size(100, 20);
             this.tbLevel.TabIndex = 3;
             // 
             // chIsParent
             // 
-            this.chIsParent.Location = new System.Drawing.Point(250, 75);
+            this.chIsParent.Location = new System.Drawing.Point(250, 105);
             this.chIsParent.Name = "chIsParent";
             this.chIsParent.Size = new System.Drawing.Size(150, 21);
             this.chIsParent.TabIndex = 4;
@@ -87,7 +104,7 @@ namespace Advanced_JALDELIX.View
             // 
             // chIsActive
             // 
-            this.chIsActive.Location = new System.Drawing.Point(94, 75);
+            this.chIsActive.Location = new System.Drawing.Point(94, 105);
             this.chIsActive.Name = "chIsActive";
             this.chIsActive.Size = new System.Drawing.Size(150, 21);
             this.chIsActive.TabIndex = 5;
@@ -97,7 +114,7 @@ namespace Advanced_JALDELIX.View
             // 
             this.gbParent.Controls.Add(this.rbParentYes);
             this.gbParent.Controls.Add(this.rbParentNo);
-            this.gbParent.Location = new System.Drawing.Point(210, 105);
+            this.gbParent.Location = new System.Drawing.Point(210, 135);
             this.gbParent.Name = "gbParent";
             this.gbParent.Size = new System.Drawing.Size(190, 55);
             this.gbParent.TabIndex = 6;
@@ -124,7 +141,7 @@ namespace Advanced_JALDELIX.View
             // 
             this.gbNature.Controls.Add(this.rbDebit);
             this.gbNature.Controls.Add(this.rbCredit);
-            this.gbNature.Location = new System.Drawing.Point(10, 105);
+            this.gbNature.Location = new System.Drawing.Point(10, 135);
             this.gbNature.Name = "gbNature";
             this.gbNature.Size = new System.Drawing.Size(190, 55);
             this.gbNature.TabIndex = 7;
@@ -147,11 +164,27 @@ namespace Advanced_JALDELIX.View
             this.rbCredit.TabIndex = 1;
             this.rbCredit.Text = "دائن";
             // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(325, 200);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "حفظ";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Location = new System.Drawing.Point(240, 200);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "حذف";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
             // FRM_Account
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(412, 175);
+            this.ClientSize = new System.Drawing.Size(412, 235);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.tbName);
             this.Controls.Add(this.lblParent);
             this.Controls.Add(this.cbParent);
             this.Controls.Add(this.lblLevel);
@@ -160,6 +193,8 @@ namespace Advanced_JALDELIX.View
             this.Controls.Add(this.chIsActive);
             this.Controls.Add(this.gbParent);
             this.Controls.Add(this.gbNature);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnDelete);
             this.Name = "FRM_Account";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -173,6 +208,8 @@ namespace Advanced_JALDELIX.View
 
         #endregion
 
+        private System.Windows.Forms.Label lblName;
+        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Label lblParent;
         public System.Windows.Forms.ComboBox cbParent;
         private System.Windows.Forms.Label lblLevel;
@@ -185,5 +222,7 @@ namespace Advanced_JALDELIX.View
         private System.Windows.Forms.GroupBox gbNature;
         public System.Windows.Forms.RadioButton rbDebit;
         public System.Windows.Forms.RadioButton rbCredit;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
+        private DevExpress.XtraEditors.SimpleButton btnDelete;
     }
 }
