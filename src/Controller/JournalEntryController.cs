@@ -231,6 +231,7 @@ namespace Advanced_JALDELIX.Controller
                 var db_Jeh = UnitOfWork.JournalEntryHeaders.Include(c => c.JournalEntryDetails).FirstOrDefault(x => x.Id == Id);
                 UnitOfWork.JournalEntryDetails.RemoveRange(db_Jeh.JournalEntryDetails);
                 UnitOfWork.JournalEntryHeaders.Remove(db_Jeh);
+                UnitOfWork.SaveChanges();
                 return "Success";
             }
             catch

@@ -1,10 +1,15 @@
+using System;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
+using Z.Data.Core;
 
 namespace Advanced_JALDELIX.View
 {
     public partial class FRM_JournalEntryList : BaseForm
     {
+        private JournalEntryController journalEntryController = new JournalEntryController();
+
         #region Singleton Pattern
         private static FRM_JournalEntryList frmJournalEntryList;
 
@@ -31,6 +36,63 @@ namespace Advanced_JALDELIX.View
             if (frmJournalEntryList == null || frmJournalEntryList.IsDisposed)
                 frmJournalEntryList = this;
             FormClosed += frmJournalEntryList_FormClosed;
+            dtpFrom.Value = WorkContext.CurrentFinancialYear.StartDate;
+            dtpTo.Value = WorkContext.CurrentFinancialYear.EndDate;
+            LoadComboBox(cbCategory, journalEntryController.get_ComboBox_JournalCategory(), "الكل", true);
+            DataRefresh();
         }
+
+        #region Events
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            DataRefresh();
+        }
+
+        private void btnOpen_Click(object sender, EventArgs e)
+        {
+            if (dgvJournalEntries.CurrentRow == null)
+                return;
+
+            FRM_JournalEntry frmJournalEntry = FRM_JournalEntry.getFRM_JournalEntry;
+            frmJournalEntry.RefreshFields((long)dgvJournalEntries.CurrentRow.Cells["JournalEntryHeaderID"].Value);
+            frmJournalEntry.ShowDialog();
+            DataRefresh();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvJournalEntries.CurrentRow == null)
+                return;
+
+            if (ConfirmNotification("هل تريد حذف القيد بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
+                return;
+
+            string result = new JournalEntryController().Delete(Convert.ToInt32(dgvJournalEntries.CurrentRow.Cells["JournalEntryHeaderID"].Value));
+            switch (result)
+            {
+                case "Success":
+                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+                    DataRefresh();
+                    break;
+
+                case "Failed":
+                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
+                    break;
+
+                default:
+                    ErrorNotification(result, "خطأ");
+                    break;
+            }
+        }
+        #endregion
+
+        #region Methods
+        private void DataRefresh()
+        {
+            int category = (int)cbCategory.SelectedValue;
+            dgvJournalEntries.DataSource = journalEntryController.getJournalEntries_For_DataGridView(dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1).AddSeconds(-1), category < 1 ? (int?)null : category);
+            dgvJournalEntries.Columns["JournalEntryHeaderID"].Visible = false;
+        }
+        #endregion
     }
 }
