@@ -125,7 +125,7 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void Expense_type_button_opens_the_account_screen_under_expenses()
         {
-            FRM_Main main = FRM_Main.getMainForm;
+            FRM_Main main = new FRM_Main();
             try
             {
                 string name = SignedIn.Unique("مصروف نظافة");
@@ -142,7 +142,11 @@ namespace Advanced_JALDELIX.Tests
                 Assert.True(added.IsDebit && added.IsActive && !added.IsParent && added.ShowInIncomeStatement);
                 Assert.Equal(2, added.Level);
             }
-            finally { main.Close(); }
+            finally
+            {
+                main.Dispose();
+                typeof(FRM_Main).GetField("frm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); // as its FormClosed does once shown
+            }
         }
 
         [Fact]
