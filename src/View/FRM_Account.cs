@@ -63,14 +63,7 @@ namespace Advanced_JALDELIX.View
             AccountChart item = account ?? new AccountChart { CreatedOn = DateTime.Now };
             if (account == null || item.AccountChartId != parentId)
                 item.Number = NewNumber(parentId);
-            if (account == null && parentId != null)
-            {
-                AccountChart parent = accountChartService.Get(parentId.Value);
-                item.ShowInIncomeStatement = parent.ShowInIncomeStatement;
-                item.ShowInShortFinancialPosition = parent.ShowInShortFinancialPosition;
-                item.ShowInBalanceSheet = parent.ShowInBalanceSheet;
-            }
-            else if (account != null)
+            if (account != null)
                 item.ModifiedOn = DateTime.Now;
             item.Name = name;
             item.Level = int.Parse(tbLevel.Text);

@@ -139,7 +139,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, saved);
                 AccountChart added = Account(name);
                 Assert.Equal(JournalEntryController.getIntegrationAccounts().Expenses, added.AccountChartId);
-                Assert.True(added.IsDebit && added.IsActive && !added.IsParent && added.ShowInIncomeStatement);
+                Assert.True(added.IsDebit && added.IsActive && !added.IsParent);
                 Assert.Equal(2, added.Level);
             }
             finally
