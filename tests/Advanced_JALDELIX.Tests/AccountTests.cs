@@ -141,6 +141,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(JournalEntryController.getIntegrationAccounts().Expenses, added.AccountChartId);
                 Assert.True(added.IsDebit && added.IsActive && !added.IsParent);
                 Assert.Equal(2, added.Level);
+                Assert.Contains(new ExpenseController().get_ComboBox_ExpenseTypes(), x => x.Value == added.Id && x.Display == name);
             }
             finally
             {
