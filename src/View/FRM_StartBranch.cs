@@ -1,5 +1,8 @@
+using System;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
+using Z.Data.Core;
 
 namespace Advanced_JALDELIX.View
 {
@@ -31,6 +34,17 @@ namespace Advanced_JALDELIX.View
             if (frmStartBranch == null || frmStartBranch.IsDisposed)
                 frmStartBranch = this;
             FormClosed += frmStartBranch_FormClosed;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(tbName.Text.Trim()))
+            {
+                MessageBox.Show("قم بإدخال اسم الفرع !", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            new CompanyBranchController().add(tbName.Text.Trim(), tbNumber.Text, tbAddress.Text, tbTel1.Text, "", "", WorkContext.CurrentCompany.Id, true, dtpDate.Value.Date);
+            Close();
         }
     }
 }

@@ -1,10 +1,14 @@
+using System;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
 
 namespace Advanced_JALDELIX.View
 {
     public partial class FRM_StartCompany : BaseForm
     {
+        private CompanyController companyController = new CompanyController();
+
         #region Singleton Pattern
         private static FRM_StartCompany frmStartCompany;
 
@@ -31,6 +35,18 @@ namespace Advanced_JALDELIX.View
             if (frmStartCompany == null || frmStartCompany.IsDisposed)
                 frmStartCompany = this;
             FormClosed += frmStartCompany_FormClosed;
+            LoadComboBox(cbCurrency, new CurrencyController().get_ComboBox_Currency(), "اختر ...", true);
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(tbName.Text.Trim()) || Convert.ToInt32(cbCurrency.SelectedValue) < 1)
+            {
+                MessageBox.Show("قم بإدخال اسم الشركة واختيار العملة !", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            companyController.add(tbName.Text.Trim(), tbAddress.Text, tbTel1.Text, "", "", "", "", "", "", "", "", Convert.ToInt32(cbCurrency.SelectedValue), null, tbCountry.Text, dtpDate.Value.Date);
+            Close();
         }
     }
 }
