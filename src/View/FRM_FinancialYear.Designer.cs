@@ -235,6 +235,7 @@ namespace Advanced_JALDELIX.View
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "السنة المالية";
+            this.Load += new System.EventHandler(this.FRM_FinancialYear_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvFinancialYears)).EndInit();

@@ -40,8 +40,12 @@ namespace Advanced_JALDELIX.View
             if (frmFinancialYear == null || frmFinancialYear.IsDisposed)
                 frmFinancialYear = this;
             FormClosed += frmFinancialYear_FormClosed;
-            DataRefresh();
             New_Fields();
+        }
+
+        private void FRM_FinancialYear_Load(object sender, EventArgs e)
+        {
+            DataRefresh();
         }
 
         private void btnNew_Click(object sender, EventArgs e)
