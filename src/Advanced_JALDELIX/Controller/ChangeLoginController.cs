@@ -1,4 +1,5 @@
 using Z.Data.Model;
+using Z.Data.Core;
 
 namespace Advanced_JALDELIX.Controller
 {
@@ -10,7 +11,7 @@ namespace Advanced_JALDELIX.Controller
 
             using (AdvancedJALDELIX_WinFormsEntities db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                var user = db.Users.Find(2);
+                var user = db.Users.Find(WorkContext.CurrentUser.UserID);
                 if (user != null)
                 {
                     user.UserName = name;
