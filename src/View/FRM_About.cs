@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Core.Base;
 
@@ -31,6 +33,13 @@ namespace Advanced_JALDELIX.View
             if (frmAbout == null || frmAbout.IsDisposed)
                 frmAbout = this;
             FormClosed += frmAbout_FormClosed;
+            lblName.Text = Assembly.GetExecutingAssembly().GetName().Name.Replace('_', ' ');
+            lblVersion.Text = "الإصدار " + Assembly.GetExecutingAssembly().GetName().Version;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

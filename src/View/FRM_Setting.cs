@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
+using Z.Data.Core;
 
 namespace Advanced_JALDELIX.View.Setting
 {
@@ -31,6 +35,29 @@ namespace Advanced_JALDELIX.View.Setting
             if (frmSetting == null || frmSetting.IsDisposed)
                 frmSetting = this;
             FormClosed += frmSetting_FormClosed;
+            chFastSalesInvoice.Checked = WorkContext.SysSetting.FastSalesInvoice;
+            tbLayoutReportFolderPath.Text = WorkContext.SysSetting.LayoutReportFolderPath;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!string.IsNullOrEmpty(tbLayoutReportFolderPath.Text.Trim()) && !Directory.Exists(tbLayoutReportFolderPath.Text.Trim()))
+            {
+                MessageBox.Show("مجلد تصميمات التقارير غير موجود !", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            SettingController.Save(new SysSetting
+            {
+                FastSalesInvoice = chFastSalesInvoice.Checked,
+                LayoutReportFolderPath = tbLayoutReportFolderPath.Text.Trim()
+            });
+            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            Close();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
