@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
 namespace Advanced_JALDELIX.View
 {
     partial class FRM_About
@@ -28,41 +33,31 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblName = new System.Windows.Forms.Label();
-            this.lblVersion = new System.Windows.Forms.Label();
-            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
+            this.lblName = new Label();
+            this.lblVersion = new Label();
+            this.btnClose = new SimpleButton();
             this.SuspendLayout();
-            // 
-            // lblName
-            // 
             this.lblName.AutoSize = true;
             this.lblName.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
-            this.lblName.Location = new System.Drawing.Point(30, 30);
+            this.lblName.Location = new Point(30, 30);
             this.lblName.Name = "lblName";
-            // 
-            // lblVersion
-            // 
             this.lblVersion.AutoSize = true;
-            this.lblVersion.Location = new System.Drawing.Point(30, 80);
+            this.lblVersion.Location = new Point(30, 80);
             this.lblVersion.Name = "lblVersion";
-            // 
-            // btnClose
-            // 
-            this.btnClose.Location = new System.Drawing.Point(30, 130);
+            this.btnClose.Location = new Point(30, 130);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(90, 28);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.Size = new Size(90, 28);
             this.btnClose.Text = "إغلاق";
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // FRM_About
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(400, 180);
-            this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblName);
+            this.Controls.Add(this.lblVersion);
+            this.Controls.Add(this.btnClose);
             this.Name = "FRM_About";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -74,8 +69,8 @@ namespace Advanced_JALDELIX.View
 
         #endregion
 
-        private System.Windows.Forms.Label lblName;
-        private System.Windows.Forms.Label lblVersion;
-        private DevExpress.XtraEditors.SimpleButton btnClose;
+        private Label lblName;
+        private Label lblVersion;
+        private SimpleButton btnClose;
     }
 }

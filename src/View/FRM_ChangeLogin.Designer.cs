@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
 namespace Advanced_JALDELIX.View
 {
     partial class FRM_ChangeLogin
@@ -28,67 +33,39 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.tbUserName = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.tbPassword = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.tbConfirmPassword = new System.Windows.Forms.TextBox();
-            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.label1 = new Label();
+            this.tbUserName = new TextBox();
+            this.label2 = new Label();
+            this.tbPassword = new TextBox();
+            this.label3 = new Label();
+            this.tbConfirmPassword = new TextBox();
+            this.btnSave = new SimpleButton();
             this.SuspendLayout();
-            // 
-            // label1
-            // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(20, 23);
-            this.label1.Name = "label1";
+            this.label1.Location = new Point(20, 23);
             this.label1.Text = "اسم المستخدم";
-            // 
-            // tbUserName
-            // 
-            this.tbUserName.Location = new System.Drawing.Point(140, 20);
+            this.tbUserName.Location = new Point(140, 20);
             this.tbUserName.Name = "tbUserName";
-            this.tbUserName.Size = new System.Drawing.Size(200, 20);
-            this.tbUserName.TabIndex = 1;
-            // 
-            // label2
-            // 
+            this.tbUserName.Size = new Size(200, 20);
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(20, 49);
-            this.label2.Name = "label2";
+            this.label2.Location = new Point(20, 49);
             this.label2.Text = "كلمة المرور";
-            // 
-            // tbPassword
-            // 
-            this.tbPassword.Location = new System.Drawing.Point(140, 46);
+            this.tbPassword.Location = new Point(140, 46);
             this.tbPassword.Name = "tbPassword";
-            this.tbPassword.Size = new System.Drawing.Size(200, 20);
-            this.tbPassword.TabIndex = 2;
+            this.tbPassword.Size = new Size(200, 20);
             this.tbPassword.UseSystemPasswordChar = true;
-            // 
-            // label3
-            // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(20, 75);
-            this.label3.Name = "label3";
+            this.label3.Location = new Point(20, 75);
             this.label3.Text = "تأكيد كلمة المرور";
-            // 
-            // tbConfirmPassword
-            // 
-            this.tbConfirmPassword.Location = new System.Drawing.Point(140, 72);
+            this.tbConfirmPassword.Location = new Point(140, 72);
             this.tbConfirmPassword.Name = "tbConfirmPassword";
-            this.tbConfirmPassword.Size = new System.Drawing.Size(200, 20);
-            this.tbConfirmPassword.TabIndex = 3;
+            this.tbConfirmPassword.Size = new Size(200, 20);
             this.tbConfirmPassword.UseSystemPasswordChar = true;
-            // 
-            // btnSave
-            // 
-            this.btnSave.Location = new System.Drawing.Point(140, 110);
+            this.btnSave.Location = new Point(140, 110);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(90, 28);
-            this.btnSave.TabIndex = 4;
+            this.btnSave.Size = new Size(90, 28);
             this.btnSave.Text = "حفظ";
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // 
             // FRM_ChangeLogin
             // 
@@ -96,31 +73,31 @@ namespace Advanced_JALDELIX.View
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.btnSave;
             this.ClientSize = new System.Drawing.Size(380, 160);
-            this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.tbConfirmPassword);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.tbPassword);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.tbUserName);
             this.Controls.Add(this.label1);
+            this.Controls.Add(this.tbUserName);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.tbPassword);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.tbConfirmPassword);
+            this.Controls.Add(this.btnSave);
             this.Name = "FRM_ChangeLogin";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "تغير كلمة المرور";
-            this.Load += new System.EventHandler(this.FRM_ChangeLogin_Load);
+            this.Load += new EventHandler(this.FRM_ChangeLogin_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox tbUserName;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox tbPassword;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox tbConfirmPassword;
-        private DevExpress.XtraEditors.SimpleButton btnSave;
+        private Label label1;
+        private TextBox tbUserName;
+        private Label label2;
+        private TextBox tbPassword;
+        private Label label3;
+        private TextBox tbConfirmPassword;
+        private SimpleButton btnSave;
     }
 }

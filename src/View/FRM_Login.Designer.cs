@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
 namespace Advanced_JALDELIX.View
 {
     partial class FRM_Login
@@ -28,60 +33,36 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.tbUserName = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.tbPassword = new System.Windows.Forms.TextBox();
-            this.btnLogin = new DevExpress.XtraEditors.SimpleButton();
-            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.label1 = new Label();
+            this.tbUserName = new TextBox();
+            this.label2 = new Label();
+            this.tbPassword = new TextBox();
+            this.btnLogin = new SimpleButton();
+            this.btnCancel = new SimpleButton();
             this.SuspendLayout();
-            // 
-            // label1
-            // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(260, 30);
-            this.label1.Name = "label1";
+            this.label1.Location = new Point(20, 30);
             this.label1.Text = "اسم المستخدم";
-            // 
-            // tbUserName
-            // 
-            this.tbUserName.Location = new System.Drawing.Point(30, 27);
+            this.tbUserName.Location = new Point(110, 27);
             this.tbUserName.Name = "tbUserName";
-            this.tbUserName.Size = new System.Drawing.Size(210, 20);
-            this.tbUserName.TabIndex = 1;
-            // 
-            // label2
-            // 
+            this.tbUserName.Size = new Size(210, 20);
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(260, 65);
-            this.label2.Name = "label2";
+            this.label2.Location = new Point(20, 65);
             this.label2.Text = "كلمة المرور";
-            // 
-            // tbPassword
-            // 
-            this.tbPassword.Location = new System.Drawing.Point(30, 62);
+            this.tbPassword.Location = new Point(110, 62);
             this.tbPassword.Name = "tbPassword";
-            this.tbPassword.Size = new System.Drawing.Size(210, 20);
-            this.tbPassword.TabIndex = 2;
+            this.tbPassword.Size = new Size(210, 20);
             this.tbPassword.UseSystemPasswordChar = true;
-            // 
-            // btnLogin
-            // 
-            this.btnLogin.Location = new System.Drawing.Point(140, 110);
+            this.btnLogin.Location = new Point(110, 110);
             this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Size = new System.Drawing.Size(100, 30);
-            this.btnLogin.TabIndex = 3;
+            this.btnLogin.Size = new Size(100, 28);
             this.btnLogin.Text = "دخول";
-            this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Location = new System.Drawing.Point(30, 110);
+            this.btnLogin.Click += new EventHandler(this.btnLogin_Click);
+            this.btnCancel.Location = new Point(220, 110);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(100, 30);
-            this.btnCancel.TabIndex = 4;
+            this.btnCancel.Size = new Size(100, 28);
             this.btnCancel.Text = "إلغاء";
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // 
             // FRM_Login
             // 
@@ -89,12 +70,12 @@ namespace Advanced_JALDELIX.View
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.btnLogin;
             this.ClientSize = new System.Drawing.Size(360, 160);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnLogin);
-            this.Controls.Add(this.tbPassword);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.tbUserName);
             this.Controls.Add(this.label1);
+            this.Controls.Add(this.tbUserName);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.tbPassword);
+            this.Controls.Add(this.btnLogin);
+            this.Controls.Add(this.btnCancel);
             this.Name = "FRM_Login";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -106,11 +87,11 @@ namespace Advanced_JALDELIX.View
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox tbUserName;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox tbPassword;
-        private DevExpress.XtraEditors.SimpleButton btnLogin;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private Label label1;
+        private TextBox tbUserName;
+        private Label label2;
+        private TextBox tbPassword;
+        private SimpleButton btnLogin;
+        private SimpleButton btnCancel;
     }
 }
