@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Controller.Security;
+using Advanced_JALDELIX.View;
+using Advanced_JALDELIX.View.Setting;
+using Xunit;
+using Z.Data.Core;
+using Z.Data.Model;
+
+namespace Advanced_JALDELIX.Tests
+{
+    /// <summary>Signing in and setting up, through the screens as the user works them.</summary>
+    [Collection("db")]
+    public class SetupTests
+    {
+        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, Hidden).GetValue(form);
+        static void Set(Form form, string name, string text) => Get<Control>(form, name).Text = text;
+        static void Check(Form form, string name, bool value) => Get<CheckBox>(form, name).Checked = value;
+        static void Raise(Control control, string method, EventArgs e) => typeof(Control).GetMethod(method, Hidden).Invoke(control, new object[] { e });
+        static void Click(Form form, string button) => Raise(Get<Control>(form, button), "OnClick", EventArgs.Empty);
+        static void ItemClick(Form form, string item) => form.GetType().GetMethod(item + "_ItemClick", Hidden).Invoke(form, new object[] { null, null });
+        static List<string> Grid(Form form, string grid, int column) => Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+
+        /// <summary>Runs the action, answering every message box it shows with its first button (OK, Yes); returns their texts.</summary>
+        static List<string> Messages(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null)
+                        return;
+                    texts.Add(box.GetType().GetFields(Hidden).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).First(t => !string.IsNullOrEmpty(t) && t != box.Text));
+                    box.Controls.OfType<Button>().First().PerformClick();
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        /// <summary>Shows the screen, runs the test on it and closes it.</summary>
+        static void On<T>(T form, Action<T> test) where T : Form
+        {
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                test(form);
+            }
+            finally
+            {
+                if (!form.IsDisposed)
+                    form.Close();
+            }
+        }
+
+        /// <summary>Runs the test and puts back the WorkContext of the fixture.</summary>
+        static void KeepingWorkContext(Action test)
+        {
+            var saved = (WorkContext.CurrentUser, WorkContext.CurrentCompany, WorkContext.CurrentBranch, WorkContext.CurrentFinancialYear);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                (WorkContext.CurrentUser, WorkContext.CurrentCompany, WorkContext.CurrentBranch, WorkContext.CurrentFinancialYear) = saved;
+            }
+        }
+
+        static void DoubleClickRow(Form form, string grid, string text)
+        {
+            DataGridView dgv = Get<DataGridView>(form, grid);
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == text)).Cells[1];
+            Raise(dgv, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        static void SignIn(string user, string password) => On(new FRM_Login(), login =>
+        {
+            Set(login, "tbUserName", user);
+            Set(login, "tbPassword", password);
+            Click(login, "btnLogin");
+        });
+
+        static int NewUser(string name) => int.Parse(new UserService().add(new User { UserName = name, Password = "123456", IsActive = true, UserType = "admin", EnterDate = DateTime.Now }).Item2);
+
+        [Fact]
+        public void Signing_in_fills_the_work_context_and_shows_the_pages_and_signing_out_clears_it()
+        {
+            int companyId = WorkContext.CurrentCompany.Id;
+            FRM_Main main = FRM_Main.getMainForm;
+            KeepingWorkContext(() => On(new FRM_Login(), f =>
+            {
+                WorkContext.clearWorkContext();
+                Set(f, "tbUserName", "admin");
+                Set(f, "tbPassword", "wrong");
+                Assert.Equal(new[] { "اسم المستخدم أو كلمة المرور غير صحيحة" }, Messages(() => Click(f, "btnLogin")));
+                Assert.Null(WorkContext.CurrentUser);
+
+                Set(f, "tbPassword", "admin");
+                Assert.Empty(Messages(() => Click(f, "btnLogin")));
+                Assert.Equal("admin", WorkContext.CurrentUser.UserName);
+                Assert.True(WorkContext.CurrentUser.checkPermission(Tables.EnumUserRoles.CustomerNew));
+                Assert.Equal(companyId, WorkContext.CurrentCompany.Id);
+                Assert.Equal(companyId, WorkContext.CurrentBranch.CompanyId);
+                Assert.InRange(DateTime.Today, WorkContext.CurrentFinancialYear.StartDate, WorkContext.CurrentFinancialYear.EndDate);
+                Assert.True(main.BVCbtnLogout.Enabled);
+                Assert.False(main.BVCbtnLogin.Enabled);
+                Assert.True(main.ribbonPageالاعدادات.Visible);
+                Assert.False(f.Visible);
+
+                typeof(FRM_Main).GetMethod("BVCbtnLogout_ItemClick", Hidden).Invoke(main, new object[] { null, null });
+                Assert.Null(WorkContext.CurrentUser);
+                Assert.Null(WorkContext.CurrentCompany);
+                Assert.True(main.BVCbtnLogin.Enabled);
+                Assert.False(main.ribbonPageالاعدادات.Visible);
+            }));
+        }
+
+        [Fact]
+        public void The_first_company_and_branch_are_saved_from_the_start_screens()
+        {
+            string company = SignedIn.Unique("شركة البداية"), branch = SignedIn.Unique("فرع البداية");
+            On(new FRM_StartCompany(), f =>
+            {
+                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Messages(() => Click(f, "btnSave")));
+                Set(f, "tbName", company);
+                Set(f, "tbCountry", "مصر");
+                Get<ComboBox>(f, "cbCurrency").SelectedValue = 1;
+                Assert.Empty(Messages(() => Click(f, "btnSave")));
+            });
+            On(new FRM_StartBranch(), f =>
+            {
+                Set(f, "tbName", branch);
+                Set(f, "tbNumber", "7");
+                Assert.Empty(Messages(() => Click(f, "btnSave")));
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Equal("مصر", db.Companies.Single(x => x.Name == company && x.CurrencyId == 1).Country);
+                Assert.Equal("7", db.Branches.Single(x => x.Name == branch && x.CompanyId == WorkContext.CurrentCompany.Id && x.IsActive).Number);
+            }
+        }
+
+        [Fact]
+        public void Change_login_edits_the_signed_in_user_or_the_user_chosen_in_FRM_User()
+        {
+            string name = SignedIn.Unique("sara");
+            int userId = NewUser(name);
+            KeepingWorkContext(() =>
+            {
+                SignIn(name, "123456");
+                Assert.Equal(userId, WorkContext.CurrentUser.UserID);
+                On(new FRM_ChangeLogin(), f =>
+                {
+                    Assert.Equal(name, Get<TextBox>(f, "tbUserName").Text);
+                    Set(f, "tbUserName", name + "2");
+                    Set(f, "tbPassword", "abc");
+                    Set(f, "tbConfirmPassword", "abd");
+                    Assert.Equal(new[] { "كلمة المرور وتأكيدها غير متطابقين !" }, Messages(() => Click(f, "btnSave")));
+                    Set(f, "tbConfirmPassword", "abc");
+                    Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Messages(() => Click(f, "btnSave")));
+                    Assert.Equal(name + "2", WorkContext.CurrentUser.UserName);
+                });
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Equal("abc", db.Users.Single(x => x.Id == userId && x.UserName == name + "2").Password);
+                Assert.Equal("admin", db.Users.Find(2).Password);
+            }
+
+            FRM_ChangeLogin chosen = new FRM_ChangeLogin { _userId = userId };
+            On(chosen, f =>
+            {
+                Assert.False(Get<TextBox>(f, "tbUserName").Enabled);
+                Set(f, "tbPassword", "xyz");
+                Set(f, "tbConfirmPassword", "xyz");
+                Messages(() => Click(f, "btnSave"));
+            });
+            Assert.NotNull(new LoginController().Login(name + "2", "xyz"));
+        }
+
+        [Fact]
+        public void Users_get_their_roles_and_role_groups_from_FRM_User()
+        {
+            string name = SignedIn.Unique("مستخدم"), group = SignedIn.Unique("مجموعة");
+            int userId = NewUser(name);
+            On(new FRM_User(), f =>
+            {
+                DoubleClickRow(f, "dgvUsers", name);
+                Assert.Equal(name, Get<TextBox>(f, "tbName").Text);
+                Check(f, "CustomerView", true);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Messages(() => ItemClick(f, "btnSave")));
+
+                Set(f, "tbName", "admin");
+                Assert.Equal(new[] { "اسم المستخدم موجود مسبقا .. لا يمكن تكرار البيانات" }, Messages(() => ItemClick(f, "btnSave")));
+
+                Set(f, "tbRoleGroupName", group);
+                Assert.Equal(new[] { "تمت عملية الحفظ بنجاح" }, Messages(() => Click(f, "btnAddRoleGroup")));
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Equal(new[] { "CustomerView" }, db.UserRoles.Include("Role").Where(x => x.UserId == userId).Select(x => x.Role.Name).ToArray());
+                Assert.Equal(name, db.Users.Find(userId).UserName);
+                Assert.True(db.RoleGroups.Any(x => x.Name == group));
+            }
+        }
+    }
+}
