@@ -215,5 +215,175 @@ namespace Advanced_JALDELIX.Tests
                 Assert.True(db.RoleGroups.Any(x => x.Name == group));
             }
         }
+
+        const string Saved = "لقد تم الحفظ بنجاح", Deleted = "تمت عملية الحذف بنجاح .", InUse = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+
+        [Fact]
+        public void A_company_is_added_changed_and_deleted_from_FRM_Company_but_not_while_it_has_branches()
+        {
+            string name = SignedIn.Unique("شركة");
+            On(new FRM_Company(), f =>
+            {
+                Set(f, "tbName", name);
+                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Messages(() => Click(f, "btnSave")));
+                Get<ComboBox>(f, "cbCurrency").SelectedValue = 1;
+                Set(f, "tbMail", "info@example.com");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Contains(name, Grid(f, "dgvCompanies", 1));
+
+                Click(f, "btnNew");
+                DoubleClickRow(f, "dgvCompanies", name);
+                Assert.Equal("info@example.com", Get<TextBox>(f, "tbMail").Text);
+                Set(f, "tbFax", "0222");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+            });
+            int companyId;
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                companyId = db.Companies.Single(x => x.Name == name && x.Fax == "0222" && x.CurrencyId == 1).Id;
+            int branchId = new CompanyBranchController().add(SignedIn.Unique("فرع"), "", "", "", "", "", companyId, true, DateTime.Today);
+
+            On(new FRM_Company(), f =>
+            {
+                DoubleClickRow(f, "dgvCompanies", name);
+                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", InUse }, Messages(() => Click(f, "btnDelete")));
+                new CompanyBranchController().Delete(branchId);
+                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.DoesNotContain(name, Grid(f, "dgvCompanies", 1));
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Null(db.Companies.Find(companyId));
+        }
+
+        [Fact]
+        public void A_branch_of_the_company_is_added_changed_and_deleted_from_FRM_CompanyBranch()
+        {
+            string name = SignedIn.Unique("فرع");
+            On(new FRM_CompanyBranch(), f =>
+            {
+                Assert.Equal(new[] { "قم بإدخال اسم الفرع واختيار الشركة !" }, Messages(() => Click(f, "btnSave")));
+                Set(f, "tbName", name);
+                Set(f, "tbNumber", "5");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Contains(name, Grid(f, "dgvCompanyBranches", 1));
+                Set(f, "tbAddress", "طنطا");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                    Assert.Equal("طنطا", db.Branches.Single(x => x.Name == name && x.Number == "5" && x.CompanyId == WorkContext.CurrentCompany.Id && x.IsActive).Address);
+
+                Assert.Equal(new[] { "هل تريد حذف الفرع بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.DoesNotContain(name, Grid(f, "dgvCompanyBranches", 1));
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.False(db.Branches.Any(x => x.Name == name));
+        }
+
+        [Fact]
+        public void A_store_is_saved_with_its_own_inventory_account_and_deleted_from_FRM_CompanyStore()
+        {
+            string name = SignedIn.Unique("مخزن");
+            On(new FRM_CompanyStore(), f =>
+            {
+                Set(f, "tbName", name);
+                Set(f, "tbArea", "كبير");
+                Assert.Equal(new[] { "قم بإدخال اسم المخزن ومساحته أرقاما !" }, Messages(() => Click(f, "btnSave")));
+                Set(f, "tbArea", "150");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Set(f, "tbName", name + " 2");
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Contains(name + " 2", Grid(f, "dgvStores", 1));
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Store store = db.Stores.Single(x => x.Name == name + " 2" && x.Area == 150 && !x.IsInActive);
+                    AccountChart account = db.AccountCharts.Find(store.AccountChartId);
+                    Assert.Equal(name + " 2", account.Name);
+                    Assert.Equal(JournalEntryController.getIntegrationAccounts().Inventory, account.AccountChartId);
+                }
+                Assert.Equal(new[] { "هل تريد حذف المخزن بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.DoesNotContain(name + " 2", Grid(f, "dgvStores", 1));
+            });
+        }
+
+        [Fact]
+        public void A_currency_is_saved_once_by_name_and_deleted_from_FRM_Currency()
+        {
+            string name = SignedIn.Unique("دولار");
+            On(new FRM_Currency(), f =>
+            {
+                Assert.Equal(new[] { "اسم العملة لا يجب أن يكون فارغا !" }, Messages(() => Click(f, "btnSave")));
+                Set(f, "tbName", name);
+                Set(f, "tbSymbol", "$");
+                Assert.Equal(new[] { "تمت العملية بنجاح" }, Messages(() => Click(f, "btnSave")));
+                Assert.Contains(name, Grid(f, "dgvCurrencies", 1));
+                Click(f, "btnNew");
+                Set(f, "tbName", name);
+                Assert.Equal(new[] { "لا يمكن تكرار اسم العملة" }, Messages(() => Click(f, "btnSave")));
+                DoubleClickRow(f, "dgvCurrencies", "جنيه مصرى");
+                Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", "حذث خطأ أثناء الحفظ" }, Messages(() => Click(f, "btnDelete")));
+                DoubleClickRow(f, "dgvCurrencies", name);
+                Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+            });
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.False(db.Set<Currency>().Any(x => x.Name == name));
+                Assert.True(db.Set<Currency>().Any(x => x.Id == 1));
+            }
+        }
+
+        [Fact]
+        public void Financial_years_do_not_overlap_and_one_with_journal_entries_is_kept()
+        {
+            On(new FRM_FinancialYear(), f =>
+            {
+                Get<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2040, 1, 1);
+                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2039, 12, 31);
+                Assert.Equal(new[] { "تاريخ نهاية السنة المالية لابد أن يكون بعد تاريخ بدايتها" }, Messages(() => Click(f, "btnSave")));
+                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2040, 12, 31);
+                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Contains("2040/01/01", Grid(f, "dgvFinancialYears", 1));
+                Click(f, "btnNew");
+                Get<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2040, 7, 1);
+                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2041, 6, 30);
+                Assert.Equal(new[] { "هذه الفترة متداخلة مع سنة مالية أخرى" }, Messages(() => Click(f, "btnSave")));
+
+                DoubleClickRow(f, "dgvFinancialYears", "2040/01/01");
+                int yearId = Get<int>(f, "Id");
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    db.JournalEntryHeaders.Add(new JournalEntryHeader { FinancialYearId = yearId, Date = new DateTime(2040, 2, 1), CompanyId = WorkContext.CurrentCompany.Id, BranchId = WorkContext.CurrentBranch.Id, JournalEntryCategoryId = 8 });
+                    db.SaveChanges();
+                    Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", "لا يمكن حذف هذه السنة المالية لأن بها قيود يومية" }, Messages(() => Click(f, "btnDelete")));
+                    db.JournalEntryHeaders.RemoveRange(db.JournalEntryHeaders.Where(x => x.FinancialYearId == yearId));
+                    db.SaveChanges();
+                }
+                Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.DoesNotContain("2040/01/01", Grid(f, "dgvFinancialYears", 1));
+            });
+        }
+
+        [Fact]
+        public void Settings_are_kept_for_the_next_sign_in_and_about_names_the_program()
+        {
+            SysSetting before = WorkContext.SysSetting;
+            try
+            {
+                On(new FRM_Setting(), f =>
+                {
+                    Set(f, "tbLayoutReportFolderPath", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+                    Assert.Equal(new[] { "مجلد تصميمات التقارير غير موجود !" }, Messages(() => Click(f, "btnSave")));
+                    Set(f, "tbLayoutReportFolderPath", Path.GetTempPath());
+                    Check(f, "chFastSalesInvoice", true);
+                    Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                });
+                Assert.True(WorkContext.SysSetting.FastSalesInvoice);
+                Assert.Equal(Path.GetTempPath(), SettingController.Get_LayoutReportFolderPath());
+                Assert.True(SettingController.Load().FastSalesInvoice);
+            }
+            finally
+            {
+                File.Delete(SettingController.SettingFilePath);
+                WorkContext.SysSetting = before;
+            }
+            On(new FRM_About(), f => Assert.Equal("Advanced JALDELIX", Get<Label>(f, "lblName").Text));
+        }
     }
 }
