@@ -139,8 +139,8 @@ namespace Advanced_JALDELIX.View
 
         private string Save()
         {
-            double area;
-            if (string.IsNullOrEmpty(tbName.Text.Trim()) || !double.TryParse("0" + tbArea.Text.Trim(), out area))
+            double area = 0;
+            if (string.IsNullOrEmpty(tbName.Text.Trim()) || (tbArea.Text.Trim() != "" && !double.TryParse(tbArea.Text.Trim(), out area)))
             {
                 MessageBox.Show("قم بإدخال اسم المخزن ومساحته أرقاما !", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return "failed";
