@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
 namespace Advanced_JALDELIX.View.Setting
 {
     partial class FRM_Setting
@@ -28,21 +33,59 @@ namespace Advanced_JALDELIX.View.Setting
         /// </summary>
         private void InitializeComponent()
         {
+            this.chFastSalesInvoice = new CheckBox();
+            this.label1 = new Label();
+            this.tbLayoutReportFolderPath = new TextBox();
+            this.btnSave = new SimpleButton();
+            this.btnClose = new SimpleButton();
             this.SuspendLayout();
+            this.chFastSalesInvoice.Location = new Point(20, 20);
+            this.chFastSalesInvoice.Name = "chFastSalesInvoice";
+            this.chFastSalesInvoice.Size = new Size(300, 20);
+            this.chFastSalesInvoice.Text = "فاتورة مبيعات سريعة";
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(20, 58);
+            this.label1.Text = "مجلد تصميمات التقارير";
+            this.tbLayoutReportFolderPath.Location = new Point(160, 55);
+            this.tbLayoutReportFolderPath.Name = "tbLayoutReportFolderPath";
+            this.tbLayoutReportFolderPath.Size = new Size(300, 20);
+            this.btnSave.Location = new Point(160, 100);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(90, 28);
+            this.btnSave.Text = "حفظ";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnClose.Location = new Point(260, 100);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(90, 28);
+            this.btnClose.Text = "إغلاق";
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // FRM_Setting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 460);
+            this.AcceptButton = this.btnSave;
+            this.ClientSize = new System.Drawing.Size(500, 150);
+            this.Controls.Add(this.chFastSalesInvoice);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.tbLayoutReportFolderPath);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
             this.Name = "FRM_Setting";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "خيارات";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private CheckBox chFastSalesInvoice;
+        private Label label1;
+        private TextBox tbLayoutReportFolderPath;
+        private SimpleButton btnSave;
+        private SimpleButton btnClose;
     }
 }
