@@ -125,8 +125,7 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void Expense_type_button_opens_the_account_screen_under_expenses()
         {
-            FRM_Main main = new FRM_Main();
-            try
+            Screens.OnMainWindow(main =>
             {
                 string name = SignedIn.Unique("مصروف نظافة");
                 List<string> saved = null;
@@ -142,12 +141,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.True(added.IsDebit && added.IsActive && !added.IsParent);
                 Assert.Equal(2, added.Level);
                 Assert.Contains(new ExpenseController().get_ComboBox_ExpenseTypes(), x => x.Value == added.Id && x.Display == name);
-            }
-            finally
-            {
-                main.Dispose();
-                typeof(FRM_Main).GetField("frm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); // as its FormClosed does once shown
-            }
+            });
         }
 
         [Fact]

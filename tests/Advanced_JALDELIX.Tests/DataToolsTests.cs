@@ -49,12 +49,12 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void Without_a_folder_nothing_is_backed_up_and_the_data_is_not_reset()
         {
-            FRM_Main main = FRM_Main.getMainForm;
-            var messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp =>
+            List<string> messages = null;
+            Screens.OnMainWindow(main => messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp =>
             {
                 Screens.Control<Button>(backUp, "btnBackUp").PerformClick();
                 backUp.Close();
-            });
+            }));
             Assert.Equal(new[] { "يرجى اختيار مكان حفظ النسخة الاحتياطية", "عفوا لا يمكن تصفير البيانات دون أخذ نسخة احتياطية" }, messages);
         }
 
@@ -73,8 +73,8 @@ namespace Advanced_JALDELIX.Tests
                 new JournalEntryDetail { AccountChartId = JournalEntryController.getIntegrationAccounts().Cash, Debit = 200, AccountedDebit = 200, CurrencyId = WorkContext.CurrentCompany.CurrencyId, CurrencyValue = 1 }
             }));
 
-            FRM_Main main = FRM_Main.getMainForm;
-            var messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp => BackUpTo(backUp, NewFolder()));
+            List<string> messages = null;
+            Screens.OnMainWindow(main => messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp => BackUpTo(backUp, NewFolder())));
             Assert.Equal("تم تصفير البيانات بنجاح", messages.Last());
 
             using (var db = new AdvancedJALDELIX_WinFormsEntities())

@@ -13,6 +13,22 @@ namespace Advanced_JALDELIX.Tests
 
         public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
+        /// <summary>Works the main window as Program makes it (FRM_Main.getMainForm), then lets it go as closing it does,
+        /// so that the next test gets a new one.</summary>
+        public static void OnMainWindow(Action<Advanced_JALDELIX.View.FRM_Main> use)
+        {
+            Advanced_JALDELIX.View.FRM_Main main = Advanced_JALDELIX.View.FRM_Main.getMainForm;
+            try
+            {
+                use(main);
+            }
+            finally
+            {
+                main.Dispose();
+                typeof(Advanced_JALDELIX.View.FRM_Main).GetField("frm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            }
+        }
+
         /// <summary>Clicks a ribbon, bar or backstage item of the main window, as a user does.</summary>
         public static void ClickItem(Form main, string item)
         {

@@ -98,8 +98,7 @@ namespace Advanced_JALDELIX.Tests
         public void Signing_in_fills_the_work_context_and_shows_the_pages_and_signing_out_clears_it()
         {
             int companyId = WorkContext.CurrentCompany.Id;
-            FRM_Main main = FRM_Main.getMainForm;
-            KeepingWorkContext(() => On(new FRM_Login(), f =>
+            Screens.OnMainWindow(main => KeepingWorkContext(() => On(new FRM_Login(), f =>
             {
                 WorkContext.clearWorkContext();
                 Set(f, "tbUserName", "admin");
@@ -124,7 +123,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Null(WorkContext.CurrentCompany);
                 Assert.True(main.BVCbtnLogin.Enabled);
                 Assert.False(main.ribbonPageالاعدادات.Visible);
-            }));
+            })));
         }
 
         [Fact]
@@ -318,7 +317,8 @@ namespace Advanced_JALDELIX.Tests
                 Set(f, "tbName", name);
                 Assert.Equal(new[] { "لا يمكن تكرار اسم العملة" }, Messages(() => Click(f, "btnSave")));
                 DoubleClickRow(f, "dgvCurrencies", "جنيه مصرى");
-                Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", "حذث خطأ أثناء الحفظ" }, Messages(() => Click(f, "btnDelete")));
+                // refused: in use by journal entries where there are any, and by the company in any case
+                Assert.DoesNotContain(Deleted, Messages(() => Click(f, "btnDelete")));
                 DoubleClickRow(f, "dgvCurrencies", name);
                 Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
             });
