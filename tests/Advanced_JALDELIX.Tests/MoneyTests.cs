@@ -83,6 +83,70 @@ namespace Advanced_JALDELIX.Tests
             finally { screen.Close(); }
         }
 
+        static int ExpenseType()
+        {
+            return new AccountChartService().Save(new AccountChart { Name = SignedIn.Unique("مصروف كهرباء"), Level = 2, AccountChartId = JournalEntryController.getIntegrationAccounts().Expenses, IsDebit = true, IsActive = true, CreatedOn = DateTime.Now });
+        }
+
+        /// <summary>The lines of the journal entry posted for the transaction of this action.</summary>
+        static List<JournalEntryDetail> Posted(string actionType, long actionId)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Transaction transaction = db.Transactions.SingleOrDefault(x => x.ActionType == actionType && x.ActionId == actionId);
+                if (transaction == null) return null;
+                return db.JournalEntryHeaders.Where(x => x.TransactionId == transaction.Id).SelectMany(x => x.JournalEntryDetails).OrderBy(x => x.Debit).ToList();
+            }
+        }
+
+        [Fact]
+        public void Expense_screen_records_an_expense_paid_from_cash_and_the_list_shows_it()
+        {
+            int typeId = ExpenseType();
+            int cash = JournalEntryController.getIntegrationAccounts().Cash;
+            FRM_Expense screen = FRM_Main_Opens(() => FRM_Expense.getFRM_Expense);
+            try
+            {
+                Field<ComboBox>(screen, "cbExpenseType").SelectedValue = typeId;
+                Set(screen, "tbNumber", "EX-1");
+                Field<DateTimePicker>(screen, "dtpDate").Value = new DateTime(2026, 3, 5);
+                Set(screen, "tbMoney", "150");
+                Set(screen, "tbDescription", "فاتورة الكهرباء");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
+                int id = int.Parse(Field<TextBox>(screen, "tbId").Text);
+                Assert.NotEqual(0, id);
+
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Transaction transaction = db.Transactions.Single(x => x.ActionType == "Ex" && x.ActionId == id);
+                    Assert.Equal(new DateTime(2026, 3, 5), transaction.Date);
+                    Assert.NotEqual(0, db.JournalEntryHeaders.Single(x => x.TransactionId == transaction.Id).Number);
+                }
+                var lines = Posted("Ex", id);
+                Assert.Equal(new[] { cash, typeId }, lines.Select(x => x.AccountChartId));
+                Assert.Equal(new[] { 0d, 150 }, lines.Select(x => x.Debit));
+                Assert.Equal(new[] { 150d, 0 }, lines.Select(x => x.Credit));
+
+                FRM_ExpenseList list = FRM_Main_Opens(() => FRM_ExpenseList.getFRM_ExpenseList);
+                try
+                {
+                    var row = ((List<Model.dgvExpenseList>)list.gControl.DataSource).Single(x => x.ID == id);
+                    Assert.Equal(150, row.Money);
+                    Assert.Equal("EX-1", row.Number);
+                }
+                finally { list.Close(); }
+
+                Set(screen, "tbMoney", "200");
+                Click(screen, "btnSave");
+                Assert.Equal(new[] { 0d, 200 }, Posted("Ex", id).Select(x => x.Debit));
+
+                Assert.Equal(new[] { "هل تريد حذف المصروف بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(screen, "btnDelete"));
+                Assert.Null(Posted("Ex", id));
+                Assert.Null(new ExpenseController().getExpenseById(id));
+            }
+            finally { screen.Close(); }
+        }
+
         /// <summary>Opens the screen as its FRM_Main button does (getFRM_X.Show()).</summary>
         static T FRM_Main_Opens<T>(Func<T> get) where T : Form
         {

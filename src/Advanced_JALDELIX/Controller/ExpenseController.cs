@@ -68,13 +68,18 @@ namespace Advanced_JALDELIX.Controller
                 {
                     ActionId = tblexpense.Id,
                     ActionType = "Ex",
+                    Date = tblexpense.Date,
                     Description = "مصروف - رقم السجل : " + tblexpense.Id + " - رقم السند : " + tblexpense.Number,
                     OtherDescription = expenseType.Name,
                     Amount = tblexpense.Amount
                 };
+                context.Transactions.Add(tbltransaction);
+                context.SaveChanges();
 
                 JournalEntryHeader tblJEH = new JournalEntryHeader()
                 {
+                    Number = JournalEntryController.getMaxNumber(WorkContext.CurrentFinancialYear.Id),
+                    CategoryNumber = JournalEntryController.getMaxNumber(WorkContext.CurrentFinancialYear.Id, 15),
                     JournalEntryCategoryId = 15,
                     TransactionId = tbltransaction.Id,
                     FinancialYearId = WorkContext.CurrentFinancialYear.Id,
@@ -115,7 +120,6 @@ namespace Advanced_JALDELIX.Controller
                     JournalEntryHeaderId = tblJEH.Id
                 };
 
-                context.Transactions.Add(tbltransaction);
                 context.JournalEntryDetails.Add(safeDetail);
                 context.JournalEntryDetails.Add(expenseDetail);
 

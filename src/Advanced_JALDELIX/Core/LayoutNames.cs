@@ -3,5 +3,8 @@ namespace Advanced_JALDELIX.Core
     public static class LayoutNames
     {
         public const string SalesInvoiceListGridLayout = "SalesInvoiceListGridLayout";
+        public const string ExpenseListGridLayout = "ExpenseListGridLayout";
+        public const string ReceiptInListGridLayout = "ReceiptInListGridLayout";
+        public const string ReceiptOutListGridLayout = "ReceiptOutListGridLayout";
     }
 }
