@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
 
 namespace Advanced_JALDELIX.View
@@ -31,6 +32,14 @@ namespace Advanced_JALDELIX.View
             if (frmCash == null || frmCash.IsDisposed)
                 frmCash = this;
             FormClosed += frmCash_FormClosed;
+            DataRefresh();
+        }
+
+        private void DataRefresh()
+        {
+            dgvCash.DataSource = new CashController().getCash_For_DataGridView();
+            dgvCash.Columns["TransactionId"].Visible = false;
+            tbAmountPresentInCash.Text = CashController.AmountPresentInCash().ToString();
         }
     }
 }

@@ -4,8 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
 using Xunit;
+using Z.Data.Core;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Tests
@@ -143,6 +145,95 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { "هل تريد حذف المصروف بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(screen, "btnDelete"));
                 Assert.Null(Posted("Ex", id));
                 Assert.Null(new ExpenseController().getExpenseById(id));
+            }
+            finally { screen.Close(); }
+        }
+
+        /// <summary>Calls the service's add with the values given first and empty ones for the rest of its many fields.</summary>
+        static object Add(object service, params object[] first)
+        {
+            MethodInfo add = service.GetType().GetMethod("add", BindingFlags.Instance | BindingFlags.NonPublic);
+            return add.Invoke(service, add.GetParameters().Select((p, i) => i < first.Length ? first[i] : p.ParameterType == typeof(string) ? "" : p.ParameterType == typeof(DateTime) ? new DateTime(2026, 1, 1) : Activator.CreateInstance(p.ParameterType)).ToArray());
+        }
+
+        static int store;
+        static long product;
+
+        /// <summary>A product with ten in stock in a store of its own.</summary>
+        static long Product()
+        {
+            if (product != 0) return product;
+            store = (int)Add(new CLS_Store(), SignedIn.Unique("مخزن"), "1");
+            int category = new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("فئة"), IsActive = true });
+            product = new ProductService().add(new ModelPrepareProduct
+            {
+                Product = new Product { Name = SignedIn.Unique("طابعة"), Code = SignedIn.Unique("P"), ProductCategoryId = category, ProductOptionId = 1, PricingMethod = 1, IsActive = true, EnterDate = DateTime.Today },
+                Units = new List<ModelProductUnit> { new ModelProductUnit { UnitId = 2, IsMaster = true, Value = 1, IsMasterBuy = true, IsMasterSale = true } },
+                ProductStoreOpeningBalance = new List<ModelProductOpeningBalance> { new ModelProductOpeningBalance { StoreId = store, UnitId = 2, UnitValue = 1, Quantity = 10, Cost = 100 } },
+                ProductSerials = new List<ModelProductSerial>()
+            });
+            return product;
+        }
+
+        static int Vendor() => (int)((Tuple<bool, long, string>)Add(new VendorService(), SignedIn.Unique("مورد"))).Item2;
+
+        /// <summary>An unpaid purchase of ten of the product for the total.</summary>
+        static long Purchase(int vendorId, double total)
+        {
+            Product();
+            long id = new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Number = SignedIn.Unique("PU"), Date = new DateTime(2026, 2, 1), TotalBefore = total, TotalAfter = total },
+                new List<PurchaseDetail> { new PurchaseDetail { ProductId = product, StoreId = store, UnitId = 2, Count = 10, Price = total / 10, Total = total, Serial = "" } });
+            Assert.NotEqual(0, id);
+            return id;
+        }
+
+        static int Customer() => (int)(long)Add(new CustomerService(), SignedIn.Unique("عميل"));
+
+        /// <summary>An unpaid sale of one of the product for the total.</summary>
+        static long Sale(int customerId, double total, int day)
+        {
+            Product();
+            long id = new SalesInvoiceService().add(new SalesInvoiceHeader { CustomerId = customerId, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id, Number = SignedIn.Unique("SA"), Date = new DateTime(2026, 3, day), TotalBefore = total, TotalAfter = total, CustomerName = "" },
+                new List<SalesInvoiceDetail> { new SalesInvoiceDetail { ProductId = product, StoreId = store, UnitId = 2, Count = 1, Price = total, Total = total, Serial = "" } });
+            Assert.NotEqual(0, id);
+            return id;
+        }
+
+        static SalesInvoiceHeader Invoice(long id)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                return db.SalesInvoiceHeaders.Find(id);
+        }
+
+        [Fact]
+        public void Receipt_in_screen_takes_a_customer_payment_that_settles_the_oldest_invoice_first()
+        {
+            int customerId = Customer();
+            long older = Sale(customerId, 300, 1), newer = Sale(customerId, 500, 2);
+            int cash = JournalEntryController.getIntegrationAccounts().Cash;
+            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            try
+            {
+                Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
+                DataGridView invoices = Field<DataGridView>(screen, "dgvInvoices");
+                Assert.Equal(new[] { older, newer }, invoices.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["colInvoiceId"].Value));
+                Set(screen, "tbNumber", "R-1");
+                Field<DateTimePicker>(screen, "dtpDate").Value = new DateTime(2026, 3, 10);
+                Set(screen, "tbTotalPaid", "400");
+                Assert.Equal(new[] { 300d, 100 }, invoices.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells["colPaid"].Value));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
+                long id = long.Parse(Field<TextBox>(screen, "tbId").Text);
+
+                Assert.True(Invoice(older).IsFullPaid);
+                Assert.False(Invoice(newer).IsFullPaid);
+                Assert.Equal(new[] { newer }, new CustomerService().get_CustomerUnPaidInvoices(customerId).Select(x => x.Id));
+                var lines = Posted("Rei", id);
+                Assert.Equal(new[] { 0d, 400 }, lines.Select(x => x.Debit));
+                Assert.Equal(cash, lines[1].AccountChartId);
+
+                FRM_ReceiptInList list = FRM_Main_Opens(() => FRM_ReceiptInList.getFRM_ReceiptInList);
+                try { Assert.Equal(400, ((List<Model.dgvReceiptInList>)list.gControl.DataSource).Single(x => x.ReceiptInID == id).Money); }
+                finally { list.Close(); }
             }
             finally { screen.Close(); }
         }

@@ -61,6 +61,7 @@ namespace Advanced_JALDELIX.Controller
                             OtherDescription = customer.Name,
                             Amount = rh.TotalPaid
                         });
+                        dbe.SaveChanges();
                         JournalEntryController.PrepareJournalEntry_ReceiptIn(dbe, transaction, rh, customer);
                         dbe.SaveChanges();
                         //Update IsFullPaid for Invoice

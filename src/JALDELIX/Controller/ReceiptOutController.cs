@@ -50,6 +50,7 @@ namespace Advanced_JALDELIX.Controller
                         OtherDescription = vendor.Name,
                         Amount = rh.TotalPaid
                     });
+                    UnitOfWork.SaveChanges();
                     JournalEntryController.PrepareJournalEntry_ReceiptOut(UnitOfWork, transaction, rh, vendor);
                     UnitOfWork.SaveChanges();
 
