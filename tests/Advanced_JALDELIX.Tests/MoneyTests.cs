@@ -27,6 +27,8 @@ namespace Advanced_JALDELIX.Tests
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                Form crash = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Exception"));
+                if (crash != null) { texts.Add(string.Join(" ", crash.Controls.Cast<Control>().Select(c => c.Text))); crash.Close(); }
                 if (box == null) return;
                 texts.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).First(x => !string.IsNullOrEmpty(x) && x != box.Text));
                 Button b = box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
@@ -236,6 +238,130 @@ namespace Advanced_JALDELIX.Tests
                 finally { list.Close(); }
             }
             finally { screen.Close(); }
+        }
+
+        static PurchaseHeader PurchaseOf(long id)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                return db.PurchaseHeaders.Find(id);
+        }
+
+        [Fact]
+        public void Receipt_out_screen_pays_a_vendor_the_oldest_purchase_first()
+        {
+            int vendorId = Vendor();
+            long older = Purchase(vendorId, 300), newer = Purchase(vendorId, 500);
+            int cash = JournalEntryController.getIntegrationAccounts().Cash;
+            FRM_ReceiptOut screen = FRM_Main_Opens(() => FRM_ReceiptOut.getFRM_ReceiptOut);
+            try
+            {
+                Field<ComboBox>(screen, "cbVendor").SelectedValue = vendorId;
+                DataGridView purchases = Field<DataGridView>(screen, "dgvInvoices");
+                Assert.Equal(new[] { older, newer }, purchases.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["colInvoiceId"].Value));
+                Set(screen, "tbNumber", "P-1");
+                Set(screen, "tbTotalPaid", "400");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
+                long id = long.Parse(Field<TextBox>(screen, "tbId").Text);
+
+                Assert.True(PurchaseOf(older).IsFullPaid);
+                Assert.False(PurchaseOf(newer).IsFullPaid);
+                Assert.Equal(new[] { newer }, new VendorService().get_VendorUnPaidPurchases(vendorId).Select(x => x.Id));
+                var lines = Posted("Reo", id);
+                Assert.Equal(new[] { 0d, 400 }, lines.Select(x => x.Debit));
+                Assert.Equal(cash, lines[0].AccountChartId);
+
+                FRM_ReceiptOutList list = FRM_Main_Opens(() => FRM_ReceiptOutList.getFRM_ReceiptOutList);
+                try { Assert.Equal(400, ((List<Model.dgvReceiptOutList>)list.gControl.DataSource).Single(x => x.ReceiptOutID == id).Money); }
+                finally { list.Close(); }
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void Cash_screen_shows_the_cash_lines_with_a_running_balance_and_the_cash_on_hand()
+        {
+            double before = CashController.AmountPresentInCash();
+            new ExpenseController().add("EX-2", ExpenseType(), new DateTime(2026, 12, 31), 40, "");
+            FRM_Cash screen = FRM_Main_Opens(() => FRM_Cash.getFRM_Cash);
+            try
+            {
+                Assert.Equal((before - 40).ToString(), Field<TextBox>(screen, "tbAmountPresentInCash").Text);
+                var rows = (List<Model.dgvCash>)Field<DataGridView>(screen, "dgvCash").DataSource;
+                Assert.Equal("40", rows.Last().Credit);
+                Assert.Equal((before - 40).ToString(), rows.Last().Balance);
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void Receipt_screens_refuse_a_receipt_without_number_party_or_amount()
+        {
+            int receipts = new ReceiptInController().ReceiptInList.Count;
+            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            try
+            {
+                Set(screen, "tbTotalPaid", "0");
+                Assert.Equal(new[] { "رقم السند لا يجب أن يكون فارغا !\r\nاختر العميل !\r\nالمبلغ يجب أن يكون رقما أكبر من الصفر !\r\n".Replace("\r\n", Environment.NewLine) }, Click(screen, "btnSave"));
+                Assert.Equal(receipts, new ReceiptInController().ReceiptInList.Count);
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void Changing_a_receipt_in_moves_its_invoice_shares_and_deleting_it_leaves_the_invoices_unpaid()
+        {
+            int customerId = Customer();
+            long older = Sale(customerId, 300, 3), newer = Sale(customerId, 500, 4);
+            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            try
+            {
+                Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
+                Set(screen, "tbNumber", "R-2");
+                Set(screen, "tbTotalPaid", "400");
+                Click(screen, "btnSave");
+                long id = long.Parse(Field<TextBox>(screen, "tbId").Text);
+
+                Set(screen, "tbTotalPaid", "200");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
+                ReceiptInHeader receipt = new ReceiptInController().ReceiptInList.Single(x => x.Id == id);
+                Assert.Equal(new[] { older }, receipt.ReceiptInDetails.Select(x => x.SalesInvoiceHeaderId));
+                Assert.Equal(200, receipt.ReceiptInDetails.Single().Paid);
+                Assert.False(Invoice(older).IsFullPaid);
+                Assert.Equal(new[] { 0d, 200 }, Posted("Rei", id).Select(x => x.Debit));
+
+                Set(screen, "tbTotalPaid", "300");
+                Click(screen, "btnSave");
+                Assert.True(Invoice(older).IsFullPaid);
+
+                Assert.Equal(new[] { "هل تريد حذف السند بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(screen, "btnDelete"));
+                Assert.Null(Posted("Rei", id));
+                Assert.False(Invoice(older).IsFullPaid);
+                Assert.Equal(new[] { older, newer }, new CustomerService().get_CustomerUnPaidInvoices(customerId).Select(x => x.Id).OrderBy(x => x));
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void Lowering_or_deleting_a_receipt_out_leaves_its_purchases_unpaid_again()
+        {
+            int vendorId = Vendor();
+            long purchase = Purchase(vendorId, 300);
+            ReceiptOutController receipts = new ReceiptOutController();
+            ReceiptOutHeader receipt = new ReceiptOutHeader { Number = "P-2", VendorId = vendorId, Date = new DateTime(2026, 3, 1), TotalPaid = 300, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id };
+            long id = receipts.add(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { PurchaseHeaderId = purchase, Paid = 300 } });
+            Assert.True(PurchaseOf(purchase).IsFullPaid);
+
+            receipt.TotalPaid = 250;
+            Assert.Equal(id, receipts.Update(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { ReceiptOutHeaderId = id, PurchaseHeaderId = purchase, Paid = 250 } }));
+            Assert.False(PurchaseOf(purchase).IsFullPaid);
+            Assert.Equal(250, receipts.getReceiptOutById((int)id).ReceiptOutDetails.Single().Paid);
+
+            receipt.TotalPaid = 300;
+            receipts.Update(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { ReceiptOutHeaderId = id, PurchaseHeaderId = purchase, Paid = 300 } });
+            Assert.True(PurchaseOf(purchase).IsFullPaid);
+            Assert.Equal("Success", receipts.Delete(id));
+            Assert.Null(Posted("Reo", id));
+            Assert.False(PurchaseOf(purchase).IsFullPaid);
         }
 
         /// <summary>Opens the screen as its FRM_Main button does (getFRM_X.Show()).</summary>

@@ -102,7 +102,7 @@ namespace Advanced_JALDELIX.Controller
                             tblreceiptinheader.Note = rh.Note;
                             tblreceiptinheader.Picture = rh.Picture;
 
-                            if (tblreceiptinheader.IsWithoutInvoice)
+                            if (!tblreceiptinheader.IsWithoutInvoice)
                             {
                                 foreach (var item in rd)
                                 {
@@ -175,6 +175,7 @@ namespace Advanced_JALDELIX.Controller
 
                     var receiptindetaillist = dbe.ReceiptInDetails
                                                 .Where(x => x.ReceiptInHeaderId == tblreceiptinheader.Id);
+                    var invoiceIds = receiptindetaillist.Select(x => x.SalesInvoiceHeaderId).ToList();
                     dbe.ReceiptInDetails.RemoveRange(receiptindetaillist);
 
                     var transaction = dbe.Transactions
@@ -193,6 +194,8 @@ namespace Advanced_JALDELIX.Controller
                         dbe.Transactions.Remove(transaction);
                     }
                     dbe.ReceiptInHeaders.Remove(tblreceiptinheader);
+                    dbe.SaveChanges();
+                    UpdateSalesInvoices_IsFullyPaid(dbe, invoiceIds);
                     dbe.SaveChanges();
 
                     UpdateReceiptInListProperty();

@@ -77,7 +77,7 @@ namespace Advanced_JALDELIX.Controller
                 var purchase = dbe.PurchaseHeaders.Find(item);
                 if (purchase != null)
                 {
-                    if (purchase.TotalAfter == PurchaseService.getTotalPaidForPurchase(item, dbe)) purchase.IsFullPaid = true;
+                    purchase.IsFullPaid = purchase.TotalAfter == PurchaseService.getTotalPaidForPurchase(item, dbe);
                 }
             }
         }
@@ -101,7 +101,7 @@ namespace Advanced_JALDELIX.Controller
                         tblreceiptoutheader.Note = rh.Note;
                         tblreceiptoutheader.Picture = rh.Picture;
 
-                        if (tblreceiptoutheader.IsWithoutInvoice)
+                        if (!tblreceiptoutheader.IsWithoutInvoice)
                         {
                             foreach (var item in rd)
                             {
@@ -173,6 +173,7 @@ namespace Advanced_JALDELIX.Controller
 
                     var receiptoutdetaillist = dbe.ReceiptOutDetails
                                                 .Where(x => x.ReceiptOutHeaderId == tblreceiptoutheader.Id);
+                    var purchaseIds = receiptoutdetaillist.Select(x => x.PurchaseHeaderId).ToList();
                     dbe.ReceiptOutDetails.RemoveRange(receiptoutdetaillist);
 
                     var transaction = dbe.Transactions
@@ -190,6 +191,8 @@ namespace Advanced_JALDELIX.Controller
                         dbe.Transactions.Remove(transaction);
                     }
                     dbe.ReceiptOutHeaders.Remove(tblreceiptoutheader);
+                    dbe.SaveChanges();
+                    UpdatePurchase_IsFullyPaid(dbe, purchaseIds);
                     dbe.SaveChanges();
 
                     UpdateReceiptOutListProperty();
