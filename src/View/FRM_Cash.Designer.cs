@@ -68,6 +68,7 @@ namespace Advanced_JALDELIX.View
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.FRM_Cash_Load);
             this.Text = "النقدية فى الصندوق";
             ((System.ComponentModel.ISupportInitialize)(this.dgvCash)).EndInit();
             this.ResumeLayout(false);

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
@@ -32,6 +33,10 @@ namespace Advanced_JALDELIX.View
             if (frmCash == null || frmCash.IsDisposed)
                 frmCash = this;
             FormClosed += frmCash_FormClosed;
+        }
+
+        private void FRM_Cash_Load(object sender, EventArgs e)
+        {
             DataRefresh();
         }
 

@@ -113,6 +113,7 @@ namespace Advanced_JALDELIX.View
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.FRM_IncomeType_Load);
             this.Text = "إضافة بند ايراد جديد";
             ((System.ComponentModel.ISupportInitialize)(this.dgvIncomeTypes)).EndInit();
             this.ResumeLayout(false);

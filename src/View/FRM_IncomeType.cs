@@ -36,7 +36,6 @@ namespace Advanced_JALDELIX.View
             if (frmIncomeType == null || frmIncomeType.IsDisposed)
                 frmIncomeType = this;
             FormClosed += frmIncomeType_FormClosed;
-            DataRefresh();
             New_Fields();
         }
 
@@ -120,6 +119,11 @@ namespace Advanced_JALDELIX.View
         {
             tbId.Text = "0";
             tbName.Text = string.Empty;
+        }
+
+        private void FRM_IncomeType_Load(object sender, EventArgs e)
+        {
+            DataRefresh();
         }
 
         private void DataRefresh()
