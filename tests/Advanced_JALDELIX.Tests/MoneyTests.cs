@@ -20,7 +20,7 @@ namespace Advanced_JALDELIX.Tests
         static void Set(object form, string name, string text) => Field<Control>(form, name).Text = text;
 
         /// <summary>Clicks the button as the user does and answers every message box it shows; returns their texts.</summary>
-        static List<string> Click(object form, string button, DialogResult answer = DialogResult.Yes)
+        static List<string> Click(object form, string button)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -31,7 +31,7 @@ namespace Advanced_JALDELIX.Tests
                 if (crash != null) { texts.Add(string.Join(" ", crash.Controls.Cast<Control>().Select(c => c.Text))); crash.Close(); }
                 if (box == null) return;
                 texts.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).First(x => !string.IsNullOrEmpty(x) && x != box.Text));
-                Button b = box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer) ?? box.Controls.OfType<Button>().First();
+                Button b = box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes) ?? box.Controls.OfType<Button>().First();
                 b.PerformClick();
             };
             timer.Start();
@@ -66,6 +66,32 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { "هل تريد حذف البند بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(screen, "btnDelete"));
                 Assert.Null(Account(id));
                 Assert.Equal("0", Field<TextBox>(screen, "tbId").Text);
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void An_income_type_with_journal_entry_lines_is_not_deleted()
+        {
+            IncomeTypeController incomeTypes = new IncomeTypeController();
+            int id = incomeTypes.add(SignedIn.Unique("ايراد عمولات"));
+            int currency = WorkContext.CurrentCompany.CurrencyId;
+            new JournalEntryController().add(new JournalEntryHeader { Date = new DateTime(2026, 4, 1), Description = "ايراد", JournalEntryCategoryId = 14, FinancialYearId = WorkContext.CurrentFinancialYear.Id, CompanyId = WorkContext.CurrentCompany.Id, BranchId = WorkContext.CurrentBranch.Id },
+                new List<JournalEntryDetail>
+                {
+                    new JournalEntryDetail { AccountChartId = JournalEntryController.getIntegrationAccounts().Cash, Debit = 10, AccountedDebit = 10, CurrencyId = currency, CurrencyValue = 1 },
+                    new JournalEntryDetail { AccountChartId = id, Credit = 10, AccountedCredit = 10, CurrencyId = currency, CurrencyValue = 1 }
+                });
+
+            FRM_IncomeType screen = FRM_Main_Opens(() => FRM_IncomeType.getFRM_IncomeType);
+            try
+            {
+                DataGridView grid = Field<DataGridView>(screen, "dgvIncomeTypes");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((dgvIncomeTypes)r.DataBoundItem).ID == id).Cells[1];
+                typeof(FRM_IncomeType).GetMethod("dgvIncomeTypes_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, EventArgs.Empty });
+                Assert.Equal(id.ToString(), Field<TextBox>(screen, "tbId").Text);
+                Assert.Equal(new[] { "هل تريد حذف البند بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(screen, "btnDelete"));
+                Assert.NotNull(Account(id));
             }
             finally { screen.Close(); }
         }
