@@ -13,7 +13,7 @@ namespace Reports.BtwUdfs
         {
             string parameters = string.Join(", ", args.Select((a, i) => "@p" + i));
             using (NpgsqlConnection con = DbClass.InitNewCon())
-            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT * FROM \"" + functionName + "\"(" + parameters + ")", con))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT * FROM dbo.\"" + functionName + "\"(" + parameters + ")", con))
             {
                 for (int i = 0; i < args.Length; i++)
                     cmd.Parameters.AddWithValue("p" + i, args[i] ?? DBNull.Value);

@@ -12,10 +12,12 @@ namespace Z.Data.Migrations
         {
             CreateViews();
             AddInitialRows();
+            CreateReportFunctions();
         }
 
         void DropViews()
         {
+            DropReportFunctions();
             foreach (var view in Views)
                 Sql($"DROP VIEW IF EXISTS dbo.\"{view}\"");
         }
