@@ -28,13 +28,30 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
+            this.lbLayouts = new System.Windows.Forms.ListBox();
+            this.btnPreview = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // lbLayouts
+            // 
+            this.lbLayouts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbLayouts.Name = "lbLayouts";
+            this.lbLayouts.DoubleClick += new System.EventHandler(this.btnPreview_Click);
+            // 
+            // btnPreview
+            // 
+            this.btnPreview.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnPreview.Name = "btnPreview";
+            this.btnPreview.Text = "معاينة";
+            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
             // 
             // FRM_ReportDesigner
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(784, 461);
+            this.ClientSize = new System.Drawing.Size(400, 300);
+            this.Controls.Add(this.lbLayouts);
+            this.Controls.Add(this.btnPreview);
             this.Name = "FRM_ReportDesigner";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -44,5 +61,8 @@ namespace Advanced_JALDELIX.View
         }
 
         #endregion
+
+        private System.Windows.Forms.ListBox lbLayouts;
+        private System.Windows.Forms.Button btnPreview;
     }
 }

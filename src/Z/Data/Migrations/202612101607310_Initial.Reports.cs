@@ -132,7 +132,7 @@ namespace Z.Data.Migrations
                                "Balance" double precision)
                 LANGUAGE sql STABLE AS $$
                     SELECT a."Number", a."Name", a."Level", COALESCE(SUM(d."Debit"), 0), COALESCE(SUM(d."Credit"), 0),
-                           COALESCE(SUM(d."Debit" - d."Credit"), 0) * CASE WHEN a."IsDebit" THEN 1 ELSE -1 END
+                           COALESCE(SUM(CASE WHEN a."IsDebit" THEN d."Debit" - d."Credit" ELSE d."Credit" - d."Debit" END), 0)
                     FROM acc."AccountChart" a
                     JOIN dbo."FN_AccountTree"() t ON t."RootId" = a."Id"
                     LEFT JOIN acc."JournalEntryDetail" d ON d."AccountChartId" = t."AccountId"
@@ -144,14 +144,14 @@ namespace Z.Data.Migrations
 
             // An account's statement: its journal entry lines with the balance after each (debit less credit for a
             // customer, credit less debit for a vendor).
-            foreach (var (contact, table, sign) in new[] { ("Customer", "cus.\"Customer\"", 1), ("Vendor", "ven.\"Vendor\"", -1) })
+            foreach (var (contact, table, side) in new[] { ("Customer", "cus.\"Customer\"", "d.\"Debit\" - d.\"Credit\""), ("Vendor", "ven.\"Vendor\"", "d.\"Credit\" - d.\"Debit\"") })
                 Sql($"""
                     CREATE FUNCTION dbo."SP_RPT_{contact}Balance"(contact_id integer)
                     RETURNS TABLE ("Date" timestamp, "Number" bigint, "Description" text, "Debit" double precision,
                                    "Credit" double precision, "Balance" double precision)
                     LANGUAGE sql STABLE AS $$
                         SELECT h."Date", h."Number", COALESCE(NULLIF(d."Description", ''), h."Description"), d."Debit", d."Credit",
-                               {sign} * SUM(d."Debit" - d."Credit") OVER (ORDER BY h."Date", h."Id", d."Id")
+                               SUM({side}) OVER (ORDER BY h."Date", h."Id", d."Id")
                         FROM {table} c
                         JOIN acc."JournalEntryDetail" d ON d."AccountChartId" = c."AccountChartId"
                         JOIN acc."JournalEntryHeader" h ON h."Id" = d."JournalEntryHeaderId"
@@ -260,7 +260,7 @@ namespace Z.Data.Migrations
                 RETURNS TABLE ("Number" integer, "Name" text, "Balance" double precision)
                 LANGUAGE sql STABLE AS $$
                     SELECT a."Number", a."Name",
-                           COALESCE(SUM(m."Debit" - m."Credit"), 0) * CASE WHEN r."IsDebit" THEN 1 ELSE -1 END
+                           COALESCE(SUM(CASE WHEN r."IsDebit" THEN m."Debit" - m."Credit" ELSE m."Credit" - m."Debit" END), 0)
                     FROM acc."AccountIntegration" i
                     JOIN acc."AccountChart" r ON r."Id" = i."AccountChartId"
                     JOIN dbo."FN_AccountTree"() t ON t."RootId" = r."Id"

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Model;
+using Advanced_JALDELIX.View;
+using DevExpress.XtraReports.UI;
+using Xunit;
+using Z.Data.Core;
+using Z.Data.Model;
+
+namespace Advanced_JALDELIX.Tests
+{
+    [Collection("db")]
+    public class ReportTests
+    {
+        /// <summary>A store, a category, two products (one never sold), a customer and a vendor made through their
+        /// services; a purchase of 10 × 5 fully paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as
+        /// SalesInvoiceService's slow path writes it (that path fails here for want of a StockTotal row).</summary>
+        class World
+        {
+            public int StoreId, CategoryId, CustomerId, VendorId;
+            public long ProductId, LazyProductId;
+            public string Product, LazyProduct, Customer, Vendor, Store;
+        }
+
+        static World Make()
+        {
+            World w = new World { Store = SignedIn.Unique("مخزن"), Product = SignedIn.Unique("شاشة"), LazyProduct = SignedIn.Unique("كابل"), Customer = SignedIn.Unique("عميل"), Vendor = SignedIn.Unique("مورد") };
+            w.StoreId = new CLS_Store().add(w.Store, "1", "", "", "", "", true, DateTime.Today, 0);
+            w.CategoryId = new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("أجهزة"), IsActive = true });
+            long AddProduct(string name) => new ProductService().add(new ModelPrepareProduct
+            {
+                Product = new Product { Name = name, Code = SignedIn.Unique("P"), ProductCategoryId = w.CategoryId, ProductOptionId = 1, PricingMethod = 1, IsActive = true, EnterDate = DateTime.Today, Level1CalculationTypeId = 1, Level1Value = 8 },
+                Units = new List<ModelProductUnit> { new ModelProductUnit { UnitId = 2, IsMaster = true, Value = 1, IsMasterBuy = true, IsMasterSale = true } },
+                ProductStoreOpeningBalance = new List<ModelProductOpeningBalance>(),
+                ProductSerials = new List<ModelProductSerial>()
+            });
+            w.ProductId = AddProduct(w.Product);
+            w.LazyProductId = AddProduct(w.LazyProduct);
+            string e = "";
+            w.CustomerId = (int)new CustomerService().add(w.Customer, 0, "", "0100", "", 0, DateTime.Today, "", "", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, false, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1, 0, 1);
+            w.VendorId = (int)new VendorService().add(w.Vendor, "", "0111", "", 0, DateTime.Today, "", "", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, false, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
+            Assert.NotEqual(0, new PurchaseService().add(new PurchaseHeader { VendorId = w.VendorId, Number = "1", Date = DateTime.Today, Note = "", TotalBefore = 50, TotalAfter = 50, Paid = 50 },
+                new List<PurchaseDetail> { new PurchaseDetail { ProductId = w.ProductId, StoreId = w.StoreId, UnitId = 2, Count = 10, Price = 5, Total = 50, Serial = "" } }));
+
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                var sale = db.SalesInvoiceHeaders.Add(new SalesInvoiceHeader { CustomerId = w.CustomerId, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id, Number = "1", Date = DateTime.Today, Note = "", TotalBefore = 32, TotalAfter = 32, Paid = 20 });
+                sale.SalesInvoiceDetails = new List<SalesInvoiceDetail> { new SalesInvoiceDetail { ProductId = w.ProductId, StoreId = w.StoreId, UnitId = 2, Count = 4, Price = 8, Total = 32, Serial = "" } };
+                db.SaveChanges();
+                var purchased = db.Stocks.Single(x => x.ProductId == w.ProductId);
+                db.Transactions.Add(new Transaction { ActionId = sale.Id, ActionType = "Sa", Date = DateTime.Today, Description = "فاتورة بيع", OtherDescription = w.Customer, Amount = 32, CompanyId = WorkContext.CurrentCompany.Id, BranchId = WorkContext.CurrentBranch.Id, UserId = WorkContext.CurrentUser.UserID,
+                    Stocks = new List<Stock> { new Stock { StockParentId = purchased.Id, ProductId = w.ProductId, StoreId = w.StoreId, UnitId = 2, Date = DateTime.Today, Description = "فاتورة بيع", Credit = 4, Credit_SmallestUnit = 4, Price = 5, Price_SmallestUnit = 5 } } });
+                var accounts = JournalEntryController.getIntegrationAccounts(db);
+                int customerAccount = db.Customers.Find(w.CustomerId).AccountChartId, storeAccount = db.Stores.Find(w.StoreId).AccountChartId;
+                JournalEntryDetail Line(int account, double debit, double credit) => new JournalEntryDetail { AccountChartId = account, CurrencyId = 1, CurrencyValue = 1, Description = "فاتورة بيع", Debit = debit, Credit = credit, AccountedDebit = debit, AccountedCredit = credit };
+                db.JournalEntryHeaders.Add(new JournalEntryHeader { Number = 1000 + sale.Id, Date = DateTime.Today, Description = "فاتورة بيع", FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 1, CompanyId = WorkContext.CurrentCompany.Id, BranchId = WorkContext.CurrentBranch.Id, IsAutomatic = true, IsPosted = true,
+                    JournalEntryDetails = new List<JournalEntryDetail> { Line(customerAccount, 32, 0), Line(accounts.Sales, 0, 32), Line(accounts.CostofGoodsSold_Account, 20, 0), Line(storeAccount, 0, 20), Line(accounts.Cash, 20, 0), Line(customerAccount, 0, 20) } });
+                db.SaveChanges();
+            }
+            return w;
+        }
+
+        static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        static void Invoke(object target, string handler, params object[] args)
+            => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args.Length > 0 ? args : new object[] { null, null });
+
+        /// <summary>Runs the action and answers the message box that it opens (OK); returns the box's text (null when none opened).</summary>
+        static string Answered(Action action)
+        {
+            string text = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                timer.Stop();
+                text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(x => !string.IsNullOrEmpty(x) && x != box.Text);
+                box.Controls.OfType<Button>().First().PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return text;
+        }
+
+        /// <summary>Opens the parameter screen as FRM_Main's report button does, lets <paramref name="fill"/> choose
+        /// the parameters, clicks "عرض التقرير" and returns the report that the viewer shows (its viewer closed).</summary>
+        static XtraReport Show(string report, string fields, Action<FRM_ReportParameter> fill = null)
+        {
+            FRM_ReportParameter frm = FRM_ReportParameter.getReportParameter;
+            frm.Clear_Fields();
+            frm.ReportName = report;
+            frm.Show_Fields(fields);
+            frm.Show();
+            fill?.Invoke(frm);
+            Invoke(frm, "btnShowReport_ItemClick");
+            Assert.True(frm.IsDisposed, "the parameter screen closes once the report shows");
+            FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
+            XtraReport shown = (XtraReport)viewer.dv.DocumentSource;
+            viewer.Close();
+            return shown;
+        }
+
+        static DataTable Rows(XtraReport report) => ((DataSet)report.DataSource).Tables[0];
+
+        static DataRow Row(XtraReport report, string column, string value) => Rows(report).Rows.Cast<DataRow>().Single(r => (string)r[column] == value);
+
+        [Fact]
+        public void The_stock_reports_show_the_stock_moves_and_prices_of_the_products_chosen()
+        {
+            World w = Make();
+            foreach (string name in new[] { "ActualStock", "StockEvaluation" })
+            {
+                XtraReport stock = Show(name, "Product,Store", f =>
+                {
+                    Control<ComboBox>(f, "cbProduct").SelectedValue = w.ProductId;
+                    Control<ComboBox>(f, "cbStore").SelectedValue = w.StoreId;
+                });
+                DataRow row = Rows(stock).Rows.Cast<DataRow>().Single();
+                Assert.Equal((w.Product, w.Store, 6.0, 5.0, 30.0), ((string)row["ProductName"], (string)row["StoreName"], (double)row["Quantity"], (double)row["Cost"], (double)row["Value"]));
+            }
+
+            XtraReport movement = Show("ProductMovement", "Product,Store,Branch,Date", f => Control<ComboBox>(f, "cbProduct").SelectedValue = w.ProductId);
+            Assert.Equal(new[] { (10.0, 0.0, 10.0), (0.0, 4.0, 6.0) }, Rows(movement).Rows.Cast<DataRow>().Select(r => ((double)r["In"], (double)r["Out"], (double)r["Balance"])));
+            Assert.Equal((w.Product, "كل المخازن", "كل الفروع"), (movement.Parameters["ProductName"].Value, movement.Parameters["StoreName"].Value, movement.Parameters["BranchName"].Value));
+
+            XtraReport prices = Show("ProductPriceList", "Product,Store,ProductCategory", f => Control<ComboBox>(f, "cbProductCategory").SelectedValue = w.CategoryId);
+            Assert.Equal(new[] { (w.LazyProduct, 0.0, 8.0), (w.Product, 6.0, 8.0) }, Rows(prices).Rows.Cast<DataRow>().Select(r => ((string)r["ProductName"], (double)r["Quantity"], (double)r["Level1Price"])).OrderBy(x => x.Item2));
+
+            XtraReport lazy = Show("LazyProducts", "Store,ProductCategory,Period", f => Control<ComboBox>(f, "cbProductCategory").SelectedValue = w.CategoryId);
+            Assert.Equal(new[] { w.LazyProduct }, Rows(lazy).Rows.Cast<DataRow>().Select(r => (string)r["ProductName"]));
+        }
+
+        [Fact]
+        public void A_report_refuses_to_show_without_its_required_parameter()
+        {
+            foreach (var (report, fields, message) in new[]
+            {
+                ("ProductMovement", "Product,Store,Branch,Date", "اختر الصنف الذى تريد تقرير حركات له"),
+                ("CustomerBalance", "Customer", "اختر العميل الذى تريد كشف حساب له"),
+                ("VendorProducts", "Vendor", "اختر المورد الذى تريد تقرير له"),
+                ("TrialBalance", "FinancialYear,Branch,Date", "عفوا .. اخترا السنة المالية !"),
+            })
+            {
+                FRM_ReportParameter frm = FRM_ReportParameter.getReportParameter;
+                frm.Clear_Fields();
+                frm.ReportName = report;
+                frm.Show_Fields(fields);
+                frm.Show();
+                Assert.Equal(message, Answered(() => Invoke(frm, "btnShowReport_ItemClick")));
+                Assert.False(frm.IsDisposed);
+                Assert.Empty(Application.OpenForms.OfType<FRM_Report>());
+                frm.Close();
+            }
+        }
+    }
+}
