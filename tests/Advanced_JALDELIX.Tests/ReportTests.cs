@@ -19,7 +19,7 @@ namespace Advanced_JALDELIX.Tests
     public class ReportTests
     {
         /// <summary>A store, a category, two products (one never sold), a customer and a vendor made through their
-        /// services; a purchase of 10 × 5 fully paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as
+        /// services (the vendor through the instance whose list the report screen reads); a purchase of 10 × 5 fully paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as
         /// SalesInvoiceService's slow path writes it (that path fails here for want of a StockTotal row).</summary>
         class World
         {
@@ -44,7 +44,7 @@ namespace Advanced_JALDELIX.Tests
             w.LazyProductId = AddProduct(w.LazyProduct);
             string e = "";
             w.CustomerId = (int)new CustomerService().add(w.Customer, 0, "", "0100", "", 0, DateTime.Today, "", "", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, false, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1, 0, 1);
-            w.VendorId = (int)new VendorService().add(w.Vendor, "", "0111", "", 0, DateTime.Today, "", "", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, false, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
+            w.VendorId = (int)Z.Core.DependencyInjection.DependencyRegister.GetInstance<VendorService>().add(w.Vendor, "", "0111", "", 0, DateTime.Today, "", "", e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, false, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
             Assert.NotEqual(0, new PurchaseService().add(new PurchaseHeader { VendorId = w.VendorId, Number = "1", Date = DateTime.Today, Note = "", TotalBefore = 50, TotalAfter = 50, Paid = 50 },
                 new List<PurchaseDetail> { new PurchaseDetail { ProductId = w.ProductId, StoreId = w.StoreId, UnitId = 2, Count = 10, Price = 5, Total = 50, Serial = "" } }));
 
@@ -100,7 +100,7 @@ namespace Advanced_JALDELIX.Tests
             frm.Show_Fields(fields);
             frm.Show();
             fill?.Invoke(frm);
-            Invoke(frm, "btnShowReport_ItemClick");
+            Assert.Null(Answered(() => Invoke(frm, "btnShowReport_ItemClick")));
             Assert.True(frm.IsDisposed, "the parameter screen closes once the report shows");
             FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
             XtraReport shown = (XtraReport)viewer.dv.DocumentSource;
@@ -136,6 +136,82 @@ namespace Advanced_JALDELIX.Tests
 
             XtraReport lazy = Show("LazyProducts", "Store,ProductCategory,Period", f => Control<ComboBox>(f, "cbProductCategory").SelectedValue = w.CategoryId);
             Assert.Equal(new[] { w.LazyProduct }, Rows(lazy).Rows.Cast<DataRow>().Select(r => (string)r["ProductName"]));
+        }
+
+        [Fact]
+        public void The_account_reports_show_the_balances_that_the_journal_entries_make()
+        {
+            World w = Make();
+            XtraReport chart = Show("AccountsBalance", "");
+            Assert.Equal((32.0, 20.0, 12.0), ((double)Row(chart, "Name", w.Customer)["Debit"], (double)Row(chart, "Name", w.Customer)["Credit"], (double)Row(chart, "Name", w.Customer)["Balance"]));
+            DataRow customers = Rows(chart).Rows.Cast<DataRow>().Single(r => (string)r["Name"] == "العملاء");
+            Assert.Equal(Rows(chart).Rows.Cast<DataRow>().Where(r => (int)r["Level"] == 4 && r["Number"].ToString().StartsWith("1104")).Sum(r => (double)r["Balance"]), (double)customers["Balance"], 6);
+
+            XtraReport trial = Show("TrialBalance", "FinancialYear,Branch,Date", f => Control<ComboBox>(f, "cbFinancialYear").SelectedValue = WorkContext.CurrentFinancialYear.Id);
+            Assert.Equal((12.0, 0.0), ((double)Row(trial, "Name", w.Customer)["BalanceDebit"], (double)Row(trial, "Name", w.Customer)["BalanceCredit"]));
+            Assert.Equal(Rows(trial).Rows.Cast<DataRow>().Sum(r => (double)r["Debit"]), Rows(trial).Rows.Cast<DataRow>().Sum(r => (double)r["Credit"]), 6);
+            Assert.Equal("كل الفروع", trial.Parameters["BranchName"].Value);
+
+            XtraReport income = Show("IncomeStatement", "Branch,Date");
+            DataTable Section(string band) => ((DataSet)((DetailReportBand)income.FindControl(band, false)).DataSource).Tables[0];
+            double sales = Section("DetailReport_Incomes").Rows.Cast<DataRow>().Sum(r => (double)r["Balance"]), cost = Section("DetailReport_CostOfSales").Rows.Cast<DataRow>().Sum(r => (double)r["Balance"]);
+            Assert.True(sales >= 32 && cost >= 20);
+            Assert.Equal(sales - cost, (double)income.Parameters["Net"].Value, 6);
+        }
+
+        [Fact]
+        public void The_contact_reports_show_the_statement_products_and_contacts_of_the_customer_or_vendor_chosen()
+        {
+            World w = Make();
+            foreach (string name in new[] { "CustomerBalance", "CustomerMovements" })
+            {
+                XtraReport statement = Show(name, "Customer", f => Control<ComboBox>(f, "cbCustomer").SelectedValue = w.CustomerId);
+                Assert.Equal(new[] { 0.0, 32.0, 12.0 }, Rows(statement).Rows.Cast<DataRow>().Select(r => (double)r["Balance"]));
+                Assert.Equal(w.Customer, statement.Parameters["CustomerName"].Value);
+            }
+            XtraReport vendorStatement = Show("VendorMovements", "Vendor", f => Control<ComboBox>(f, "cbVendor").SelectedValue = w.VendorId);
+            Assert.Equal(new[] { (0.0, 0.0, 0.0), (50.0, 50.0, 0.0) }, Rows(vendorStatement).Rows.Cast<DataRow>().Select(r => ((double)r["Debit"], (double)r["Credit"], (double)r["Balance"])));
+
+            XtraReport bought = Show("CustomerProducts", "Customer", f => Control<ComboBox>(f, "cbCustomer").SelectedValue = w.CustomerId);
+            Assert.Equal((w.Product, 4.0, 32.0), ((string)Row(bought, "ProductName", w.Product)["ProductName"], (double)Row(bought, "ProductName", w.Product)["Count"], (double)Row(bought, "ProductName", w.Product)["Total"]));
+            XtraReport sold = Show("VendorProducts", "Vendor", f => Control<ComboBox>(f, "cbVendor").SelectedValue = w.VendorId);
+            Assert.Equal(10.0, (double)Row(sold, "ProductName", w.Product)["Count"]);
+
+            FRM_ReportParameter.getReportParameter.ShowReport("CustomerContactList", null, null, null, null, null, null, null, null, null, null, null, null);
+            FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
+            Assert.Equal("0100", Row((XtraReport)viewer.dv.DocumentSource, "Name", w.Customer)["Mobile1"]);
+            viewer.Close();
+            FRM_ReportParameter.getReportParameter.ShowReport("VendorContactList", null, null, null, null, null, null, null, null, null, null, null, null);
+            viewer = Application.OpenForms.OfType<FRM_Report>().Single();
+            Assert.Equal("0111", Row((XtraReport)viewer.dv.DocumentSource, "Name", w.Vendor)["Mobile1"]);
+            viewer.Close();
+            // ShowReport keeps the parameter screen that it never showed as the one getReportParameter returns; shown and
+            // closed it makes way for a new one (whose lists hold the rows of later tests).
+            FRM_ReportParameter.getReportParameter.Show();
+            FRM_ReportParameter.getReportParameter.Close();
+        }
+
+        [Fact]
+        public void The_movement_reports_show_the_sales_purchases_and_cash_of_the_period()
+        {
+            World w = Make();
+            void Today(FRM_ReportParameter f) { Control<DateTimePicker>(f, "dpDateFrom").Value = DateTime.Today; Control<DateTimePicker>(f, "dpDateTo").Value = DateTime.Today; }
+            XtraReport most = Show("MoreProductsSelling", "Date", Today);
+            Assert.Equal((4.0, 32.0), ((double)Row(most, "ProductName", w.Product)["Quantity"], (double)Row(most, "ProductName", w.Product)["Total"]));
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), most.Parameters["DateFrom"].Value);
+
+            XtraReport sales = Show("Sales", "Date", Today);
+            Assert.Equal((32.0, 20.0, 12.0), ((double)Row(sales, "Name", w.Customer)["TotalAfter"], (double)Row(sales, "Name", w.Customer)["Paid"], (double)Row(sales, "Name", w.Customer)["Remaining"]));
+            XtraReport purchases = Show("Purchases", "Date", Today);
+            Assert.Equal(0.0, (double)Row(purchases, "Name", w.Vendor)["Remaining"]);
+            Assert.Empty(Rows(Show("Sales", "Date", f => { Control<DateTimePicker>(f, "dpDateFrom").Value = DateTime.Today.AddDays(1); Control<DateTimePicker>(f, "dpDateTo").Value = DateTime.Today.AddDays(2); })).Rows);
+
+            XtraReport cash = Show("ReceiptCash", "Branch,Date", f => Control<ComboBox>(f, "cbBranch").SelectedValue = WorkContext.CurrentBranch.Id);
+            DataRow[] lines = Rows(cash).Rows.Cast<DataRow>().ToArray();
+            Assert.Contains(lines, r => (double)r["In"] == 20);
+            Assert.Contains(lines, r => (double)r["Out"] == 50);
+            Assert.Equal(lines.Sum(r => (double)r["In"] - (double)r["Out"]), (double)lines.Last()["Balance"], 6);
+            Assert.Equal(WorkContext.CurrentBranch.Name, cash.Parameters["BranchName"].Value);
         }
 
         [Fact]

@@ -189,7 +189,6 @@ namespace Z.Data.Migrations
                     LANGUAGE sql STABLE AS $$
                         SELECT "Name", "CompanyName", "Mobile1", "Mobile2", "Telephone1", "Telephone2", "Mail", "Address", "City", "Country"
                         FROM {table}
-                        WHERE "IsActive"
                         ORDER BY "Name"
                     $$
                     """);
