@@ -108,6 +108,8 @@ namespace Advanced_JALDELIX.Tests
             return shown;
         }
 
+        static IEnumerable<DataGridView> Grids(Control c) => c.Controls.Cast<Control>().SelectMany(x => x is DataGridView g ? new[] { g } : Grids(x));
+
         static DataTable Rows(XtraReport report) => ((DataSet)report.DataSource).Tables[0];
 
         static DataRow Row(XtraReport report, string column, string value) => Rows(report).Rows.Cast<DataRow>().Single(r => (string)r[column] == value);
@@ -212,6 +214,77 @@ namespace Advanced_JALDELIX.Tests
             Assert.Contains(lines, r => (double)r["Out"] == 50);
             Assert.Equal(lines.Sum(r => (double)r["In"] - (double)r["Out"]), (double)lines.Last()["Balance"], 6);
             Assert.Equal(WorkContext.CurrentBranch.Name, cash.Parameters["BranchName"].Value);
+        }
+
+        [Fact]
+        public void The_parameter_screen_lists_the_rows_to_choose_from_and_clears_the_choices()
+        {
+            World w = Make();
+            FRM_ReportParameter frm = FRM_ReportParameter.getReportParameter;
+            frm.Show();
+            foreach (var (combo, value) in new (string, object)[] { ("cbProduct", w.ProductId), ("cbStore", w.StoreId), ("cbProductCategory", w.CategoryId), ("cbCustomer", w.CustomerId), ("cbVendor", w.VendorId), ("cbBranch", WorkContext.CurrentBranch.Id), ("cbFinancialYear", WorkContext.CurrentFinancialYear.Id) })
+            {
+                ComboBox cb = Control<ComboBox>(frm, combo);
+                Assert.Equal(combo == "cbBranch" ? "كل الفروع" : "اختر ...", cb.GetItemText(cb.Items[0]));
+                cb.SelectedValue = value;
+                Assert.Equal(value, cb.SelectedValue);
+            }
+            Assert.Equal(w.ProductId.ToString(), Control<TextBox>(frm, "tbProductID").Text);
+            Assert.Equal("وحدة", Control<ComboBox>(frm, "cbUnit").Items.Cast<object>().Select(x => Control<ComboBox>(frm, "cbUnit").GetItemText(x)).Last());
+
+            Invoke(frm, "btnClear_ItemClick");
+            Assert.Equal("", Control<TextBox>(frm, "tbProductID").Text);
+            foreach (string combo in new[] { "cbProduct", "cbStore", "cbProductCategory", "cbCustomer", "cbVendor", "cbBranch" })
+                Assert.True(Control<ComboBox>(frm, combo).SelectedValue == null || Convert.ToInt64(Control<ComboBox>(frm, combo).SelectedValue) == -1, combo);
+            frm.Close();
+        }
+
+        [Fact]
+        public void The_report_designer_lists_the_layouts_of_the_layout_folder_and_previews_one()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), SignedIn.Unique("layouts").Replace(" ", ""));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Barcode.repx"), "<XtraReportsLayoutSerializer Name=\"باركود الصنف\"><Parameters><Item1 Name=\"ProductName\" ValueInfo=\"شاشة\" /></Parameters></XtraReportsLayoutSerializer>");
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+            WorkContext.SysSetting.LayoutReportFolderPath = folder;
+            try
+            {
+                FRM_ReportDesigner designer = new FRM_ReportDesigner();
+                designer.Show();
+                ListBox layouts = Control<ListBox>(designer, "lbLayouts");
+                Assert.Equal(new[] { "Barcode.repx" }, layouts.Items.Cast<string>());
+                layouts.SelectedIndex = 0;
+                Control<Button>(designer, "btnPreview").PerformClick();
+                FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
+                XtraReport report = (XtraReport)viewer.dv.DocumentSource;
+                Assert.Equal(("باركود الصنف", "شاشة"), (report.Name, report.Parameters["ProductName"].Value));
+                viewer.Close();
+                designer.Close();
+            }
+            finally
+            {
+                WorkContext.SysSetting.LayoutReportFolderPath = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void The_print_preview_of_a_list_shows_the_rows_of_its_grid()
+        {
+            World w = Make();
+            FRM_SalesInvoiceList list = FRM_SalesInvoiceList.getFRM_SalesInvoiceList;
+            list.Show();
+            var menu = new BaseGridForm.GridViewColumnButtonMenu(list.gView);
+            menu.Init(list.gView.CalcHitInfo(System.Drawing.Point.Empty));
+            Assert.Equal(new[] { "طباعة", "معاينة الطباعة" }, menu.Items.Select(x => x.Caption));
+            Invoke(menu, "OnMenuItemClick", menu.Items[1], EventArgs.Empty);
+            FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
+            DataTable rows = (DataTable)((XtraReport)viewer.dv.DocumentSource).DataSource;
+            Assert.Equal(Grids(list).Single().Rows.Count, rows.Rows.Count);
+            Assert.Contains(rows.Rows.Cast<DataRow>(), r => (string)r["اسم العميل"] == w.Customer && (double)r["الاجمالى بعد الخصم"] == 32);
+            Assert.Equal(rows.Rows.Count, Grids(viewer.dv).Single().Rows.Count);
+            viewer.Close();
+            list.Close();
         }
 
         [Fact]
