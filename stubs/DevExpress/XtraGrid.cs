@@ -634,7 +634,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void RestoreLayoutFromXml(string xmlFile)
         {
             XmlDocument xml = new XmlDocument { XmlResolver = null };
-            xml.Load(xmlFile);
+            using (System.IO.FileStream file = System.IO.File.OpenRead(xmlFile)) xml.Load(file); // as a path: Load(string) reads a URI, where "\" becomes "/"
             if (xml.DocumentElement?.Name != "GridLayout") return;
             pendingLayout = xml;
             ApplyPendingLayout();
