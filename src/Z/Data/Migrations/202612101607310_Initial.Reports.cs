@@ -60,7 +60,8 @@ namespace Z.Data.Migrations
                 """);
 
             // The stock moves of a product (smallest units) with the balance after each; the balance counts the moves
-            // before DateFrom too.
+            // before DateFrom too. A move's branch is its transaction's, else that of the transaction's journal entry
+            // (PurchaseService leaves the transaction's branch 0).
             Sql("""
                 CREATE FUNCTION dbo."SP_RPT_ProductMovement"(product_id bigint, branch_id integer, store_id integer,
                                                             date_from timestamp, date_to timestamp)
@@ -75,7 +76,8 @@ namespace Z.Data.Migrations
                           JOIN com."Store" s ON s."Id" = st."StoreId"
                           LEFT JOIN acc."Transaction" t ON t."Id" = st."TransactionId"
                           WHERE st."ProductId" = product_id AND (store_id IS NULL OR st."StoreId" = store_id)
-                            AND (branch_id IS NULL OR t."BranchId" = branch_id)) m
+                            AND (branch_id IS NULL OR COALESCE(NULLIF(t."BranchId", 0), (SELECT MAX(h."BranchId") FROM acc."JournalEntryHeader" h
+                                                                                        WHERE h."TransactionId" = t."Id")) = branch_id)) m
                     WHERE (date_from IS NULL OR m."Date" >= date_from::date) AND (date_to IS NULL OR m."Date" < date_to::date + 1)
                     ORDER BY m."Date", m."Id"
                 $$
