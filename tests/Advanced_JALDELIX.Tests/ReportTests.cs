@@ -19,8 +19,9 @@ namespace Advanced_JALDELIX.Tests
     public class ReportTests
     {
         /// <summary>A store, a category, two products (one never sold), a customer and a vendor made through their
-        /// services (the vendor through the instance whose list the report screen reads); a purchase of 10 × 5 fully paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as
-        /// SalesInvoiceService's slow path writes it (that path fails here for want of a StockTotal row).</summary>
+        /// services (the vendor through the instance whose list the report screen reads); a purchase of 10 × 5 fully
+        /// paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as SalesInvoiceService's slow path
+        /// writes it (that path fails here for want of a StockTotal row).</summary>
         class World
         {
             public int StoreId, CategoryId, CustomerId, VendorId;
