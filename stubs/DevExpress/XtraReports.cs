@@ -104,7 +104,7 @@ namespace DevExpress.XtraReports.UI
         public void LoadLayout(string fileName)
         {
             XmlDocument xml = new XmlDocument { XmlResolver = null };
-            xml.Load(fileName);
+            using (System.IO.FileStream file = System.IO.File.OpenRead(fileName)) xml.Load(file);
             XmlElement root = xml.DocumentElement;
             if (root.HasAttribute("Name")) Name = root.GetAttribute("Name");
             if (root.HasAttribute("DataMember")) DataMember = root.GetAttribute("DataMember");

@@ -33,7 +33,7 @@ namespace DevExpress.XtraTreeList
         public void RestoreLayoutFromXml(string xmlFile)
         {
             XmlDocument xml = new XmlDocument { XmlResolver = null };
-            xml.Load(xmlFile);
+            using (System.IO.FileStream file = System.IO.File.OpenRead(xmlFile)) xml.Load(file);
             if (xml.DocumentElement?.Name != "TreeListLayout") return;
             HashSet<string> expanded = new HashSet<string>(xml.DocumentElement.GetElementsByTagName("Expanded").Cast<XmlElement>().Select(e => e.GetAttribute("Path")));
             foreach (TreeNode n in All(Nodes))
@@ -86,7 +86,7 @@ namespace DevExpress.XtraNavBar
         public void RestoreFromXml(string xmlFile)
         {
             XmlDocument xml = new XmlDocument { XmlResolver = null };
-            xml.Load(xmlFile);
+            using (System.IO.FileStream file = System.IO.File.OpenRead(xmlFile)) xml.Load(file);
             if (xml.DocumentElement?.Name == "NavBarLayout"
                 && int.TryParse(xml.DocumentElement.GetAttribute("Width"), NumberStyles.Integer, CultureInfo.InvariantCulture, out int width) && width > 0)
                 Width = width;
