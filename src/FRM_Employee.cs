@@ -99,6 +99,11 @@ namespace Advanced_JALDELIX.View
             cbPercentForWork.SelectedIndex = -1;
             cbPercentForWork.Text = "اختر نوع العمل مقابل النسبه ... ...";
 
+            cbSkillsDegree.ValueMember = "Value";
+            cbSkillsDegree.DisplayMember = "Display";
+            cbSkillsDegree.DataSource = Employee.get_ComboBox_Degrees();
+            cbSkillsDegree.SelectedIndex = -1;
+
             #endregion
 
             #endregion

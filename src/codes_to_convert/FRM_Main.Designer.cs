@@ -176,6 +176,8 @@ namespace Advanced_JALDELIX.View
             this.tbProductCodeSearch = new System.Windows.Forms.TextBox();
             this.workspaceManager1 = new DevExpress.Utils.WorkspaceManager();
             this.ribbonPageGroup13 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.btnEmployee = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroup26 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BVCDropdownMenu)).BeginInit();
             this.panel1.SuspendLayout();
@@ -275,9 +277,10 @@ namespace Advanced_JALDELIX.View
             this.barCategory,
             this.btnProductAttribute,
             this.btnProductAttributesList,
-            this.btnReportDesigner});
+            this.btnReportDesigner,
+            this.btnEmployee});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
-            this.ribbon.MaxItemId = 156;
+            this.ribbon.MaxItemId = 157;
             this.ribbon.Name = "ribbon";
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.ribbonPageالرئيسية,
@@ -1192,6 +1195,13 @@ namespace Advanced_JALDELIX.View
             this.btnReportDesigner.Name = "btnReportDesigner";
             this.btnReportDesigner.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnReportDesigner_ItemClick);
             // 
+            // btnEmployee
+            // 
+            this.btnEmployee.Caption = "الموظفين";
+            this.btnEmployee.Id = 156;
+            this.btnEmployee.Name = "btnEmployee";
+            this.btnEmployee.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnEmployee_ItemClick);
+            // 
             // ribbonPageالرئيسية
             // 
             this.ribbonPageالرئيسية.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
@@ -1502,10 +1512,18 @@ namespace Advanced_JALDELIX.View
             // 
             // ribbonPageالموظفين
             // 
+            this.ribbonPageالموظفين.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageGroup26});
             this.ribbonPageالموظفين.Image = ((System.Drawing.Image)(resources.GetObject("ribbonPageالموظفين.Image")));
             this.ribbonPageالموظفين.Name = "ribbonPageالموظفين";
             this.ribbonPageالموظفين.Text = "الموظفين";
             this.ribbonPageالموظفين.Visible = false;
+            // 
+            // ribbonPageGroup26
+            // 
+            this.ribbonPageGroup26.ItemLinks.Add(this.btnEmployee);
+            this.ribbonPageGroup26.Name = "ribbonPageGroup26";
+            this.ribbonPageGroup26.Text = "الموظفين";
             // 
             // rpgReports
             // 
@@ -1877,5 +1895,7 @@ namespace Advanced_JALDELIX.View
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rbgProductAttributes;
         private DevExpress.XtraBars.BarButtonItem btnReportDesigner;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup24;
+        private DevExpress.XtraBars.BarButtonItem btnEmployee;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup26;
     }
 }

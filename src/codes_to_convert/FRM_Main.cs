@@ -739,5 +739,10 @@ namespace Advanced_JALDELIX.View
         {
             new FRM_ReportDesigner().ShowDialog();
         }
+
+        private void btnEmployee_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            FRM_Employee.getFRM_Employee.Show();
+        }
     }
 }

@@ -125,8 +125,70 @@ namespace Advanced_JALDELIX.Controller
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 string x = "Failed";
+                var employee = db.Employees.Find(Id);
+                if (employee != null)
+                {
+                    if (db.Warrenties.Any(w => w.EmployeeId == Id))
+                    {
+                        x = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+                    }
+                    else
+                    {
+                        RemoveDetails(db, employee);
+                        db.Employees.Remove(employee);
+                        db.SaveChanges();
+                        UpdateEmployeesProperty();
+                        x = "Success";
+                    }
+                }
                 return x;
             }
+        }
+
+        internal int add(Employee employee)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                db.Employees.Add(employee);
+                db.SaveChanges();
+                UpdateEmployeesProperty();
+                return employee.Id;
+            }
+        }
+
+        internal int Update(Employee employee)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                var entity = db.Employees.Find(employee.Id);
+                if (entity != null)
+                {
+                    db.Entry(entity).CurrentValues.SetValues(employee);
+                    RemoveDetails(db, entity);
+                    foreach (var i in employee.EmployeeCapabilities) entity.EmployeeCapabilities.Add(i);
+                    foreach (var i in employee.EmployeeExperiences) entity.EmployeeExperiences.Add(i);
+                    foreach (var i in employee.EmployeeDeductions) entity.EmployeeDeductions.Add(i);
+                    db.SaveChanges();
+                    UpdateEmployeesProperty();
+                }
+                return entity != null ? entity.Id : 0;
+            }
+        }
+
+        private static void RemoveDetails(AdvancedJALDELIX_WinFormsEntities db, Employee employee)
+        {
+            db.EmployeeCapabilities.RemoveRange(employee.EmployeeCapabilities.ToList());
+            db.EmployeeExperiences.RemoveRange(employee.EmployeeExperiences.ToList());
+            db.Set<EmployeeDeduction>().RemoveRange(employee.EmployeeDeductions.ToList());
+        }
+
+        internal List<ComboBoxItem<int>> get_ComboBox_Degrees()
+        {
+            return db.Set<Degree>().Select(x => new ComboBoxItem<int>
+            {
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
         }
 
         public int getEmployeeIndex(int Id)

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net.Mail;
@@ -136,6 +137,28 @@ namespace Advanced_JALDELIX.View
         #region New_Fields
         void New_Fields()
         {
+            ClearFields(tabEmployee);
+            tbId.Text = tbName.Text = lblPosition.Text = string.Empty;
+            chIsActive.Checked = true;
+            dgvSkills.Rows.Clear();
+            dgvExpeience.Rows.Clear();
+            dgvEmployeeDeduction.Rows.Clear();
+            pbPersonalPicture.Image = pbCapabilityPhoto.Image = null;
+            chVacation_CheckedChanged(chVacation, EventArgs.Empty);
+            chSick_CheckedChanged(chSick, EventArgs.Empty);
+            chHasPercent_CheckedChanged(chHasPercent, EventArgs.Empty);
+        }
+
+        void ClearFields(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is TextBox) c.Text = string.Empty;
+                else if (c is ComboBox) ((ComboBox)c).SelectedIndex = -1;
+                else if (c is DateEdit) ((DateEdit)c).EditValue = null;
+                else if (c is CheckEdit) ((CheckEdit)c).Checked = false;
+                ClearFields(c);
+            }
         }
         #endregion
         //=====================================
@@ -143,7 +166,147 @@ namespace Advanced_JALDELIX.View
         string Save()
         {
             string m_result = "failed";
+            if (!string.IsNullOrEmpty(Validate_Fields()))
+            {
+                MessageBox.Show(Validate_Fields(), "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return m_result;
+            }
+            Employee employee = new Employee
+            {
+                Id = string.IsNullOrEmpty(tbId.Text.Trim()) ? 0 : int.Parse(tbId.Text),
+                IsActive = chIsActive.Checked,
+                Name = tbName.Text.Trim(),
+                BirthDate = dtpBirthDate.EditValue as DateTime?,
+                HiringDate = dtpHiringDate.EditValue as DateTime?,
+                NationalNumber = tbNationalId.Text,
+                EducationalQualification = tbEducationalQualification.Text,
+                SocialStateId = cbSocialStatus.SelectedValue as int?,
+                Dependants = string.IsNullOrEmpty(tbDependants.Text) ? (int?)null : int.Parse(tbDependants.Text),
+                GenderId = cbGender.SelectedValue as int?,
+                JobId = cbJob.SelectedValue as int?,
+                DepartmentId = cbDepartment.SelectedValue as int?,
+                ManagerId = cbManger.SelectedValue as int?,
+                CountryId = cbCountry.SelectedValue as int?,
+                CityId = cbCity.SelectedValue as int?,
+                Region = tbArea.Text,
+                Address = tbAddress.Text,
+                Mail1 = tbMail1.Text,
+                Mail2 = tbMail2.Text,
+                Mobile1 = tbMobile1.Text,
+                Mobile2 = tbMobile2.Text,
+                Telephone1 = tbTelephone1.Text,
+                Telephone2 = tbTelephone2.Text,
+                Twitter = tbTwitter.Text,
+                Facebook = tbFaceBook.Text,
+                DismissDate = dtpDismissalDate.EditValue as DateTime?,
+                DismissCause = tbDismissalReason.Text,
+                PersonalPicture = ImageBytes(pbPersonalPicture.Image),
+                CycleId = cbSalaryDurationPayment.SelectedValue as int?,
+                WorkStartTime = dtpStartWorkingHour.Value,
+                WorkEndTime = dtpEndWorkingHour.Value,
+                NoWorkDaysPerWeek = (int)Number(tbNoOfWorkDays.Text),
+                NoWorkHoursPerDays = tbNumberDailyWorkHours.Text.Contains(":") ? TimeSpan.Parse(tbNumberDailyWorkHours.Text).TotalHours : Number(tbNumberDailyWorkHours.Text),
+                IsPartner = chIsPartner.Checked,
+                FixedSalary = Number(tbFixedSalaryAmount.Text),
+                BasicSalary = Number(tbBasicSalary.Text),
+                IsHasPercentSalary = chHasPercent.Checked,
+                SalaryPercentWorkId = chHasPercent.Checked ? cbPercentForWork.SelectedValue as int? : null,
+                PercentSalary = Number(tbPercentAmount.Text),
+                MaxSolfa = Number(tbMaxSolfa.Text),
+                IsHasInsurance = chHasInsurance.Checked,
+                InsuranceAmount = Number(tbInsuranceAmount.Text),
+                IsInsuranceCompanyClaimPercent = chIsHasCompanyClaim.Checked,
+                InsuranceCompanyClaim = Number(tbInsuranceCompanyClaim.Text),
+                IsHasSickDays = chSick.Checked,
+                SickDaysCountInHours = (int)Number(tbSickVacationHour.Text),
+                SickDaysMonths = (int)Number(tbSickVacationMonths.Text),
+                SickDaysMaxInHours = (int)Number(tbMaxSickAbsent.Text),
+                IsHasHolidays = chVacation.Checked,
+                HolidaysCountInHours = (int)Number(tbVacationHours.Text),
+                HolidaysMonths = (int)Number(tbVacationMonths.Text),
+                HolidaysMaxInHours = (int)Number(tbMaxVacationHours.Text),
+            };
+            var degrees = Employee.get_ComboBox_Degrees();
+            foreach (DataGridViewRow row in dgvSkills.Rows)
+                employee.EmployeeCapabilities.Add(new EmployeeCapability
+                {
+                    Name = row.Cells["dgvSkillsColName"].Value?.ToString(),
+                    DegreeId = degrees.First(x => x.Display == row.Cells["dgvSkillsColDegree"].Value?.ToString()).Value,
+                    Date = row.Cells["dgvSkillsCollDate"].Value as DateTime?,
+                    Place = row.Cells["dgvSkillsColPlace"].Value?.ToString(),
+                    Note = row.Cells["dgvSkillsColNote"].Value?.ToString(),
+                });
+            foreach (DataGridViewRow row in dgvExpeience.Rows)
+                employee.EmployeeExperiences.Add(new EmployeeExperience
+                {
+                    CompanyName = row.Cells["dgvExperienceColPlace"].Value?.ToString(),
+                    Position = row.Cells["dgvExperienceColNatural"].Value?.ToString(),
+                    StartDate = row.Cells["dgvExperienceColStart"].Value as DateTime?,
+                    EndDate = row.Cells["dgvExperienceColEnd"].Value as DateTime?,
+                    Note = row.Cells["dgvExperienceColNote"].Value?.ToString(),
+                });
+            foreach (DataGridViewRow row in dgvEmployeeDeduction.Rows)
+                employee.EmployeeDeductions.Add(new EmployeeDeduction
+                {
+                    DeductionId = new DeductionController().Deductions.First(x => x.Name == row.Cells["ColName"].Value.ToString()).Id,
+                    Amount = Number(row.Cells["ColCost"].Value.ToString()),
+                });
+
+            if (employee.Id == 0 ? Employee.IsEmployeePresent_For_New(employee.Name) : Employee.IsEmployeePresent_For_Update(employee.Id, employee.Name))
+            {
+                MessageBox.Show("اسم الموظف موجود مسبقا .. لا يمكن تكرار البيانات", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return m_result;
+            }
+            int id = employee.Id == 0 ? Employee.add(employee) : Employee.Update(employee);
+            if (id > 0)
+            {
+                tbId.Text = id.ToString();
+                Bind_dgvEmployees();
+                Position = Employee.getEmployeeIndex(id);
+                Refresh_lblPosition();
+                MessageBox.Show("لقد تم الحفظ بنجاح", "حفظ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                m_result = "success";
+            }
             return m_result;
+        }
+
+        static double Number(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : 0;
+        }
+
+        static byte[] ImageBytes(System.Drawing.Image image)
+        {
+            if (image == null)
+                return null;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new System.Drawing.Bitmap(image).Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        private void btnAddSkillToGrid_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(tbSkillsName.Text.Trim()) || cbSkillsDegree.SelectedIndex == -1)
+            {
+                MessageBox.Show("أدخل اسم المؤهل والتقدير اولا!", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            dgvSkills.Rows.Add(null, tbSkillsName.Text.Trim(), cbSkillsDegree.Text, dtpSkillsDate.Value, tbSkillsPlace.Text, tbSkillsNote.Text);
+            tbSkillsName.Text = tbSkillsPlace.Text = tbSkillsNote.Text = string.Empty;
+        }
+
+        private void btnAddExpreienceToGrid_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(tbExperiencePlace.Text.Trim()))
+            {
+                MessageBox.Show("أدخل جهة العمل اولا!", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            dgvExpeience.Rows.Add(null, tbExperiencePlace.Text.Trim(), tbExperienceNatural.Text, dtpExprienceStartDate.EditValue, dtpExprienceEndDate.EditValue, tbExprienceNote.Text);
+            tbExperiencePlace.Text = tbExperienceNatural.Text = tbExprienceNote.Text = string.Empty;
         }
         #endregion
         //=====================================

@@ -219,6 +219,8 @@ namespace Z.Data.Migrations
                     (12, 'إذن استلام أصناف'), (13, 'إذن صرف أصناف'), (14, 'إيرادات'), (15, 'مصروفات')
                 """);
             ResetIdentity("acc.\"JournalEntryCategory\"");
+
+            AddEmployeeRows();
         }
 
         /// <summary>Moves the identity of table's "Id" past the rows inserted with explicit ids.</summary>
