@@ -27,7 +27,7 @@ namespace Advanced_JALDELIX.View
             this.groupBox1 = new GroupBox { Name = "groupBox1", Location = new Point(10, 55), Size = new Size(230, 595), Text = "الموظفين" };
             this.tbFilter = new TextBox { Name = "tbFilter", Location = new Point(50, 20), Size = new Size(170, 20) };
             this.btnClear = new SimpleButton { Name = "btnClear", Location = new Point(8, 18), Size = new Size(38, 23), Text = "مسح" };
-            this.dgvEmployees = new DataGridView { Name = "dgvEmployees", Location = new Point(8, 48), Size = new Size(212, 500), AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            this.dgvEmployees = new DataGridView { Name = "dgvEmployees", Location = new Point(8, 48), Size = new Size(212, 500), AllowUserToAddRows = false, AutoGenerateColumns = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             this.btnFirst = new SimpleButton { Name = "btnFirst", Location = new Point(178, 558), Size = new Size(42, 25), Text = "الأول" };
             this.btnPrevious = new SimpleButton { Name = "btnPrevious", Location = new Point(134, 558), Size = new Size(42, 25), Text = "السابق" };
             this.btnNext = new SimpleButton { Name = "btnNext", Location = new Point(52, 558), Size = new Size(42, 25), Text = "التالى" };
@@ -174,6 +174,7 @@ namespace Advanced_JALDELIX.View
             this.btnAddDeductionToGrid = new SimpleButton { Name = "btnAddDeductionToGrid", Location = new Point(175, 9), Size = new Size(115, 23), Text = "إضافة للموظف" };
             this.btndgvDeductionDeleteRow = new SimpleButton { Name = "btndgvDeductionDeleteRow", Location = new Point(55, 9), Size = new Size(115, 23), Text = "حذف السطر" };
             this.dgvEmployeeDeduction = new DataGridView { Name = "dgvEmployeeDeduction", Location = new Point(5, 40), Size = new Size(705, 485), AllowUserToAddRows = false };
+            this.dgvEmployees.Columns.AddRange(new DataGridViewColumn[] { new DataGridViewTextBoxColumn { Name = "ID", DataPropertyName = "ID" }, new DataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name", HeaderText = "الاسم" } });
             this.dgvSkillsColID = new DataGridViewTextBoxColumn { Name = "dgvSkillsColID", HeaderText = "م", Visible = false };
             this.dgvSkillsColName = new DataGridViewTextBoxColumn { Name = "dgvSkillsColName", HeaderText = "المؤهل" };
             this.dgvSkillsColDegree = new DataGridViewTextBoxColumn { Name = "dgvSkillsColDegree", HeaderText = "التقدير" };

@@ -1,3 +1,8 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using DevExpress.XtraEditors;
+
 namespace Advanced_JALDELIX.View
 {
     partial class FRM_Deductions
@@ -29,12 +34,27 @@ namespace Advanced_JALDELIX.View
         private void InitializeComponent()
         {
             this.SuspendLayout();
+            this.label1 = new Label { Location = new Point(410, 15), Size = new Size(90, 15), Text = "الاسم" };
+            this.tbName = new TextBox { Name = "tbName", Location = new Point(200, 12), Size = new Size(205, 20) };
+            this.label2 = new Label { Location = new Point(410, 43), Size = new Size(90, 15), Text = "القيمة" };
+            this.tbAmount = new TextBox { Name = "tbAmount", Location = new Point(200, 40), Size = new Size(205, 20) };
+            this.chIsActive = new CheckEdit { Name = "chIsActive", Location = new Point(90, 40), Size = new Size(100, 20), Text = "نشط", Checked = true };
+            this.btnSave = new SimpleButton { Name = "btnSave", Location = new Point(410, 70), Size = new Size(90, 25), Text = "حفظ" };
+            this.btnNew = new SimpleButton { Name = "btnNew", Location = new Point(315, 70), Size = new Size(90, 25), Text = "جديد" };
+            this.btnDelete = new SimpleButton { Name = "btnDelete", Location = new Point(220, 70), Size = new Size(90, 25), Text = "حذف" };
+            this.dgvDeductions = new DataGridView { Name = "dgvDeductions", Location = new Point(10, 105), Size = new Size(490, 280), AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            this.Controls.AddRange(new Control[] { this.label1, this.tbName, this.label2, this.tbAmount, this.chIsActive, this.btnSave, this.btnNew, this.btnDelete, this.dgvDeductions });
+            this.btnSave.Click += this.btnSave_Click;
+            this.btnNew.Click += this.btnNew_Click;
+            this.btnDelete.Click += this.btnDelete_Click;
+            this.dgvDeductions.DoubleClick += this.dgvDeductions_DoubleClick;
+            this.tbAmount.KeyPress += (s, e) => HelperController.OnKeyPress_Validate_Decimal(s, e);
             // 
             // FRM_Deductions
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 460);
+            this.ClientSize = new System.Drawing.Size(510, 395);
             this.Name = "FRM_Deductions";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -44,5 +64,15 @@ namespace Advanced_JALDELIX.View
         }
 
         #endregion
+
+        private Label label1;
+        private Label label2;
+        private TextBox tbName;
+        private TextBox tbAmount;
+        private CheckEdit chIsActive;
+        private SimpleButton btnSave;
+        private SimpleButton btnNew;
+        private SimpleButton btnDelete;
+        private DataGridView dgvDeductions;
     }
 }
