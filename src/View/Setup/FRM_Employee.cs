@@ -154,7 +154,11 @@ namespace Advanced_JALDELIX.View
             foreach (Control c in parent.Controls)
             {
                 if (c is TextBox) c.Text = string.Empty;
-                else if (c is ComboBox) ((ComboBox)c).SelectedIndex = -1;
+                else if (c is ComboBox)
+                {
+                    ((ComboBox)c).SelectedIndex = -1;
+                    ((ComboBox)c).SelectedIndex = -1; // Mono's first -1 selects the first item of a bound list
+                }
                 else if (c is DateEdit) ((DateEdit)c).EditValue = null;
                 else if (c is CheckEdit) ((CheckEdit)c).Checked = false;
                 ClearFields(c);
@@ -334,7 +338,7 @@ namespace Advanced_JALDELIX.View
             cbGender.SelectedValue = Employee.Employees[Index].GenderId;
             cbJob.SelectedValue = Employee.Employees[Index].JobId;
             cbDepartment.SelectedValue = Employee.Employees[Index].DepartmentId;
-            cbManger.SelectedValue = Employee.Employees[Index].ManagerId;
+            cbManger.SelectedValue = (object)Employee.Employees[Index].ManagerId ?? -1;
             cbCountry.SelectedValue = Employee.Employees[Index].CountryId;
             cbCity.SelectedValue = Employee.Employees[Index].CityId;
             tbArea.Text = Employee.Employees[Index].Region;
@@ -365,7 +369,7 @@ namespace Advanced_JALDELIX.View
             tbFixedSalaryAmount.Text = Employee.Employees[Index].FixedSalary.ToString();
             tbBasicSalary.Text = Employee.Employees[Index].BasicSalary.ToString();
             chHasPercent.Checked = Employee.Employees[Index].IsHasPercentSalary;
-            cbPercentForWork.SelectedValue = Employee.Employees[Index].SalaryPercentWorkId;
+            cbPercentForWork.SelectedValue = (object)Employee.Employees[Index].SalaryPercentWorkId ?? -1;
             tbPercentAmount.Text = Employee.Employees[Index].PercentSalary.ToString();
             tbMaxSolfa.Text = Employee.Employees[Index].MaxSolfa.ToString();
             chHasInsurance.Checked = Employee.Employees[Index].IsHasInsurance;
@@ -445,18 +449,6 @@ namespace Advanced_JALDELIX.View
                 C_Name.Value = i.Deduction.Name;
                 DataGridViewTextBoxCell C_Cost = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColCost"];
                 C_Cost.Value = i.Amount;
-            }
-             //=========dgv_Motivation
-            dgvEmployeeDeduction.Rows.Clear();
-            foreach (EmployeeDeduction i in Employee.Employees[Index].EmployeeDeductions)
-            {
-                int n = dgvEmployeeDeduction.Rows.Add();
-                DataGridViewTextBoxCell C_ID = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColID"];
-                C_ID.Value = i.Id;
-                DataGridViewTextBoxCell C_Name = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColName"];
-                C_Name.Value = i.Deduction.Name;
-                DataGridViewTextBoxCell C_Amount = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["dgvMotivationColAmount"];
-                C_Amount.Value = i.Amount;
             }
         }
         //=====================================
