@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.View;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
 using Z.Data.Model;
@@ -43,10 +44,15 @@ namespace Advanced_JALDELIX.Tests
             return texts;
         }
 
-        /// <summary>The employee screen as the ribbon button of FRM_Main opens it.</summary>
+        /// <summary>The employee screen as the ribbon button of FRM_Main opens it; the main window (never shown,
+        /// so its FormClosed does not come) is then let go as closing it would.</summary>
         static FRM_Employee Open()
         {
-            Call(FRM_Main.getMainForm, "btnEmployee_ItemClick");
+            FRM_Main main = FRM_Main.getMainForm;
+            BarItem button = C<BarItem>(main, "btnEmployee");
+            typeof(BarItem).GetMethod("RaiseItemClick", Members).Invoke(button, new object[] { main });
+            typeof(FRM_Main).GetField("frm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            main.Dispose();
             return FRM_Employee.getFRM_Employee;
         }
 
@@ -92,7 +98,6 @@ namespace Advanced_JALDELIX.Tests
             FRM_Employee form = Open();
             try
             {
-                form.Show();
                 Fill(form, name, jobId, departmentId);
                 C<CheckEdit>(form, "chVacation").Checked = true;
                 C<TextBox>(form, "tbVacationHours").Text = "21";
@@ -160,7 +165,6 @@ namespace Advanced_JALDELIX.Tests
             FRM_Employee form = Open();
             try
             {
-                form.Show();
                 Fill(form, name, jobId, departmentId);
                 C<TextBox>(form, "tbMobile1").Text = "";
                 C<TextBox>(form, "tbMail2").Text = "ليس بريدا";
@@ -191,7 +195,6 @@ namespace Advanced_JALDELIX.Tests
             FRM_Employee form = Open();
             try
             {
-                form.Show();
                 Fill(form, name, jobId, departmentId);
                 C<TextBox>(form, "tbExperiencePlace").Text = "شركة الأمل";
                 Call(form, "btnAddExpreienceToGrid_Click");
@@ -276,7 +279,6 @@ namespace Advanced_JALDELIX.Tests
             FRM_Employee form = Open();
             try
             {
-                form.Show();
                 Fill(form, SignedIn.Unique("كريم"), jobId, departmentId);
                 Call(form, "btnRefreshDeduction_Click");
                 C<ComboBox>(form, "cbDeduction").SelectedValue = deductionId;
