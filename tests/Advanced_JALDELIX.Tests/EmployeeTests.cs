@@ -275,6 +275,7 @@ namespace Advanced_JALDELIX.Tests
         {
             int jobId = JobAndDepartment(out int departmentId);
             string deductionName = SignedIn.Unique("سلفة");
+            new DeductionController().add(SignedIn.Unique("بدل"), 10, true); // the deduction's id then differs from its row's on the employee
             int deductionId = new DeductionController().add(deductionName, 50, true);
             FRM_Employee form = Open();
             try
@@ -285,6 +286,8 @@ namespace Advanced_JALDELIX.Tests
                 Call(form, "btnAddEmployeeDeduction_Click");
                 Assert.Equal(new[] { "هذا الاستقطاع اضيف مسبقا للموظف!" }, Answering(() => Call(form, "btnAddEmployeeDeduction_Click")));
                 Answering(() => Call(form, "btnSave_ItemClick"));
+                form.refreshFields(new EmployeeController().getEmployeeIndex(int.Parse(C<TextBox>(form, "tbId").Text)));
+                Assert.Equal(new[] { "هذا الاستقطاع اضيف مسبقا للموظف!" }, Answering(() => Call(form, "btnAddEmployeeDeduction_Click")));
 
                 FRM_Deductions screen = FRM_Deductions.getFrmDeductions;
                 DataGridView grid = C<DataGridView>(screen, "dgvDeductions");

@@ -253,7 +253,7 @@ namespace Advanced_JALDELIX.View
             foreach (DataGridViewRow row in dgvEmployeeDeduction.Rows)
                 employee.EmployeeDeductions.Add(new EmployeeDeduction
                 {
-                    DeductionId = new DeductionController().Deductions.First(x => x.Name == row.Cells["ColName"].Value.ToString()).Id,
+                    DeductionId = int.Parse(row.Cells["ColID"].Value.ToString()),
                     Amount = Number(row.Cells["ColCost"].Value.ToString()),
                 });
 
@@ -445,7 +445,7 @@ namespace Advanced_JALDELIX.View
             {
                 int n = dgvEmployeeDeduction.Rows.Add();
                 DataGridViewTextBoxCell C_IID = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColId"];
-                C_IID.Value = i.Id;
+                C_IID.Value = i.DeductionId;
                 DataGridViewTextBoxCell C_Name = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColName"];
                 C_Name.Value = i.Deduction.Name;
                 DataGridViewTextBoxCell C_Cost = (DataGridViewTextBoxCell)dgvEmployeeDeduction.Rows[n].Cells["ColCost"];
