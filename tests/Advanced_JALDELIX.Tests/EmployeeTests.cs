@@ -8,6 +8,7 @@ using Advanced_JALDELIX.View;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
+using Z.Data.Core;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Tests
@@ -44,11 +45,13 @@ namespace Advanced_JALDELIX.Tests
             return texts;
         }
 
-        /// <summary>The employee screen as the ribbon button of FRM_Main opens it; the main window (never shown,
-        /// so its FormClosed does not come) is then let go as closing it would.</summary>
+        /// <summary>The employee screen as the ribbon button of FRM_Main opens it, its page shown to the signed-in user
+        /// (role MenuEmployee); the main window, never shown so never closed, is then let go as closing it would.</summary>
         static FRM_Employee Open()
         {
             FRM_Main main = FRM_Main.getMainForm;
+            WorkContext.CurrentUser.ApplyUserRoles();
+            Assert.True(main.ribbonPageالموظفين.Visible);
             BarItem button = C<BarItem>(main, "btnEmployee");
             typeof(BarItem).GetMethod("RaiseItemClick", Members).Invoke(button, new object[] { main });
             typeof(FRM_Main).GetField("frm", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
