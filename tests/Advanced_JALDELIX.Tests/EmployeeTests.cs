@@ -106,6 +106,7 @@ namespace Advanced_JALDELIX.Tests
                 C<TextBox>(form, "tbVacationHours").Text = "21";
                 C<TextBox>(form, "tbVacationMonths").Text = "12";
                 C<TextBox>(form, "tbMaxVacationHours").Text = "30";
+                C<PictureBox>(form, "pbPersonalPicture").Image = new System.Drawing.Bitmap(4, 4);
                 C<TextBox>(form, "tbSkillsName").Text = "محاسب قانونى";
                 C<ComboBox>(form, "cbSkillsDegree").SelectedValue = 3;
                 Call(form, "btnAddSkillToGrid_Click");
@@ -125,6 +126,7 @@ namespace Advanced_JALDELIX.Tests
                     Assert.Equal(8.5, saved.NoWorkHoursPerDays);
                     Assert.True(saved.IsHasHolidays);
                     Assert.Equal(21, saved.HolidaysCountInHours);
+                    Assert.NotEmpty(saved.PersonalPicture);
                     Assert.Equal(3, saved.EmployeeCapabilities.Single().DegreeId);
                     Assert.Equal("شركة النور", saved.EmployeeExperiences.Single().CompanyName);
                     Assert.Equal(150, saved.EmployeeDeductions.Single(x => x.DeductionId == deductionId).Amount);
@@ -138,6 +140,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(name, C<TextBox>(form, "tbName").Text);
                 Assert.Equal(jobId, C<ComboBox>(form, "cbJob").SelectedValue);
                 Assert.Equal("21", C<TextBox>(form, "tbVacationHours").Text);
+                Assert.Equal(4, C<PictureBox>(form, "pbPersonalPicture").Image.Width);
                 Assert.Equal(deductionName, C<DataGridView>(form, "dgvEmployeeDeduction").Rows.Cast<DataGridViewRow>().Single().Cells["ColName"].Value);
                 Assert.Equal("محاسب قانونى", C<DataGridView>(form, "dgvSkills").Rows[0].Cells["dgvSkillsColName"].Value);
 
