@@ -23,7 +23,7 @@ namespace Advanced_JALDELIX.View
             tbId = new TextBox { Name = "tbId", Bounds = new Rectangle(794, 59, 100, 20), ReadOnly = true };
             label2 = new Label { Bounds = new Rectangle(694, 62, 90, 15), Text = "اسم الموظف" };
             tbName = new TextBox { Name = "tbName", Bounds = new Rectangle(444, 59, 250, 20) };
-            chIsActive = new CheckEdit { Name = "chIsActive", Bounds = new Rectangle(334, 59, 100, 20), Text = "نشط" };
+            chIsActive = new CheckEdit { Name = "chIsActive", Bounds = new Rectangle(334, 59, 100, 20), Text = "نشط", Checked = true };
             groupBox1 = new GroupBox { Name = "groupBox1", Bounds = new Rectangle(10, 55, 230, 595), Text = "الموظفين" };
             tbFilter = new TextBox { Name = "tbFilter", Bounds = new Rectangle(50, 20, 170, 20) };
             btnClear = new SimpleButton { Name = "btnClear", Bounds = new Rectangle(8, 18, 38, 23), Text = "مسح" };
