@@ -157,9 +157,10 @@ namespace Advanced_JALDELIX.Tests
 
             XtraReport income = Show("IncomeStatement", "Branch,Date");
             DataTable Section(string band) => ((DataSet)((DetailReportBand)income.FindControl(band, false)).DataSource).Tables[0];
-            double sales = Section("DetailReport_Incomes").Rows.Cast<DataRow>().Sum(r => (double)r["Balance"]), cost = Section("DetailReport_CostOfSales").Rows.Cast<DataRow>().Sum(r => (double)r["Balance"]);
+            double Total(string band) => Section(band).Rows.Cast<DataRow>().Sum(r => (double)r["Balance"]);
+            double sales = Total("DetailReport_Incomes"), cost = Total("DetailReport_CostOfSales");
             Assert.True(sales >= 32 && cost >= 20);
-            Assert.Equal(sales - cost, (double)income.Parameters["Net"].Value, 6);
+            Assert.Equal(sales - cost - Total("DetailReport_Expenses") + Total("DetailReport_OtherIncomes"), (double)income.Parameters["Net"].Value, 6);
         }
 
         [Fact]
