@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
+using Advanced_JALDELIX.Model;
 
 namespace Advanced_JALDELIX.View
 {
@@ -61,7 +62,7 @@ namespace Advanced_JALDELIX.View
             if (dgvCustomers.CurrentRow == null)
                 return;
             FRM_Customer frmCustomer = FRM_Customer.getFRM_Customer;
-            frmCustomer.RefreshFields(customerService.getCustomerIndex(Convert.ToInt64(dgvCustomers.CurrentRow.Cells["ID"].Value)));
+            frmCustomer.RefreshFields(customerService.getCustomerIndex(Convert.ToInt64(((dgvCustomerList)dgvCustomers.CurrentRow.DataBoundItem).ID)));
             frmCustomer.Refresh_lblPosition();
             frmCustomer.Show();
         }
@@ -70,7 +71,7 @@ namespace Advanced_JALDELIX.View
         {
             if (dgvCustomers.CurrentRow == null || ConfirmNotification("هل تريد حذف العميل بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
                 return;
-            string result = customerService.Delete(Convert.ToInt32(dgvCustomers.CurrentRow.Cells["ID"].Value));
+            string result = customerService.Delete(Convert.ToInt32(((dgvCustomerList)dgvCustomers.CurrentRow.DataBoundItem).ID));
             if (result == "Success")
                 DataRefresh();
             else

@@ -95,7 +95,7 @@ namespace Advanced_JALDELIX.Tests
                 list.Show();
                 Set(list, "tbFilter", name);
                 Click(list, "btnRefresh_Click");
-                Assert.Equal(name, Get<DataGridView>(list, "dgvCustomers").Rows.Cast<DataGridViewRow>().Single().Cells["Name"].Value);
+                Assert.Equal(name, Get<DataGridView>(list, "dgvCustomers").Rows.Cast<DataGridViewRow>().Select(r => ((dgvCustomerList)r.DataBoundItem).Name).Single());
                 list.Dispose();
             }
             finally
