@@ -54,6 +54,36 @@ namespace Advanced_JALDELIX.Tests
         }
         #endregion
 
+        #region rows the tests make
+        static int MakeStore() => new CLS_Store().add(SignedIn.Unique("مخزن"), "1", "", "", "", "", true, new DateTime(2026, 1, 1), 0);
+
+        /// <summary>A product (ProductOptionId 3: with serials) with an opening stock in the store; level 1 sells at 15, level 3 at 12.</summary>
+        static Product MakeProduct(int storeId, double quantity, double cost, params string[] serials)
+        {
+            var product = new Product { Name = SignedIn.Unique("شاشة"), Code = SignedIn.Unique("P"), ProductCategoryId = new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("أجهزة"), IsActive = true }), ProductOptionId = 3, PricingMethod = 1, IsActive = true, EnterDate = DateTime.Today,
+                Level1CalculationTypeId = 1, Level1Value = 15, Level3CalculationTypeId = 1, Level3Value = 12 };
+            long id = new ProductService().add(new ModelPrepareProduct
+            {
+                Product = product,
+                Units = new List<ModelProductUnit> { new ModelProductUnit { UnitId = 2, IsMaster = true, Value = 1, IsMasterBuy = true, IsMasterSale = true } },
+                ProductStoreOpeningBalance = new List<ModelProductOpeningBalance> { new ModelProductOpeningBalance { StoreId = storeId, UnitId = 2, Cost = cost, UnitValue = 1, Quantity = quantity } },
+                ProductSerials = serials.Select(x => new ModelProductSerial { StoreId = storeId, UnitId = 2, Serial = x }).ToList()
+            });
+            Assert.NotEqual(0, id);
+            return product;
+        }
+
+        static Customer MakeCustomer(int level, int paymentType = 2)
+        {
+            string e = string.Empty;
+            long id = new CustomerService().add(SignedIn.Unique("عميل"), 0, e, e, e, 0, new DateTime(2026, 1, 1), e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, true, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, paymentType, 0, level);
+            return new AdvancedJALDELIX_WinFormsEntities().Customers.Find((int)id);
+        }
+
+        static double Balance(AdvancedJALDELIX_WinFormsEntities db, int accountChartId) =>
+            db.JournalEntryDetails.Where(x => x.AccountChartId == accountChartId).ToList().Sum(x => x.Debit - x.Credit);
+        #endregion
+
         #region customers
         [Fact]
         public void A_customer_typed_into_the_screen_is_saved_with_its_account_and_opening_entry_and_listed()
@@ -119,6 +149,54 @@ namespace Advanced_JALDELIX.Tests
                 Set(form, "tbName", name);
                 Assert.Equal(new[] { "اسم العميل موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave_Click"));
                 Assert.Equal(before + 1, new AdvancedJALDELIX_WinFormsEntities().Customers.Count());
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+        #endregion
+
+        #region sales invoices
+        [Fact]
+        public void A_sales_invoice_typed_into_the_screen_takes_the_stock_out_posts_its_entry_and_is_listed()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 10, 8);
+            Customer customer = MakeCustomer(3);
+            FRM_SalesInvoice form = new FRM_SalesInvoice();
+            try
+            {
+                Set(form, "cbCustomer", customer.Id);
+                Set(form, "cbStore", storeId);
+                Set(form, "tbProductCode", product.Code);
+                Click(form, "tbProductCode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal("12", Get<TextBox>(form, "tbPrice").Text);
+                Set(form, "tbQuantity", "4");
+                Click(form, "btnAddLine_Click");
+                Set(form, "tbDiscountFixed", "8");
+                Set(form, "tbPaid", "10");
+                Assert.Equal("40", Get<Label>(form, "lblTotalAfter").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+
+                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    SalesInvoiceHeader sh = db.SalesInvoiceHeaders.Include("SalesInvoiceDetails").Single(x => x.Id == id);
+                    Assert.Equal(new[] { 4.0 }, sh.SalesInvoiceDetails.Select(x => x.Count));
+                    Assert.Equal(40, sh.TotalAfter);
+                    Assert.Equal(6, db.Stocks.Where(x => x.ProductId == product.Id).ToList().Sum(x => x.Debit - x.Credit));
+                    Assert.Equal(80 - 32, Balance(db, db.Stores.Find(storeId).AccountChartId));
+                    Assert.Equal(30, Balance(db, customer.AccountChartId));
+                    long transactionId = db.Transactions.Single(x => x.ActionType == "Sa" && x.ActionId == id).Id;
+                    var lines = db.JournalEntryHeaders.Include("JournalEntryDetails").Single(x => x.TransactionId == transactionId).JournalEntryDetails;
+                    Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
+                }
+
+                FRM_SalesInvoiceList list = new FRM_SalesInvoiceList();
+                list.loadGridControl_DataSource();
+                Assert.Contains(((List<dgvSalesInvoiceList>)list.gControl.DataSource), x => x.SalesInvoiceHeaderID == id && x.CustomerId == customer.Name && x.Remained == 30);
+                list.Dispose();
             }
             finally
             {

@@ -360,6 +360,7 @@ namespace Advanced_JALDELIX.Controller
                             BranchId = Convert.ToInt64(WorkContext.CurrentBranch.Id),
                             UserId = WorkContext.CurrentUser.UserID
                         });
+                        UnitOfWork.SaveChanges();
 
                         var prodIds = sid.Select(x => x.ProductId).ToList();
                         var ViewProducts = UnitOfWork.View_Products.Where(x => prodIds.Contains(x.ProductId)).ToList();
