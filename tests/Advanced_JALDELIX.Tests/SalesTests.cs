@@ -203,6 +203,67 @@ namespace Advanced_JALDELIX.Tests
                 form.Dispose();
             }
         }
+
+        /// <summary>A later lot of the product in the store, as a purchase leaves it.</summary>
+        static void AddLot(Product product, int storeId, double quantity, double price)
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                db.Stocks.Add(new Stock { ProductId = product.Id, StoreId = storeId, UnitId = 2, Debit = quantity, Debit_SmallestUnit = quantity, Price = price, Price_SmallestUnit = price,
+                    Date = DateTime.Today.AddDays(1), Description = "فاتورة شراء", TransactionId = db.Stocks.First(x => x.ProductId == product.Id).TransactionId });
+                db.SaveChanges();
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Both_ways_of_saving_take_lots_first_in_first_out_charge_each_store_its_cost_and_mark_serials_sold(bool fastSalesInvoice)
+        {
+            int store1 = MakeStore(), store2 = MakeStore();
+            Product product1 = MakeProduct(store1, 3, 8, "S1", "S2", "S3");
+            AddLot(product1, store1, 5, 10);
+            Product product2 = MakeProduct(store2, 4, 7);
+            Customer customer = MakeCustomer(1);
+            var service = new SalesInvoiceService();
+            var sh = new SalesInvoiceHeader { CustomerId = customer.Id, CustomerName = customer.Name, BranchId = Z.Data.Core.WorkContext.CurrentBranch.Id, CompanyId = Z.Data.Core.WorkContext.CurrentCompany.Id,
+                Number = "A-0012", Date = new DateTime(2026, 3, 1), Note = "", TotalBefore = 120, TotalDiscount = 0, TotalAfter = 120, Paid = 120 };
+            var sid = new List<SalesInvoiceDetail>
+            {
+                new SalesInvoiceDetail { ProductId = product1.Id, StoreId = store1, UnitId = 2, Count = 6, Price = 15, Total = 90, Serial = "S1,S2" },
+                new SalesInvoiceDetail { ProductId = product2.Id, StoreId = store2, UnitId = 2, Count = 2, Price = 15, Total = 30, Serial = "" }
+            };
+
+            Z.Data.Core.WorkContext.SysSetting.FastSalesInvoice = fastSalesInvoice;
+            long id;
+            try
+            {
+                id = service.add(sh, sid);
+            }
+            finally
+            {
+                Z.Data.Core.WorkContext.SysSetting.FastSalesInvoice = false;
+            }
+            Assert.NotEqual(0, id);
+
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Equal("A-0012", db.SalesInvoiceHeaders.Find(id).Number);
+                long transactionId = db.Transactions.Single(x => x.ActionType == "Sa" && x.ActionId == id).Id;
+                var credits = db.Stocks.Where(x => x.TransactionId == transactionId && x.ProductId == product1.Id).OrderBy(x => x.Price).ToList();
+                Assert.Equal(new[] { 3.0, 3.0 }, credits.Select(x => x.Credit));
+                Assert.Equal(new[] { 8.0, 10.0 }, credits.Select(x => x.Price));
+                Assert.Equal(2, db.Stocks.Where(x => x.ProductId == product1.Id).ToList().Sum(x => x.Debit - x.Credit));
+                Assert.Equal(2, db.Products.Find(product1.Id).ProductAvailableQuantity_SmallestUnit);
+                Assert.Equal(new[] { "S1", "S2" }, db.ProductSerials.Where(x => x.ProductId == product1.Id && x.ProductStateId == 2).Select(x => x.Serial).OrderBy(x => x).ToList());
+
+                var lines = db.JournalEntryHeaders.Include("JournalEntryDetails").Single(x => x.TransactionId == transactionId).JournalEntryDetails;
+                Assert.Equal(54, lines.Single(x => x.AccountChartId == db.Stores.Find(store1).AccountChartId).Credit);
+                Assert.Equal(14, lines.Single(x => x.AccountChartId == db.Stores.Find(store2).AccountChartId).Credit);
+                Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
+            }
+            Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == "S1");
+        }
         #endregion
     }
 }

@@ -128,28 +128,27 @@ namespace Advanced_JALDELIX.Controller
                     var parameters = new List<NpgsqlParameter>();
                     parameters.Add(new NpgsqlParameter("@Note", sh.Note ?? ""));
                     parameters.Add(new NpgsqlParameter("@CustomerName", sh.CustomerName ?? ""));
-                    sb.Append("SET NOCOUNT ON;" + Environment.NewLine);
-                    sb.Append("DECLARE @SalesInvoiceHeaderKey table (ID bigint) ; " + Environment.NewLine);
-                    sb.Append(" INSERT INTO [cus].[SalesInvoiceHeader] " + Environment.NewLine);
-                    sb.Append("([CustomerId],[BranchId],[CompanyId], [Number], [Date], [TotalBefore], [DiscountFixed], [DiscountPercent], [TotalDiscount], [TotalAfter], [Note], [Paid], [IsFullPaid] ) " + Environment.NewLine);
-                    sb.Append("output inserted.[Id] into @SalesInvoiceHeaderKey " + Environment.NewLine);
-                    sb.Append($"Values ( {sh.CustomerId},{sh.BranchId},{sh.CompanyId},{sh.Number},'{sh.Date.ToString("MM/dd/yyyy")}',{sh.TotalBefore},{sh.DiscountFixed},{sh.DiscountPercent},{sh.TotalDiscount},{sh.TotalAfter},@Note,{sh.Paid}, {(sh.IsFullPaid == true ? 1 : 0)}) " + Environment.NewLine);
+                    parameters.Add(new NpgsqlParameter("@Number", sh.Number ?? ""));
+                    string salesInvoiceHeaderKey = "currval(pg_get_serial_sequence('cus.\"SalesInvoiceHeader\"', 'Id'))";
+                    string transactionKey = "currval(pg_get_serial_sequence('acc.\"Transaction\"', 'Id'))";
+                    string journalEntryHeaderKey = "currval(pg_get_serial_sequence('acc.\"JournalEntryHeader\"', 'Id'))";
+                    sb.Append(" INSERT INTO cus.\"SalesInvoiceHeader\" " + Environment.NewLine);
+                    sb.Append("(\"CustomerId\",\"BranchId\",\"CompanyId\", \"Number\", \"Date\", \"TotalBefore\", \"DiscountFixed\", \"DiscountPercent\", \"TotalDiscount\", \"TotalAfter\", \"Note\", \"Paid\", \"IsFullPaid\" ) " + Environment.NewLine);
+                    sb.Append($"Values ( {sh.CustomerId},{sh.BranchId},{sh.CompanyId},@Number,'{sh.Date.ToString("MM/dd/yyyy")}',{sh.TotalBefore},{sh.DiscountFixed},{sh.DiscountPercent},{sh.TotalDiscount},{sh.TotalAfter},@Note,{sh.Paid}, {(sh.IsFullPaid == true ? "true" : "false")}); " + Environment.NewLine);
                     sb.Append(Environment.NewLine);
 
-                    sb.Append("DECLARE @Transactionkey table(ID bigint) ; " + Environment.NewLine);
-                    sb.Append("INSERT INTO[acc].[Transaction] " + Environment.NewLine);
-                    sb.Append("( [CompanyId], [BranchId], [WorkFieldId], [ActionType], [ActionId], [Description], [OtherDescription], [Amount], [Date], [IsDeleted], [UserId], [ComputerId] ) " + Environment.NewLine);
-                    sb.Append("output inserted.[Id] into @Transactionkey " + Environment.NewLine);
-                    sb.Append($"Values ( {WorkContext.CurrentCompany.Id}, {WorkContext.CurrentBranch.Id}, 0 , 'Sa', (SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) ,'فاتورة بيع - رقم  : '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName,@CustomerName,{sh.TotalAfter},'{sh.Date.ToString("MM/dd/yyyy")}', 0 ,{WorkContext.CurrentUser.UserID}, 0 ) " + Environment.NewLine);
+                    sb.Append("INSERT INTO acc.\"Transaction\" " + Environment.NewLine);
+                    sb.Append("( \"CompanyId\", \"BranchId\", \"WorkFieldId\", \"ActionType\", \"ActionId\", \"Description\", \"OtherDescription\", \"Amount\", \"Date\", \"IsDeleted\", \"UserId\", \"ComputerId\" ) " + Environment.NewLine);
+                    sb.Append($"Values ( {WorkContext.CurrentCompany.Id}, {WorkContext.CurrentBranch.Id}, 0 , 'Sa', {salesInvoiceHeaderKey} ,'فاتورة بيع - رقم  : ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName,@CustomerName,{sh.TotalAfter},'{sh.Date.ToString("MM/dd/yyyy")}', false ,{WorkContext.CurrentUser.UserID}, 0 ); " + Environment.NewLine);
                     sb.Append(Environment.NewLine);
 
-                    sb.Append("INSERT INTO [cus].[SalesInvoiceDetail] " + Environment.NewLine);
-                    sb.Append("([SalesInvoiceHeaderId],[ProductId],[StoreId],[UnitId],[Count],[Price],[Discount],[DiscountPercent],[Serial],[Bonus],[Total],[ExpireDate]) " + Environment.NewLine);
+                    sb.Append("INSERT INTO cus.\"SalesInvoiceDetail\" " + Environment.NewLine);
+                    sb.Append("(\"SalesInvoiceHeaderId\",\"ProductId\",\"StoreId\",\"UnitId\",\"Count\",\"Price\",\"Discount\",\"DiscountPercent\",\"Serial\",\"Bonus\",\"Total\",\"ExpireDate\") " + Environment.NewLine);
                     sb.Append("VALUES " + Environment.NewLine);
                     for (int i = 0; i < sid.Count; i++)
                     {
                         sb.Append("(");
-                        sb.Append($"(SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) , ");
+                        sb.Append($"{salesInvoiceHeaderKey} , ");
                         sb.Append($"{sid[i].ProductId},");
                         sb.Append($"{sid[i].StoreId},");
                         sb.Append($"{sid[i].UnitId},");
@@ -161,165 +160,145 @@ namespace Advanced_JALDELIX.Controller
                         parameters.Add(new NpgsqlParameter($"@Serial_{i}", sid[i].Serial ?? ""));
                         sb.Append($"{sid[i].Bonus},");
                         sb.Append($"{sid[i].Total},");
-                        sb.Append($"'{(sid[i].ExpireDate == null ? "" : sid[i].ExpireDate.Value.ToString("MM/dd/yyyy"))}')" + ((i == (sid.Count - 1)) ? "" : ","));
+                        sb.Append($"{(sid[i].ExpireDate == null ? "NULL" : "'" + sid[i].ExpireDate.Value.ToString("MM/dd/yyyy") + "'")})" + ((i == (sid.Count - 1)) ? ";" : ","));
                     }
 
                     for (int i = 0; i < sid.Count; i++)
                     {
                         sb.Append(Environment.NewLine + Environment.NewLine);
-                        sb.Append($"DECLARE @Id_{i} BIGINT, @PurchasePrice_{i} FLOAT , @Quantity_{i} FLOAT , @ProductQnty_{i} FLOAT = {sid[i].Count}; {Environment.NewLine}");
-                        sb.Append($"DECLARE cursorFromStock_{i} CURSOR {Environment.NewLine} LOCAL SCROLL STATIC {Environment.NewLine} FOR {Environment.NewLine}");
-                        sb.Append($@"SELECT  y.[Id] , y.[Price] ,  (y.[Debit] - ISNULL((SELECT Sum(x.Credit - x.Debit) FROM [prod].[Stock] AS x WHERE x.StockParentId = y.Id) , 0) ) AS Quantity
-                                FROM [prod].[Stock] AS y 
-                                WHERE StockParentId IS NULL AND ProductId = {sid[i].ProductId} AND UnitId = {sid[i].UnitId} AND StoreId = {sid[i].StoreId}AND(y.[Debit] - ISNULL((SELECT Sum(x.Credit - x.Debit) FROM [prod].[Stock] AS x WHERE x.StockParentId = y.Id) , 0)) > 0  {Environment.NewLine}");
-                        sb.Append($"OPEN cursorFromStock_{i} {Environment.NewLine}");
-                        sb.Append($"FETCH NEXT FROM cursorFromStock_{i} INTO @Id_{i} , @PurchasePrice_{i} , @Quantity_{i} {Environment.NewLine}");
-                        sb.Append("WHILE @@FETCH_STATUS = 0 " + Environment.NewLine + " BEGIN " + Environment.NewLine);
-                        sb.Append("INSERT INTO [prod].[Stock] " + Environment.NewLine);
-                        sb.Append("([ProductId] ,[StoreId] ,[UnitId] ,[Price] ,[Price_SmallestUnit] ,[Debit],[Debit_SmallestUnit],[Credit] ,[Credit_SmallestUnit],[Date] ,[Description] ,[TransactionId] ,[StockParentId]) " + Environment.NewLine);
-                        sb.Append("VALUES ( " + Environment.NewLine);
-                        sb.Append($"{sid[i].ProductId},");
-                        sb.Append($"{sid[i].StoreId},");
-                        sb.Append($"{sid[i].UnitId},");
-                        sb.Append($"dbo.FN_GetCostOfProduct({sid[i].ProductId},{sid[i].UnitId},{sid[i].StoreId}, @PurchasePrice_{i} , 0),");
-                        sb.Append($"dbo.FN_GetCostOfProduct({sid[i].ProductId},{sid[i].UnitId},{sid[i].StoreId}, @PurchasePrice_{i} , 1),");
-                        sb.Append("0 ,0 ,");
+                        sb.Append($@"INSERT INTO prod.""Stock"" (""ProductId"" ,""StoreId"" ,""UnitId"" ,""Price"" ,""Price_SmallestUnit"" ,""Debit"",""Debit_SmallestUnit"",""Credit"" ,""Credit_SmallestUnit"",""Date"" ,""Description"" ,""TransactionId"" ,""StockParentId"")
+                                SELECT {sid[i].ProductId}, {sid[i].StoreId}, {sid[i].UnitId},
+                                       dbo.""FN_GetCostOfProduct""({sid[i].ProductId},{sid[i].UnitId},{sid[i].StoreId}, y.""Price"" , 0),
+                                       dbo.""FN_GetCostOfProduct""({sid[i].ProductId},{sid[i].UnitId},{sid[i].StoreId}, y.""Price"" , 1),
+                                       0 ,0 , LEAST(y.Quantity, {sid[i].Count} - y.Taken),
+                                       LEAST(y.Quantity, {sid[i].Count} - y.Taken) * (SELECT ""Unit_ValueOfSmallest"" FROM dbo.""View_Product"" WHERE ""ProductId"" = {sid[i].ProductId} AND ""UnitId"" = {sid[i].UnitId} AND ""StoreId"" = {sid[i].StoreId} LIMIT 1),
+                                       '{sh.Date.ToString("MM/dd/yyyy")}', 'فاتورة بيع - رقم  : ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName, {transactionKey}, y.""Id""
+                                FROM (SELECT y.*, COALESCE(SUM(y.Quantity) OVER (ORDER BY y.""Date"", y.""Id"" ROWS BETWEEN UNBOUNDED PRECEDING AND 1 PRECEDING), 0) AS Taken
+                                      FROM (SELECT y.""Id"" , y.""Price"" , y.""Date"" , (y.""Debit"" - COALESCE((SELECT Sum(x.""Credit"" - x.""Debit"") FROM prod.""Stock"" AS x WHERE x.""StockParentId"" = y.""Id"") , 0) ) AS Quantity
+                                            FROM prod.""Stock"" AS y
+                                            WHERE ""StockParentId"" IS NULL AND ""ProductId"" = {sid[i].ProductId} AND ""UnitId"" = {sid[i].UnitId} AND ""StoreId"" = {sid[i].StoreId}) y
+                                      WHERE y.Quantity > 0) y
+                                WHERE y.Taken < {sid[i].Count}; {Environment.NewLine}");
+                        sb.Append($"UPDATE prod.\"ProductSerial\" SET \"ProductStateId\" = {(int)ProductStatus.Sold} WHERE \"ProductId\" = {sid[i].ProductId} AND \"Serial\" = ANY(string_to_array(@Serial_{i}, ',')); {Environment.NewLine}");
 
-                        sb.Append($"CASE {Environment.NewLine}WHEN @Quantity_{i} >= {sid[i].Count} THEN {sid[i].Count}WHEN @Quantity_{i} < {sid[i].Count} THEN @Quantity_{i}{Environment.NewLine}" + $"END , {Environment.NewLine}");
-                        sb.Append($@"CASE {Environment.NewLine}WHEN @Quantity_{i} >= {sid[i].Count} THEN {sid[i].Count} * (SELECT TOP 1 Unit_ValueOfSmallest FROM [dbo].[View_Product] WHERE ProductId = {sid[i].ProductId} AND UnitId = {sid[i].UnitId} AND StoreId = {sid[i].StoreId})
-                                    WHEN @Quantity_{i} < {sid[i].Count} THEN @Quantity_{i} * (SELECT TOP 1 Unit_ValueOfSmallest FROM [dbo].[View_Product] WHERE ProductId = {sid[i].ProductId} AND UnitId = {sid[i].UnitId} AND StoreId = {sid[i].StoreId})
-                                    END , {Environment.NewLine}");
-                        sb.Append("'" + sh.Date.ToString("MM/dd/yyyy") + "',");
-                        sb.Append("'فاتورة بيع - رقم  : '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName,");
-                        sb.Append($"(SELECT TOP 1 ID FROM @Transactionkey ), @Id_{i}) {Environment.NewLine}");
+                        sb.Append("UPDATE prod.\"StockTotal\" ");
+                        sb.Append("SET ");
+                        sb.Append($"\"LastOutPrice\" = {sid[i].Price},");
+                        sb.Append("\"LastOutDate\" = '" + sh.Date.ToString("MM/dd/yyyy") + "',");
+                        sb.Append($"\"LastOutQuantity\" = {sid[i].Count}" + Environment.NewLine);
+                        sb.Append($"WHERE \"ProductId\" = {sid[i].ProductId} AND \"UnitId\" = {sid[i].UnitId} AND \"StoreId\" = {sid[i].StoreId}; {Environment.NewLine}");
 
-                        sb.Append($"IF @Quantity_{i} >= {sid[i].Count}" + Environment.NewLine);
-                        sb.Append("BREAK; " + Environment.NewLine);
-                        sb.Append("ELSE " + Environment.NewLine);
-                        sb.Append($"SET @ProductQnty_{i} -= @Quantity_{i}; {Environment.NewLine}");
-                        sb.Append($"FETCH NEXT FROM cursorFromStock_{i} INTO @Id_{i} , @PurchasePrice_{i} , @Quantity_{i} {Environment.NewLine}" + " END " + Environment.NewLine);
-                        sb.Append($"CLOSE cursorFromStock_{i} {Environment.NewLine}" + $" DEALLOCATE cursorFromStock_{i} {Environment.NewLine}" + Environment.NewLine);
-
-                        sb.Append("UPDATE[prod].[StockTotal]");
-                        sb.Append("SET");
-                        sb.Append($"[LastOutPrice] = {sid[i].Price},");
-                        sb.Append("[LastOutDate] = '" + sh.Date.ToString("MM/dd/yyyy") + "',");
-                        sb.Append($"[LastOutQuantity] = {sid[i].Count}" + Environment.NewLine);
-                        sb.Append($"WHERE ProductId = {sid[i].ProductId} AND UnitId = {sid[i].UnitId} AND StoreId = {sid[i].StoreId} {Environment.NewLine}");
-
-                        sb.Append($"EXECUTE [dbo].[Update_Product_AverageCost_LastCost_Quantity_StockTotal] {sid[i].ProductId};" + Environment.NewLine + Environment.NewLine);
+                        sb.Append($"CALL dbo.\"Update_Product_AverageCost_LastCost_Quantity_StockTotal\"({sid[i].ProductId});" + Environment.NewLine + Environment.NewLine);
                     }
 
-                    sb.Append("DECLARE @JournalEntryHeaderKey table (ID bigint) ; " + Environment.NewLine);
-                    sb.Append(" INSERT INTO [acc].[JournalEntryHeader] " + Environment.NewLine);
-                    sb.Append(@"([Number],[CategoryNumber],[Date],[TransactionId],[FinancialYearId],[JournalEntryCategoryId],
-                            [Description],[CompanyId],[BranchId],[UserId],[WorkFieldId],[IsAutomatic],[IsPosted] ) " + Environment.NewLine);
-                    sb.Append("output inserted.[Id] into @JournalEntryHeaderKey " + Environment.NewLine);
-                    sb.Append($"Values ( [acc].FN_Get_JournalEntryHeader_MaxNumber({WorkContext.CurrentFinancialYear.Id} , NULL),");
-                    sb.Append($"[acc].FN_Get_JournalEntryHeader_MaxNumber({WorkContext.CurrentFinancialYear.Id},{1}),");
-                    sb.Append($"'{sh.Date.ToString("MM/dd/yyyy")}', (SELECT TOP 1 ID FROM @Transactionkey) ,{WorkContext.CurrentFinancialYear.Id},");
+                    sb.Append(" INSERT INTO acc.\"JournalEntryHeader\" " + Environment.NewLine);
+                    sb.Append(@"(""Number"",""CategoryNumber"",""Date"",""TransactionId"",""FinancialYearId"",""JournalEntryCategoryId"",
+                            ""Description"",""CompanyId"",""BranchId"",""UserId"",""WorkFieldId"",""IsAutomatic"",""IsPosted"" ) " + Environment.NewLine);
+                    sb.Append($"Values ( acc.\"FN_Get_JournalEntryHeader_MaxNumber\"({WorkContext.CurrentFinancialYear.Id} , NULL),");
+                    sb.Append($"acc.\"FN_Get_JournalEntryHeader_MaxNumber\"({WorkContext.CurrentFinancialYear.Id},{1}),");
+                    sb.Append($"'{sh.Date.ToString("MM/dd/yyyy")}', {transactionKey} ,{WorkContext.CurrentFinancialYear.Id},");
                     sb.Append($"{(int)JournalEntryCategoryEnum.SalesInvoice},");
-                    sb.Append("'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName,");
+                    sb.Append($"'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName,");
                     sb.Append($"{WorkContext.CurrentCompany.Id},");
                     sb.Append($"{WorkContext.CurrentBranch.Id},");
                     sb.Append($"{WorkContext.CurrentUser.UserID},");
-                    sb.Append("0 , 1 , 0 )" + Environment.NewLine + Environment.NewLine);
+                    sb.Append("0 , true , false );" + Environment.NewLine + Environment.NewLine);
 
                     foreach (int StoreId in sid.Select(x => x.StoreId).Distinct())
                     {
-                        sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                        sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [com].[Store] WHERE Id = {StoreId})
+                                   ((SELECT ""AccountChartId"" FROM com.""Store"" WHERE ""Id"" = {StoreId} LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
                                    ,0
                                    ,0
-                                   ,( SELECT Sum(x.Credit * x.Price) FROM [prod].[Stock] AS x WHERE TransactionId = (SELECT TOP 1 ID FROM @Transactionkey ))
-                                   ,( SELECT Sum(x.Credit * x.Price) FROM [prod].[Stock] AS x WHERE TransactionId = (SELECT TOP 1 ID FROM @Transactionkey )) 
+                                   ,( SELECT Sum(x.""Credit"" * x.""Price"") FROM prod.""Stock"" AS x WHERE ""TransactionId"" = {transactionKey} AND x.""StoreId"" = {StoreId})
+                                   ,( SELECT Sum(x.""Credit"" * x.""Price"") FROM prod.""Stock"" AS x WHERE ""TransactionId"" = {transactionKey} AND x.""StoreId"" = {StoreId}) 
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey ) )" + Environment.NewLine);
+                                   , {journalEntryHeaderKey} );" + Environment.NewLine);
                     }
-                    sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                    sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [acc].[AccountIntegration] WHERE AccountName = 'CostofGoodsSold_Account' )
+                                   ((SELECT ""AccountChartId"" FROM acc.""AccountIntegration"" WHERE ""AccountName"" = 'CostofGoodsSold_Account' LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
-                                   ,( SELECT Sum(x.Credit * x.Price) FROM [prod].[Stock] AS x WHERE TransactionId = (SELECT TOP 1 ID FROM @Transactionkey ))
-                                   ,( SELECT Sum(x.Credit * x.Price) FROM [prod].[Stock] AS x WHERE TransactionId = (SELECT TOP 1 ID FROM @Transactionkey )) 
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
+                                   ,( SELECT Sum(x.""Credit"" * x.""Price"") FROM prod.""Stock"" AS x WHERE ""TransactionId"" = {transactionKey})
+                                   ,( SELECT Sum(x.""Credit"" * x.""Price"") FROM prod.""Stock"" AS x WHERE ""TransactionId"" = {transactionKey}) 
                                    ,0 
                                    ,0
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey ) )" + Environment.NewLine);
+                                   , {journalEntryHeaderKey} );" + Environment.NewLine);
 
-                    sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                    sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [acc].[AccountIntegration] WHERE AccountName = 'Sales' )
+                                   ((SELECT ""AccountChartId"" FROM acc.""AccountIntegration"" WHERE ""AccountName"" = 'Sales' LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
                                    ,0
                                    ,0
                                    ,{sh.TotalBefore}
                                    ,{sh.TotalBefore}
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey ) )" + Environment.NewLine);
+                                   , {journalEntryHeaderKey} );" + Environment.NewLine);
 
-                    sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                    sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [cus].[Customer] WHERE Id = {sh.CustomerId} )
+                                   ((SELECT ""AccountChartId"" FROM cus.""Customer"" WHERE ""Id"" = {sh.CustomerId} LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
                                    ,{sh.TotalAfter}
                                    ,{sh.TotalAfter}
                                    ,{sh.Paid}
                                    ,{sh.Paid}
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey ) )" + Environment.NewLine);
+                                   , {journalEntryHeaderKey} );" + Environment.NewLine);
 
                     if (sh.Paid > 0)
                     {
-                        sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                        sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [acc].[AccountIntegration] WHERE AccountName = 'Cash' )
+                                   ((SELECT ""AccountChartId"" FROM acc.""AccountIntegration"" WHERE ""AccountName"" = 'Cash' LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
                                    ,{sh.Paid}
                                    ,{sh.Paid}
                                    ,0 
                                    ,0
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey))" + Environment.NewLine);
+                                   , {journalEntryHeaderKey});" + Environment.NewLine);
                     }
 
 
                     if (sh.TotalDiscount > 0)
                     {
-                        sb.Append($@"INSERT INTO [acc].[JournalEntryDetail]
-                                ([AccountChartId],[CurrencyId],[CurrencyValue],[Description],[Debit],[AccountedDebit],[Credit],[AccountedCredit],[CostCenterId],[JournalEntryHeaderId])
+                        sb.Append($@"INSERT INTO acc.""JournalEntryDetail""
+                                (""AccountChartId"",""CurrencyId"",""CurrencyValue"",""Description"",""Debit"",""AccountedDebit"",""Credit"",""AccountedCredit"",""CostCenterId"",""JournalEntryHeaderId"")
                                 VALUES
-                                   ((SELECT TOP 1 AccountChartId FROM [acc].[AccountIntegration] WHERE AccountName = 'CustomerDiscountAllowed' )
+                                   ((SELECT ""AccountChartId"" FROM acc.""AccountIntegration"" WHERE ""AccountName"" = 'CustomerDiscountAllowed' LIMIT 1)
                                    ,{WorkContext.CurrentCompany.CurrencyId}
                                    ,1
-                                   ,'فاتورة بيع رقم '+ CAST((SELECT TOP 1 ID FROM @SalesInvoiceHeaderKey) as varchar(max)) + ' - ' + @CustomerName
+                                   ,'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName
                                    ,{sh.TotalDiscount}
                                    ,{sh.TotalDiscount}
                                    ,0 
                                    ,0
                                    ,NULL
-                                   , (SELECT TOP 1 ID FROM @JournalEntryHeaderKey ) )" + Environment.NewLine);
+                                   , {journalEntryHeaderKey} );" + Environment.NewLine);
                     }
 
                     sb.Append(Environment.NewLine);
-                    sb.Append("SELECT TOP 1 CAST(ID AS bigint) FROM @SalesInvoiceHeaderKey");
+                    sb.Append($"SELECT {salesInvoiceHeaderKey}");
 
                     string sql = sb.ToString();
 

@@ -11,11 +11,13 @@ namespace Z.Data.Migrations
         void CreateViewsAndInitialRows()
         {
             CreateViews();
+            CreateSalesRoutines();
             AddInitialRows();
         }
 
         void DropViews()
         {
+            DropSalesRoutines();
             foreach (var view in Views)
                 Sql($"DROP VIEW IF EXISTS dbo.\"{view}\"");
         }
