@@ -515,7 +515,7 @@ namespace Advanced_JALDELIX.Controller
             //Store Receivable Account
             jeh.JournalEntryDetails.Add(new JournalEntryDetail()
             {
-                AccountChartId = accounts.Customers,
+                AccountChartId = unitOfWork.Customers.Find(sh.CustomerId).AccountChartId,
                 CurrencyId = WorkContext.CurrentCompany.CurrencyId,
                 CurrencyValue = 1,
                 Description = "فاتورة مردود بيع رقم " + sh.Id + " - " + sh.CustomerName,

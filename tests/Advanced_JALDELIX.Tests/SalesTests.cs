@@ -265,5 +265,67 @@ namespace Advanced_JALDELIX.Tests
             Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == "S1");
         }
         #endregion
+
+        #region sales returns
+        [Fact]
+        public void A_sales_return_typed_into_the_screen_puts_the_stock_back_credits_the_customer_and_is_listed_until_deleted()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 10, 8, "R1", "R2");
+            Customer customer = MakeCustomer(1);
+            var sale = new SalesInvoiceService();
+            long invoiceId = sale.add(new SalesInvoiceHeader { CustomerId = customer.Id, CustomerName = customer.Name, BranchId = Z.Data.Core.WorkContext.CurrentBranch.Id, CompanyId = Z.Data.Core.WorkContext.CurrentCompany.Id,
+                Number = "1", Date = new DateTime(2026, 3, 1), Note = "", TotalBefore = 30, TotalAfter = 30, Paid = 0 },
+                new List<SalesInvoiceDetail> { new SalesInvoiceDetail { ProductId = product.Id, StoreId = storeId, UnitId = 2, Count = 2, Price = 15, Total = 30, Serial = "R1,R2" } });
+            Assert.NotEqual(0, invoiceId);
+
+            FRM_SalesInvoiceReturn form = new FRM_SalesInvoiceReturn();
+            form.Show();
+            try
+            {
+                Set(form, "cbSalesInvoice", (int)invoiceId);
+                Click(form, "cbSalesInvoice_SelectionChangeCommitted");
+                DataGridView grid = Get<DataGridView>(form, "dgvDetails");
+                DataGridViewCell cell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(x => x.DataPropertyName == "ReturnCount").Index];
+                cell.Value = 3.0;
+                Click(form, "dgvDetails_CellEndEdit", new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                Assert.Equal(new[] { "الكمية المرتجعة أكبر من الكمية المباعة !\n" }, Click(form, "btnSave_Click").Select(x => x.Replace("\r", "")));
+
+                cell.Value = 2.0;
+                Click(form, "dgvDetails_CellEndEdit", new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                Assert.Equal("30", Get<Label>(form, "lblTotalAfter").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Assert.Equal(10, db.Stocks.Where(x => x.ProductId == product.Id).ToList().Sum(x => x.Debit - x.Credit));
+                    Assert.Equal(2, db.ProductSerials.Count(x => x.ProductId == product.Id && x.ProductStateId == 1));
+                    Assert.Equal(0, Balance(db, customer.AccountChartId));
+                    long transactionId = db.Transactions.Single(x => x.ActionType == "Sar" && x.ActionId == id).Id;
+                    var lines = db.JournalEntryHeaders.Include("JournalEntryDetails").Single(x => x.TransactionId == transactionId).JournalEntryDetails;
+                    Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
+                }
+
+                FRM_SalesInvoiceReturnList list = new FRM_SalesInvoiceReturnList();
+                list.Show();
+                DataGridView rows = Get<DataGridView>(list, "dgvSalesInvoiceReturns");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => ((dgvSalesInvoiceReturnList)r.DataBoundItem).SalesInvoiceReturnHeaderID == id).Cells[0];
+                Assert.Empty(Click(list, "btnDelete_Click").Skip(1));
+                Assert.DoesNotContain(rows.Rows.Cast<DataGridViewRow>(), r => ((dgvSalesInvoiceReturnList)r.DataBoundItem).SalesInvoiceReturnHeaderID == id);
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Assert.Equal(8, db.Stocks.Where(x => x.ProductId == product.Id).ToList().Sum(x => x.Debit - x.Credit));
+                    Assert.Equal(30, Balance(db, customer.AccountChartId));
+                    Assert.False(db.Transactions.Any(x => x.ActionType == "Sar" && x.ActionId == id));
+                }
+                list.Dispose();
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+        #endregion
     }
 }

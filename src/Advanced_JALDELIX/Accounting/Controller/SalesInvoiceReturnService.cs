@@ -72,6 +72,7 @@ namespace Advanced_JALDELIX.Controller
                         OtherDescription = customer.Name,
                         Amount = sh.TotalAfter
                     });
+                    UnitOfWork.SaveChanges();
 
                     var prodIds = sid.Select(x => x.ProductId).ToList();
                     var viewProduct = UnitOfWork.View_Products.Where(x => prodIds.Contains(x.ProductId)).ToList();
@@ -191,9 +192,10 @@ namespace Advanced_JALDELIX.Controller
                 var JEH = db.JournalEntryHeaders
                     .SingleOrDefault(x => x.TransactionId == tbltransaction.Id);
 
+                var storeAccounts = db.Stores.Select(x => x.AccountChartId).ToList();
                 var inventory = db.JournalEntryDetails
-                    .SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id
-                    && x.AccountChartId == accounts.Inventory);
+                    .Where(x => x.JournalEntryHeaderId == JEH.Id
+                    && storeAccounts.Contains(x.AccountChartId));
 
                 var cach = db.JournalEntryDetails
                     .SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id
@@ -213,7 +215,7 @@ namespace Advanced_JALDELIX.Controller
                           && x.CustomerId == customer.Id);
                 var customers = db.JournalEntryDetails
                                 .SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id
-                                                      && x.AccountChartId == accounts.Customers);
+                                                      && x.AccountChartId == customer.AccountChartId);
 
                 var CustomerDiscountAllowed = db.JournalEntryDetails
                      .SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id
@@ -224,17 +226,18 @@ namespace Advanced_JALDELIX.Controller
                 {
                     var stockEntity = db.Stocks
                         .Where(x => x.ProductId == Item.ProductId
-                        && x.TransactionId == tbltransaction.Id).FirstOrDefault();
+                        && x.TransactionId == tbltransaction.Id);
 
-                    db.Stocks.Remove(stockEntity);
+                    db.Stocks.RemoveRange(stockEntity);
                     db.SalesInvoiceReturnDetails.Remove(Item);
                 }
 
-                db.JournalEntryDetails.Remove(inventory);
+                db.JournalEntryDetails.RemoveRange(inventory);
                 db.JournalEntryDetails.Remove(CostOfGoodsSold);
                 db.JournalEntryDetails.Remove(SalesReturns);
 
-                db.AccountsReceivableDetails.Remove(ARD);
+                if (ARD != null)
+                    db.AccountsReceivableDetails.Remove(ARD);
                 db.JournalEntryDetails.Remove(customers);
                 if (cach != null)
                     db.JournalEntryDetails.Remove(cach);
