@@ -264,6 +264,59 @@ namespace Advanced_JALDELIX.Tests
             }
             Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == "S1");
         }
+
+        [Fact]
+        public void An_invoice_opened_from_the_list_and_changed_swaps_its_serials_and_when_deleted_gives_its_stock_and_serials_back()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 5, 8, "A1", "A2");
+            Customer customer = MakeCustomer(1);
+            FRM_SalesInvoice form = new FRM_SalesInvoice();
+            try
+            {
+                Set(form, "cbCustomer", customer.Id);
+                Set(form, "cbStore", storeId);
+                Set(form, "tbSerial", "A1");
+                Click(form, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter));
+                Click(form, "btnAddLine_Click");
+                Set(form, "tbPaid", "10");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+                Set(form, "tbSerial", "A1");
+                Assert.Equal(new[] { "هذا الرقم التسلسلى مباع من قبل" }, Click(form, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter)));
+
+                FRM_SalesInvoice opened = new FRM_SalesInvoice();
+                opened.Show();
+                opened.RefreshFields(new SalesInvoiceService().getSalesInvoiceIndex(id));
+                Assert.Equal(id.ToString(), Get<TextBox>(opened, "tbId").Text);
+                DataGridView details = Get<DataGridView>(opened, "dgvDetails");
+                details.CurrentCell = details.Rows[0].Cells[0];
+                Click(opened, "btnRemoveLine_Click");
+                Set(opened, "tbSerial", "A2");
+                Click(opened, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter));
+                Click(opened, "btnAddLine_Click");
+                Set(opened, "tbPaid", "15");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(opened, "btnSave_Click"));
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Assert.True(db.SalesInvoiceHeaders.Find(id).IsFullPaid);
+                    Assert.Equal(new[] { "A1:1", "A2:2" }, db.ProductSerials.Where(x => x.ProductId == product.Id).OrderBy(x => x.Serial).ToList().Select(x => x.Serial + ":" + x.ProductStateId));
+                }
+
+                Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(opened, "btnDelete_Click"));
+                opened.Dispose();
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Assert.Null(db.SalesInvoiceHeaders.Find(id));
+                    Assert.Equal(5, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+                    Assert.Equal(new[] { "A1:1", "A2:1" }, db.ProductSerials.Where(x => x.ProductId == product.Id).OrderBy(x => x.Serial).ToList().Select(x => x.Serial + ":" + x.ProductStateId));
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
         #endregion
 
         #region sales returns

@@ -479,7 +479,7 @@ namespace Advanced_JALDELIX.Controller
                         Oldsh.DiscountPercent = sh.DiscountPercent;
                         Oldsh.TotalDiscount = sh.TotalDiscount;
                         Oldsh.Paid = sh.Paid;
-                        Oldsh.IsFullPaid = TotalPaid == sh.TotalAfter;
+                        Oldsh.IsFullPaid = getTotalPaidForInvoice(UnitOfWork, Oldsh) == sh.TotalAfter;
                     }
 
                     var oldTransaction = UnitOfWork.Transactions.Include(x => x.Stocks).FirstOrDefault(x => x.ActionId == sh.Id && x.ActionType == "Sa");
@@ -600,7 +600,7 @@ namespace Advanced_JALDELIX.Controller
                             foreach (var sn in arrayOfSerials)
                                 if (!string.IsNullOrEmpty(sn.Trim()))
                                 {
-                                    UnitOfWork.ProductSerials.Add(new Z.Data.Model.ProductSerial { ProductId = item.ProductId, StoreId = item.StoreId, ProductStateId = (int)ProductStatus.Available, Serial = sn });
+                                    UnitOfWork.ProductSerials.Where(x => x.Serial == sn && x.ProductId == item.ProductId).FirstOrDefault().ProductStateId = (int)ProductStatus.Sold;
                                 }
                             #endregion
                             #endregion
@@ -644,7 +644,7 @@ namespace Advanced_JALDELIX.Controller
                                         stock.Description = $"فاتورة بيع - رقم  : {sh.Id} - {sh.CustomerName}";
                                         stock.Debit = 0;
                                         stock.Debit_SmallestUnit = 0;
-                                        stock.Date = availableItem.PurchaseDate;
+                                        stock.Date = sh.Date;
                                         stock.Price = getCostOfProduct(viewProduct.PricingMethod, availableItem.PurchasePrice, viewProduct.ProductAverageCost_SmallestUnit * viewProduct.Unit_ValueOfSmallest);
                                         stock.Price_SmallestUnit = getCostOfProduct(viewProduct.PricingMethod, availableItem.PurchasePrice, viewProduct.ProductAverageCost_SmallestUnit * viewProduct.Unit_ValueOfSmallest) / viewProduct.Unit_ValueOfSmallest;
 
@@ -684,7 +684,7 @@ namespace Advanced_JALDELIX.Controller
                                         else if (stock.Credit > diff)
                                         {
                                             stock.Credit = stock.Credit - diff;
-                                            stock.Credit_SmallestUnit = (stock.Credit_SmallestUnit - diff) * viewProduct.Unit_ValueOfSmallest;
+                                            stock.Credit_SmallestUnit = stock.Credit * viewProduct.Unit_ValueOfSmallest;
                                             break;
                                         }
                                     }
@@ -715,9 +715,9 @@ namespace Advanced_JALDELIX.Controller
                                 {
                                     arrayOfNewSerials.Add(sn);
                                     var productSerial = UnitOfWork.ProductSerials.Where(x => x.Serial == sn && x.ProductId == item.ProductId && x.StoreId == item.StoreId).FirstOrDefault();
-                                    if (productSerial == null)
+                                    if (productSerial != null)
                                     {
-                                        UnitOfWork.ProductSerials.Add(new Z.Data.Model.ProductSerial { ProductId = item.ProductId, StoreId = item.StoreId, ProductStateId = (int)ProductStatus.Available, Serial = sn });
+                                        productSerial.ProductStateId = (int)ProductStatus.Sold;
                                     }
                                 }
 
@@ -727,7 +727,7 @@ namespace Advanced_JALDELIX.Controller
                                     {
                                         var productSerial = UnitOfWork.ProductSerials.Where(x => x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.Serial == oldSn).FirstOrDefault();
                                         if (productSerial != null)
-                                            UnitOfWork.ProductSerials.Remove(productSerial);
+                                            productSerial.ProductStateId = (int)ProductStatus.Available;
                                     }
                             #endregion
                         }
@@ -793,6 +793,8 @@ namespace Advanced_JALDELIX.Controller
 
                     var StockTemp = dbe.Stocks.Where(x => x.ProductId == item.ProductId && x.TransactionId == tbltransaction.Id);
                     dbe.Stocks.RemoveRange(StockTemp);
+                    foreach (var sn in item.Serial.Split(','))
+                        dbe.ProductSerials.Where(x => x.Serial == sn && x.ProductId == item.ProductId).ToList().ForEach(x => x.ProductStateId = (int)ProductStatus.Available);
                     dbe.SalesInvoiceDetails.Remove(item);
                 }
 
@@ -810,6 +812,7 @@ namespace Advanced_JALDELIX.Controller
                 dbe.SaveChanges();
 
                 ProductService.Update_Product_AverageCost_LastCost_Quantity_StockTotal(dbe, prodIds);
+                dbe.SaveChanges();
                 ProductService.Update_StockTotal(prodIds);
                 UpdateSalesInvoicesProperty();
                 UpdateViewProductsProperty();
