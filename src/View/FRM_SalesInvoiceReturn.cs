@@ -73,10 +73,10 @@ namespace Advanced_JALDELIX.View
             New_Fields();
         }
 
-        private void cbSalesInvoice_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cbSalesInvoice_SelectedIndexChanged(object sender, EventArgs e)
         {
             lines.Clear();
-            invoice = salesInvoiceService.SalesInvoices.FirstOrDefault(x => x.Id == (int)cbSalesInvoice.SelectedValue);
+            invoice = salesInvoiceService.SalesInvoices.FirstOrDefault(x => x.Id == ((cbSalesInvoice.SelectedValue as int?) ?? 0));
             lblCustomer.Text = string.Empty;
             if (invoice != null)
             {
@@ -91,8 +91,14 @@ namespace Advanced_JALDELIX.View
             Calculate_Totals();
         }
 
-        private void dgvDetails_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void btnSetCount_Click(object sender, EventArgs e)
         {
+            double count;
+            int index = dgvDetails.CurrentRow == null ? 0 : dgvDetails.CurrentRow.Index;
+            if (lines.Count == 0 || !double.TryParse(tbReturnCount.Text, out count))
+                return;
+            lines[index].ReturnCount = count;
+            lines.ResetItem(index);
             Calculate_Totals();
         }
 
@@ -168,6 +174,7 @@ namespace Advanced_JALDELIX.View
             tbNote.Text = lblCustomer.Text = string.Empty;
             tbDiscountFixed.Text = tbDiscountPercent.Text = tbPaid.Text = "0";
             invoice = null;
+            tbReturnCount.Text = string.Empty;
             lines.Clear();
             Calculate_Totals();
         }

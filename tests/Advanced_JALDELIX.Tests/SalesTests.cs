@@ -337,15 +337,12 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Set(form, "cbSalesInvoice", (int)invoiceId);
-                Click(form, "cbSalesInvoice_SelectionChangeCommitted");
-                DataGridView grid = Get<DataGridView>(form, "dgvDetails");
-                DataGridViewCell cell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(x => x.DataPropertyName == "ReturnCount").Index];
-                cell.Value = 3.0;
-                Click(form, "dgvDetails_CellEndEdit", new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                Set(form, "tbReturnCount", "3");
+                Click(form, "btnSetCount_Click");
                 Assert.Equal(new[] { "الكمية المرتجعة أكبر من الكمية المباعة !\n" }, Click(form, "btnSave_Click").Select(x => x.Replace("\r", "")));
 
-                cell.Value = 2.0;
-                Click(form, "dgvDetails_CellEndEdit", new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                Set(form, "tbReturnCount", "2");
+                Click(form, "btnSetCount_Click");
                 Assert.Equal("30", Get<Label>(form, "lblTotalAfter").Text);
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
                 long id = long.Parse(Get<TextBox>(form, "tbId").Text);
