@@ -155,6 +155,35 @@ namespace Advanced_JALDELIX.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void Deleting_a_customer_takes_its_opening_balance_out_of_the_accounts()
+        {
+            FRM_Customer form = new FRM_Customer();
+            try
+            {
+                int capital = JournalEntryController.getIntegrationAccounts().Capital;
+                Set(form, "tbName", SignedIn.Unique("عميل"));
+                Set(form, "tbOpeningBalance", "250");
+                Click(form, "btnSave_Click");
+                int id = int.Parse(Get<TextBox>(form, "tbId").Text);
+                int account = new AdvancedJALDELIX_WinFormsEntities().Customers.Find(id).AccountChartId;
+                double before = Balance(new AdvancedJALDELIX_WinFormsEntities(), capital);
+
+                Assert.Equal(new[] { "هل تريد حذف العميل بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete_Click"));
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Assert.Null(db.Customers.Find(id));
+                    Assert.False(db.Transactions.Any(x => x.ActionType == "Obc" && x.ActionId == id));
+                    Assert.False(db.JournalEntryDetails.Any(x => x.AccountChartId == account));
+                    Assert.Equal(before + 250, Balance(db, capital));
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
         #endregion
 
         #region sales invoices
@@ -263,6 +292,35 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
             }
             Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == "S1");
+        }
+
+        [Fact]
+        public void An_invoice_without_a_customer_or_lines_or_paid_short_by_a_cash_only_customer_is_refused_and_nothing_is_saved()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 3, 8);
+            Customer customer = MakeCustomer(1, 1);
+            FRM_SalesInvoice form = new FRM_SalesInvoice();
+            try
+            {
+                int before = new AdvancedJALDELIX_WinFormsEntities().SalesInvoiceHeaders.Count();
+                Assert.Equal("قم باختيار العميل !\nقم بإضافة أصناف للفاتورة !\n", Click(form, "btnSave_Click").Single().Replace("\r", ""));
+                Set(form, "cbCustomer", customer.Id);
+                Set(form, "cbStore", storeId);
+                Set(form, "tbProductCode", product.Code);
+                Click(form, "tbProductCode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Set(form, "tbQuantity", "4");
+                Assert.Equal(new[] { "الكمية المتاحة فى المخزن لا تكفى" }, Click(form, "btnAddLine_Click"));
+                Set(form, "tbQuantity", "2");
+                Click(form, "btnAddLine_Click");
+                Set(form, "tbPaid", "10");
+                Assert.Equal(new[] { "هذا العميل يتعامل كاش فقط !\n" }, Click(form, "btnSave_Click").Select(x => x.Replace("\r", "")));
+                Assert.Equal(before, new AdvancedJALDELIX_WinFormsEntities().SalesInvoiceHeaders.Count());
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         [Fact]

@@ -346,19 +346,18 @@ namespace Advanced_JALDELIX.Controller
                     else
                     {
                         OpeningBalanceCustomer OpeningBalance = context.OpeningBalanceCustomers.Where(x => x.CustomerId == tblcustomer.Id).FirstOrDefault();
-                        if (OpeningBalance != null)
+                        var transaction = context.Transactions.SingleOrDefault(x => x.ActionType == "Obc" && x.ActionId == tblcustomer.Id);
+                        if (transaction != null)
                         {
                             var accounts = JournalEntryController.getIntegrationAccounts();
 
-                            var transaction = context.Transactions.SingleOrDefault(x => x.ActionType == "Obc" && x.ActionId == OpeningBalance.Id);
-                            var JEH = context.JournalEntryHeaders.SingleOrDefault(x => x.TransactionId == transaction.Id);
-                            var JED_customer = context.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Customers);
-                            var JED_capital = context.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Capital);
-                            context.JournalEntryDetails.Remove(JED_capital);
+                            var JED_customer = context.JournalEntryDetails.SingleOrDefault(x => x.AccountChartId == tblcustomer.AccountChartId);
+                            var JED_capital = context.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JED_customer.JournalEntryHeaderId && x.AccountChartId == accounts.Capital);
+                            JED_capital.Credit = JED_capital.AccountedCredit -= JED_customer.Debit;
                             context.JournalEntryDetails.Remove(JED_customer);
-                            context.JournalEntryHeaders.Remove(JEH);
                             context.Transactions.Remove(transaction);
-                            context.OpeningBalanceCustomers.Remove(OpeningBalance);
+                            if (OpeningBalance != null)
+                                context.OpeningBalanceCustomers.Remove(OpeningBalance);
                         }
 
                         context.Customers.Remove(tblcustomer);
