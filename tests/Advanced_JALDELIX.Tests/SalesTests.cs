@@ -250,7 +250,8 @@ namespace Advanced_JALDELIX.Tests
         public void Both_ways_of_saving_take_lots_first_in_first_out_charge_each_store_its_cost_and_mark_serials_sold(bool fastSalesInvoice)
         {
             int store1 = MakeStore(), store2 = MakeStore();
-            Product product1 = MakeProduct(store1, 3, 8, "S1", "S2", "S3");
+            string s1 = SignedIn.Unique("S"), s2 = SignedIn.Unique("S");
+            Product product1 = MakeProduct(store1, 3, 8, s1, s2, "S3");
             AddLot(product1, store1, 5, 10);
             Product product2 = MakeProduct(store2, 4, 7);
             Customer customer = MakeCustomer(1);
@@ -259,8 +260,8 @@ namespace Advanced_JALDELIX.Tests
                 Number = "A-0012", Date = new DateTime(2026, 3, 1), Note = "", TotalBefore = 120, TotalDiscount = 0, TotalAfter = 120, Paid = 120 };
             var sid = new List<SalesInvoiceDetail>
             {
-                new SalesInvoiceDetail { ProductId = product1.Id, StoreId = store1, UnitId = 2, Count = 6, Price = 15, Total = 90, Serial = "S1,S2" },
-                new SalesInvoiceDetail { ProductId = product2.Id, StoreId = store2, UnitId = 2, Count = 2, Price = 15, Total = 30, Serial = "" }
+                new SalesInvoiceDetail { ProductId = product2.Id, StoreId = store2, UnitId = 2, Count = 2, Price = 15, Total = 30, Serial = "" },
+                new SalesInvoiceDetail { ProductId = product1.Id, StoreId = store1, UnitId = 2, Count = 6, Price = 15, Total = 90, Serial = s1 + "," + s2 }
             };
 
             Z.Data.Core.WorkContext.SysSetting.FastSalesInvoice = fastSalesInvoice;
@@ -284,14 +285,15 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { 8.0, 10.0 }, credits.Select(x => x.Price));
                 Assert.Equal(2, db.Stocks.Where(x => x.ProductId == product1.Id).ToList().Sum(x => x.Debit - x.Credit));
                 Assert.Equal(2, db.Products.Find(product1.Id).ProductAvailableQuantity_SmallestUnit);
-                Assert.Equal(new[] { "S1", "S2" }, db.ProductSerials.Where(x => x.ProductId == product1.Id && x.ProductStateId == 2).Select(x => x.Serial).OrderBy(x => x).ToList());
+                Assert.Equal(new[] { s1, s2 }.OrderBy(x => x), db.ProductSerials.Where(x => x.ProductId == product1.Id && x.ProductStateId == 2).Select(x => x.Serial).OrderBy(x => x).ToList());
 
                 var lines = db.JournalEntryHeaders.Include("JournalEntryDetails").Single(x => x.TransactionId == transactionId).JournalEntryDetails;
                 Assert.Equal(54, lines.Single(x => x.AccountChartId == db.Stores.Find(store1).AccountChartId).Credit);
                 Assert.Equal(14, lines.Single(x => x.AccountChartId == db.Stores.Find(store2).AccountChartId).Credit);
                 Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
             }
-            Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == "S1");
+            Assert.DoesNotContain(service.AvailableSerials, x => x.ProductId == product1.Id && x.Serial == s1);
+            Assert.Equal(product1.Id, service.getProductIdBySerialNo(s2));
         }
 
         [Fact]

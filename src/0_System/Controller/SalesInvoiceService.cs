@@ -73,8 +73,8 @@ namespace Advanced_JALDELIX.Controller
         {
             long ProductId = 0;
 
-            if (SalesInvoices.Where(x => x.SalesInvoiceDetails.FirstOrDefault().Serial.Contains(serial)).Count() > 0)
-                ProductId = SalesInvoices.Where(x => x.SalesInvoiceDetails.FirstOrDefault().Serial.Contains(serial)).FirstOrDefault().SalesInvoiceDetails.FirstOrDefault().ProductId;
+            if (SalesInvoices.Where(x => x.SalesInvoiceDetails.Any(d => d.Serial.Contains(serial))).Count() > 0)
+                ProductId = SalesInvoices.SelectMany(x => x.SalesInvoiceDetails).FirstOrDefault(d => d.Serial.Contains(serial)).ProductId;
 
             return ProductId;
         }
