@@ -309,8 +309,8 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal("قم باختيار العميل !\nقم بإضافة أصناف للفاتورة !\n", Click(form, "btnSave_Click").Single().Replace("\r", ""));
                 Set(form, "cbCustomer", customer.Id);
                 Set(form, "cbStore", storeId);
-                Set(form, "tbProductCode", product.Code);
-                Click(form, "tbProductCode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Set(form, "cbProduct", product.Id);
+                Click(form, "cbProduct_SelectionChangeCommitted");
                 Set(form, "tbQuantity", "4");
                 Assert.Equal(new[] { "الكمية المتاحة فى المخزن لا تكفى" }, Click(form, "btnAddLine_Click"));
                 Set(form, "tbQuantity", "2");
