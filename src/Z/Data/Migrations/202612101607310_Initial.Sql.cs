@@ -11,6 +11,7 @@ namespace Z.Data.Migrations
         void CreateViewsAndInitialRows()
         {
             CreateViews();
+            CreateSalesRoutines();
             AddInitialRows();
             CreateReportFunctions();
         }
@@ -18,6 +19,7 @@ namespace Z.Data.Migrations
         void DropViews()
         {
             DropReportFunctions();
+            DropSalesRoutines();
             foreach (var view in Views)
                 Sql($"DROP VIEW IF EXISTS dbo.\"{view}\"");
         }
