@@ -28,6 +28,7 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void InitializeComponent()
         {
+            BuildComponent();
             this.SuspendLayout();
             // 
             // FRM_PurchaseList

@@ -1,9 +1,13 @@
+using System;
 using System.Windows.Forms;
-using Advanced_JALDELIX.Core.Base;
+using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Core;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Z.Core.DependencyInjection;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_VendorList : BaseForm
+    public partial class FRM_VendorList : BaseGridForm
     {
         #region Singleton Pattern
         private static FRM_VendorList frmVendorList;
@@ -31,6 +35,31 @@ namespace Advanced_JALDELIX.View
             if (frmVendorList == null || frmVendorList.IsDisposed)
                 frmVendorList = this;
             FormClosed += frmVendorList_FormClosed;
+        }
+
+        internal override void loadGridControl_DataSource()
+        {
+            gControl.DataSource = DependencyRegister.GetInstance<VendorService>().getVendorList_For_DataGridView();
+        }
+
+        internal override void gControl_DoubleClick(object sender, EventArgs e)
+        {
+            GridHitInfo info = gView.CalcHitInfo(gControl.PointToClient(Control.MousePosition));
+
+            if (info.InRow && info.InRowCell)
+            {
+                int index = DependencyRegister.GetInstance<VendorService>().getVendorIndex(long.Parse(gView.GetRowCellValue(info.RowHandle, "ID").ToString()));
+
+                FRM_Vendor frmVendor = FRM_Vendor.getFRM_Vendor;
+                frmVendor.refreshFields(index);
+                frmVendor.Refresh_lblPosition();
+                frmVendor.Show();
+            }
+        }
+
+        internal override string getLayoutName()
+        {
+            return LayoutNames.VendorListGridLayout;
         }
     }
 }
