@@ -96,7 +96,57 @@ namespace Z.Data.Migrations
                         IsAutomatic = c.Boolean(nullable: false),
                         IsPosted = c.Boolean(nullable: false),
                     })
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("acc.Transaction", t => t.TransactionId)
+                .Index(t => t.TransactionId);
+            
+            CreateTable(
+                "acc.Transaction",
+                c => new
+                    {
+                        Id = c.Long(nullable: false, identity: true),
+                        ActionId = c.Long(nullable: false),
+                        ActionType = c.String(),
+                        Date = c.DateTime(nullable: false, precision: 6),
+                        Amount = c.Double(nullable: false),
+                        Description = c.String(),
+                        OtherDescription = c.String(),
+                        CompanyId = c.Long(nullable: false),
+                        BranchId = c.Long(nullable: false),
+                        UserId = c.Int(nullable: false),
+                        WorkFieldId = c.Int(nullable: false),
+                        IsDeleted = c.Boolean(nullable: false),
+                        ComputerId = c.Int(nullable: false),
+                    })
                 .PrimaryKey(t => t.Id);
+            
+            CreateTable(
+                "prod.Stock",
+                c => new
+                    {
+                        Id = c.Long(nullable: false, identity: true),
+                        StockParentId = c.Long(),
+                        TransactionId = c.Long(nullable: false),
+                        ProductId = c.Long(nullable: false),
+                        StoreId = c.Int(nullable: false),
+                        UnitId = c.Int(nullable: false),
+                        Date = c.DateTime(nullable: false, precision: 6),
+                        Description = c.String(),
+                        Debit = c.Double(nullable: false),
+                        Credit = c.Double(nullable: false),
+                        Price = c.Double(nullable: false),
+                        Debit_SmallestUnit = c.Double(nullable: false),
+                        Credit_SmallestUnit = c.Double(nullable: false),
+                        Price_SmallestUnit = c.Double(nullable: false),
+                        ExpireDate = c.DateTime(precision: 6),
+                    })
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("prod.Stock", t => t.StockParentId)
+                .ForeignKey("acc.Transaction", t => t.TransactionId)
+                .ForeignKey("prod.Product", t => t.ProductId)
+                .Index(t => t.StockParentId)
+                .Index(t => t.TransactionId)
+                .Index(t => t.ProductId);
             
             CreateTable(
                 "acc.AccountIntegration",
@@ -606,34 +656,6 @@ namespace Z.Data.Migrations
                 .ForeignKey("prod.Product", t => t.ProductId)
                 .ForeignKey("ven.PurchaseOrderHeader", t => t.PurchaseOrderHeaderId)
                 .Index(t => t.PurchaseOrderHeaderId)
-                .Index(t => t.ProductId);
-            
-            CreateTable(
-                "prod.Stock",
-                c => new
-                    {
-                        Id = c.Long(nullable: false, identity: true),
-                        StockParentId = c.Long(),
-                        TransactionId = c.Long(nullable: false),
-                        ProductId = c.Long(nullable: false),
-                        StoreId = c.Int(nullable: false),
-                        UnitId = c.Int(nullable: false),
-                        Date = c.DateTime(nullable: false, precision: 6),
-                        Description = c.String(),
-                        Debit = c.Double(nullable: false),
-                        Credit = c.Double(nullable: false),
-                        Price = c.Double(nullable: false),
-                        Debit_SmallestUnit = c.Double(nullable: false),
-                        Credit_SmallestUnit = c.Double(nullable: false),
-                        Price_SmallestUnit = c.Double(nullable: false),
-                        ExpireDate = c.DateTime(precision: 6),
-                    })
-                .PrimaryKey(t => t.Id)
-                .ForeignKey("prod.Stock", t => t.StockParentId)
-                .ForeignKey("prod.Product", t => t.ProductId)
-                .ForeignKey("acc.Transaction", t => t.TransactionId)
-                .Index(t => t.StockParentId)
-                .Index(t => t.TransactionId)
                 .Index(t => t.ProductId);
             
             CreateTable(
@@ -1194,26 +1216,6 @@ namespace Z.Data.Migrations
                 .PrimaryKey(t => t.Id);
             
             CreateTable(
-                "acc.Transaction",
-                c => new
-                    {
-                        Id = c.Long(nullable: false, identity: true),
-                        ActionId = c.Long(nullable: false),
-                        ActionType = c.String(),
-                        Date = c.DateTime(nullable: false, precision: 6),
-                        Amount = c.Double(nullable: false),
-                        Description = c.String(),
-                        OtherDescription = c.String(),
-                        CompanyId = c.Long(nullable: false),
-                        BranchId = c.Long(nullable: false),
-                        UserId = c.Int(nullable: false),
-                        WorkFieldId = c.Int(nullable: false),
-                        IsDeleted = c.Boolean(nullable: false),
-                        ComputerId = c.Int(nullable: false),
-                    })
-                .PrimaryKey(t => t.Id);
-            
-            CreateTable(
                 "ven.VendorProduct",
                 c => new
                     {
@@ -1295,7 +1297,6 @@ namespace Z.Data.Migrations
             DropForeignKey("dbo.Warrenty", "ProductId", "prod.Product");
             DropForeignKey("dbo.Warrenty", "EmployeeId", "dbo.Employee");
             DropForeignKey("dbo.Warrenty", "CustomerId", "cus.Customer");
-            DropForeignKey("prod.Stock", "TransactionId", "acc.Transaction");
             DropForeignKey("cus.SalesInvoiceReturnDetail", "SalesInvoiceReturnHeaderId", "cus.SalesInvoiceReturnHeader");
             DropForeignKey("cus.SalesInvoiceReturnHeader", "CustomerId", "cus.Customer");
             DropForeignKey("cus.SalesInvoiceReturnDetail", "ProductId", "prod.Product");
@@ -1329,7 +1330,6 @@ namespace Z.Data.Migrations
             DropForeignKey("cus.SalesInvoiceDetail", "SalesInvoiceHeaderId", "cus.SalesInvoiceHeader");
             DropForeignKey("prod.StockTotal", "ProductId", "prod.Product");
             DropForeignKey("prod.Stock", "ProductId", "prod.Product");
-            DropForeignKey("prod.Stock", "StockParentId", "prod.Stock");
             DropForeignKey("cus.SalesInvoiceDetail", "ProductId", "prod.Product");
             DropForeignKey("ven.PurchaseOrderDetail", "ProductId", "prod.Product");
             DropForeignKey("ven.PurchaseHeader", "VendorId", "ven.Vendor");
@@ -1351,6 +1351,9 @@ namespace Z.Data.Migrations
             DropForeignKey("prod.AttributeValue", "AttributeId", "prod.Attribute");
             DropForeignKey("prod.AttributeProductOption", "AttributeId", "prod.Attribute");
             DropForeignKey("prod.AttributeProductCategory", "AttributeId", "prod.Attribute");
+            DropForeignKey("acc.JournalEntryHeader", "TransactionId", "acc.Transaction");
+            DropForeignKey("prod.Stock", "TransactionId", "acc.Transaction");
+            DropForeignKey("prod.Stock", "StockParentId", "prod.Stock");
             DropForeignKey("acc.JournalEntryDetail", "JournalEntryHeaderId", "acc.JournalEntryHeader");
             DropForeignKey("acc.JournalEntryDetail", "CurrencyId", "dbo.Currency");
             DropForeignKey("acc.JournalEntryDetail", "CostCenterId", "acc.CostCenter");
@@ -1388,9 +1391,6 @@ namespace Z.Data.Migrations
             DropIndex("dbo.EmployeeDeduction", new[] { "DeductionId" });
             DropIndex("dbo.EmployeeDeduction", new[] { "EmployeeId" });
             DropIndex("prod.StockTotal", new[] { "ProductId" });
-            DropIndex("prod.Stock", new[] { "ProductId" });
-            DropIndex("prod.Stock", new[] { "TransactionId" });
-            DropIndex("prod.Stock", new[] { "StockParentId" });
             DropIndex("ven.PurchaseOrderDetail", new[] { "ProductId" });
             DropIndex("ven.PurchaseOrderDetail", new[] { "PurchaseOrderHeaderId" });
             DropIndex("ven.OpeningBalanceVendor", new[] { "VendorId" });
@@ -1414,6 +1414,10 @@ namespace Z.Data.Migrations
             DropIndex("prod.AttributeProductOption", new[] { "AttributeId" });
             DropIndex("prod.AttributeProductCategory", new[] { "AttributeId" });
             DropIndex("ven.AccountsPayableDetail", new[] { "VendorId" });
+            DropIndex("prod.Stock", new[] { "ProductId" });
+            DropIndex("prod.Stock", new[] { "TransactionId" });
+            DropIndex("prod.Stock", new[] { "StockParentId" });
+            DropIndex("acc.JournalEntryHeader", new[] { "TransactionId" });
             DropIndex("acc.JournalEntryDetail", new[] { "CostCenterId" });
             DropIndex("acc.JournalEntryDetail", new[] { "CurrencyId" });
             DropIndex("acc.JournalEntryDetail", new[] { "AccountChartId" });
@@ -1423,7 +1427,6 @@ namespace Z.Data.Migrations
             DropTable("dbo.Work");
             DropTable("dbo.Warrenty");
             DropTable("ven.VendorProduct");
-            DropTable("acc.Transaction");
             DropTable("dbo.SocialState");
             DropTable("cus.SalesInvoiceReturnHeader");
             DropTable("cus.SalesInvoiceReturnDetail");
@@ -1459,7 +1462,6 @@ namespace Z.Data.Migrations
             DropTable("dbo.Deduction");
             DropTable("dbo.Cycle");
             DropTable("prod.StockTotal");
-            DropTable("prod.Stock");
             DropTable("ven.PurchaseOrderDetail");
             DropTable("ven.OpeningBalanceVendor");
             DropTable("ven.Vendor");
@@ -1484,6 +1486,8 @@ namespace Z.Data.Migrations
             DropTable("cus.AccountsReceivableDetail");
             DropTable("ven.AccountsPayableDetail");
             DropTable("acc.AccountIntegration");
+            DropTable("prod.Stock");
+            DropTable("acc.Transaction");
             DropTable("acc.JournalEntryHeader");
             DropTable("dbo.Currency");
             DropTable("acc.CostCenter");

@@ -27,6 +27,7 @@ namespace Z.Data.Model
         public bool IsAutomatic { get; set; }
         public bool IsPosted { get; set; }
 
+        public virtual Transaction Transaction { get; set; }
         public virtual ICollection<JournalEntryDetail> JournalEntryDetails { get; set; }
     }
 }

@@ -72,7 +72,7 @@ namespace Advanced_JALDELIX.Controller
                 Name = x.Name,
                 Mobile = x.Mobile1,
                 Activity = x.PurchaseHeaders.Sum(c => c.TotalAfter),
-                Balance = x.AccountsPayableDetails.Sum(c => c.Credit - c.Debit)
+                Balance = getVendorBalance(x, null, null)
             }).ToList();
         }
         internal List<dgvVendorList> getVendorListIDs()

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Model;
+using Advanced_JALDELIX.View;
+using Xunit;
+using Z.Core.DependencyInjection;
+using Z.Data.Model;
+
+namespace Advanced_JALDELIX.Tests
+{
+    [Collection("db")]
+    public class PurchaseTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T C<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+
+        static void Set(Form form, string name, object value)
+        {
+            Control c = C<Control>(form, name);
+            if (c is ComboBox cb) cb.SelectedValue = value;
+            else c.Text = value.ToString();
+        }
+
+        /// <summary>Runs the action as the user does it, answering each message box with <paramref name="answer"/>; returns their texts.</summary>
+        static List<string> Answering(Action act, DialogResult answer = DialogResult.Yes)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(x => !string.IsNullOrEmpty(x) && x != box.Text));
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || answer == DialogResult.Yes && b.DialogResult == DialogResult.OK) ?? box.Controls.OfType<Button>().First();
+                    button.PerformClick();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); }
+            return texts;
+        }
+
+        static List<string> Click(Form form, string button, DialogResult answer = DialogResult.Yes) => Answering(() => C<Button>(form, button).PerformClick(), answer);
+
+        static int NewStore() => new CLS_Store().add(SignedIn.Unique("مخزن"), "1", "", "", "", "", false, DateTime.Today, 0);
+
+        static Product NewProduct(int reOrderQuantity = 0)
+        {
+            int categoryId = new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("فئة"), IsActive = true });
+            Product product = new Product { Name = SignedIn.Unique("صنف"), Code = SignedIn.Unique("P"), ProductCategoryId = categoryId, ProductOptionId = 1, PricingMethod = 1, IsActive = true, EnterDate = DateTime.Today, ReOrderQuantity = reOrderQuantity };
+            new ProductService().add(new ModelPrepareProduct
+            {
+                Product = product,
+                Units = new List<ModelProductUnit> { new ModelProductUnit { UnitId = 2, IsMaster = true, Value = 1, IsMasterBuy = true, IsMasterSale = true } },
+                ProductStoreOpeningBalance = new List<ModelProductOpeningBalance>(),
+                ProductSerials = new List<ModelProductSerial>()
+            });
+            return product;
+        }
+
+        static int NewVendor(double openingBalance = 0)
+        {
+            string e = "";
+            return (int)DependencyRegister.GetInstance<VendorService>().add(SignedIn.Unique("مورد"), e, e, e, openingBalance, DateTime.Today, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, true, e,
+                e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
+        }
+
+        static FRM_Purchase OpenPurchase()
+        {
+            FRM_Purchase form = new FRM_Purchase();
+            form.Show();
+            return form;
+        }
+
+        static void AddLine(FRM_Purchase form, Product product, int storeId, double count, double price, double discount = 0, string serial = "")
+        {
+            Set(form, "tbProductCode", product.Code);
+            form.GetType().GetMethod("tbProductCode_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            Set(form, "cbStore", storeId);
+            Set(form, "tbCount", count);
+            Set(form, "tbPrice", price);
+            Set(form, "tbDiscount", discount);
+            Set(form, "tbSerial", serial);
+            Assert.Empty(Click(form, "btnAddLine"));
+        }
+
+        [Fact]
+        public void A_vendor_typed_into_its_screen_is_saved_with_its_opening_balance_entry()
+        {
+            FRM_Vendor form = new FRM_Vendor();
+            form.Show();
+            string name = SignedIn.Unique("مورد");
+            Set(form, "tbName", name);
+            Set(form, "tbMobile1", "0100");
+            Set(form, "tbOpeningBalance", 500);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Vendor vendor = db.Vendors.Include("AccountChart").Single(x => x.Name == name);
+                Assert.Equal(vendor.Id.ToString(), C<TextBox>(form, "tbId").Text);
+                Assert.Equal(500, vendor.OpeningBalance);
+                Assert.True(vendor.IsActive);
+                Assert.Equal(9, vendor.AccountChart.AccountChartId);
+                JournalEntryDetail line = db.JournalEntryDetails.Single(x => x.AccountChartId == vendor.AccountChartId);
+                Assert.Equal(500, line.Credit);
+                Assert.Equal(8, db.JournalEntryHeaders.Find(line.JournalEntryHeaderId).JournalEntryCategoryId);
+                Assert.Contains("الرصيد : 500", C<Label>(form, "lblTotals").Text);
+
+                FRM_VendorList list = new FRM_VendorList();
+                list.gControl.DataSource = null;
+                list.loadGridControl_DataSource();
+                dgvVendorList row = ((List<dgvVendorList>)list.gControl.DataSource).Single(x => x.Name == name);
+                Assert.Equal(500, row.Balance);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void A_purchase_typed_into_its_screen_brings_stock_in_and_posts_its_entry()
+        {
+            int storeId = NewStore();
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            FRM_Purchase form = OpenPurchase();
+            Set(form, "cbVendor", vendorId);
+            Set(form, "tbNumber", "F-1");
+            AddLine(form, product, storeId, 3, 10, 0, "S1,S2");
+            Set(form, "tbDiscountFixed", 2);
+            Set(form, "tbPaid", 10);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+
+            long id = long.Parse(C<TextBox>(form, "tbId").Text);
+            Assert.Equal("28", C<TextBox>(form, "tbTotalAfter").Text);
+            Assert.Single(C<DataGridView>(form, "dgvPurchase").Rows);
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                PurchaseHeader ph = db.PurchaseHeaders.Include("PurchaseDetails").Single(x => x.Id == id);
+                Assert.Equal(new[] { 30.0, 2, 28, 10 }, new[] { ph.TotalBefore, ph.TotalDiscount, ph.TotalAfter, ph.Paid });
+                Assert.Equal(3, db.Stocks.Where(x => x.ProductId == product.Id && x.StoreId == storeId).Sum(x => x.Debit));
+                Assert.Equal(2, db.ProductSerials.Count(x => x.ProductId == product.Id));
+                Assert.True(db.VendorProducts.Any(x => x.VendorId == vendorId && x.ProductId == product.Id));
+                Assert.Equal(3, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+                long transactionId = db.Transactions.Single(x => x.ActionType == "Pu" && x.ActionId == id).Id;
+                var lines = db.JournalEntryDetails.Where(x => x.JournalEntryHeader.TransactionId == transactionId).ToList();
+                Assert.Equal(lines.Sum(x => x.Debit), lines.Sum(x => x.Credit));
+                Assert.Equal(30, lines.Single(x => x.AccountChartId == db.Stores.Find(storeId).AccountChartId).Debit);
+                Assert.Equal(28, lines.Single(x => x.AccountChartId == db.Vendors.Find(vendorId).AccountChartId).Credit);
+            }
+
+            FRM_PurchaseList list = new FRM_PurchaseList();
+            list.loadGridControl_DataSource();
+            Assert.Contains(((List<dgvPurchaseList>)list.gControl.DataSource), x => x.PurchaseHeaderID == id && x.Remained == 18);
+            form.Close();
+        }
+    }
+}
