@@ -84,195 +84,111 @@ namespace Advanced_JALDELIX.View
             this.btnNext = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPurchase)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lblId
-            // 
+            this.lblId.AutoSize = true;
             this.lblId.Location = new System.Drawing.Point(12, 12);
             this.lblId.Name = "lblId";
-            this.lblId.Size = new System.Drawing.Size(100, 20);
             this.lblId.Text = "رقم السجل";
-            // 
-            // tbId
-            // 
             this.tbId.Location = new System.Drawing.Point(122, 12);
             this.tbId.Name = "tbId";
             this.tbId.Size = new System.Drawing.Size(200, 20);
             this.tbId.ReadOnly = true;
-            // 
-            // lblNumber
-            // 
+            this.lblNumber.AutoSize = true;
             this.lblNumber.Location = new System.Drawing.Point(12, 40);
             this.lblNumber.Name = "lblNumber";
-            this.lblNumber.Size = new System.Drawing.Size(100, 20);
             this.lblNumber.Text = "رقم الفاتورة";
-            // 
-            // tbNumber
-            // 
             this.tbNumber.Location = new System.Drawing.Point(122, 40);
             this.tbNumber.Name = "tbNumber";
             this.tbNumber.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblVendor
-            // 
+            this.lblVendor.AutoSize = true;
             this.lblVendor.Location = new System.Drawing.Point(12, 68);
             this.lblVendor.Name = "lblVendor";
-            this.lblVendor.Size = new System.Drawing.Size(100, 20);
             this.lblVendor.Text = "المورد";
-            // 
-            // cbVendor
-            // 
             this.cbVendor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVendor.Location = new System.Drawing.Point(122, 68);
             this.cbVendor.Name = "cbVendor";
             this.cbVendor.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblDate
-            // 
+            this.lblDate.AutoSize = true;
             this.lblDate.Location = new System.Drawing.Point(340, 12);
             this.lblDate.Name = "lblDate";
-            this.lblDate.Size = new System.Drawing.Size(100, 20);
             this.lblDate.Text = "التاريخ";
-            // 
-            // dtpDate
-            // 
             this.dtpDate.Location = new System.Drawing.Point(450, 12);
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Size = new System.Drawing.Size(200, 20);
             this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            // 
-            // lblNote
-            // 
+            this.lblNote.AutoSize = true;
             this.lblNote.Location = new System.Drawing.Point(340, 40);
             this.lblNote.Name = "lblNote";
-            this.lblNote.Size = new System.Drawing.Size(100, 20);
             this.lblNote.Text = "ملاحظات";
-            // 
-            // tbNote
-            // 
             this.tbNote.Location = new System.Drawing.Point(450, 40);
             this.tbNote.Name = "tbNote";
             this.tbNote.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblProductCode
-            // 
             this.lblProductCode.Location = new System.Drawing.Point(12, 100);
             this.lblProductCode.Name = "lblProductCode";
             this.lblProductCode.Size = new System.Drawing.Size(90, 20);
             this.lblProductCode.Text = "الكود";
-            // 
-            // tbProductCode
-            // 
             this.tbProductCode.Location = new System.Drawing.Point(12, 122);
             this.tbProductCode.Name = "tbProductCode";
             this.tbProductCode.Size = new System.Drawing.Size(90, 20);
             this.tbProductCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbProductCode_KeyDown);
-            // 
-            // lblProduct
-            // 
             this.lblProduct.Location = new System.Drawing.Point(106, 100);
             this.lblProduct.Name = "lblProduct";
             this.lblProduct.Size = new System.Drawing.Size(180, 20);
             this.lblProduct.Text = "الصنف";
-            // 
-            // cbProduct
-            // 
             this.cbProduct.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbProduct.Location = new System.Drawing.Point(106, 122);
             this.cbProduct.Name = "cbProduct";
             this.cbProduct.Size = new System.Drawing.Size(180, 20);
             this.cbProduct.SelectedIndexChanged += new System.EventHandler(this.cbProduct_SelectedIndexChanged);
-            // 
-            // lblUnit
-            // 
             this.lblUnit.Location = new System.Drawing.Point(290, 100);
             this.lblUnit.Name = "lblUnit";
             this.lblUnit.Size = new System.Drawing.Size(90, 20);
             this.lblUnit.Text = "الوحدة";
-            // 
-            // cbUnit
-            // 
             this.cbUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbUnit.Location = new System.Drawing.Point(290, 122);
             this.cbUnit.Name = "cbUnit";
             this.cbUnit.Size = new System.Drawing.Size(90, 20);
             this.cbUnit.SelectedIndexChanged += new System.EventHandler(this.cbUnit_SelectedIndexChanged);
-            // 
-            // lblStore
-            // 
             this.lblStore.Location = new System.Drawing.Point(384, 100);
             this.lblStore.Name = "lblStore";
             this.lblStore.Size = new System.Drawing.Size(110, 20);
             this.lblStore.Text = "المخزن";
-            // 
-            // cbStore
-            // 
             this.cbStore.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbStore.Location = new System.Drawing.Point(384, 122);
             this.cbStore.Name = "cbStore";
             this.cbStore.Size = new System.Drawing.Size(110, 20);
-            // 
-            // lblCount
-            // 
             this.lblCount.Location = new System.Drawing.Point(498, 100);
             this.lblCount.Name = "lblCount";
             this.lblCount.Size = new System.Drawing.Size(60, 20);
             this.lblCount.Text = "الكمية";
-            // 
-            // tbCount
-            // 
             this.tbCount.Location = new System.Drawing.Point(498, 122);
             this.tbCount.Name = "tbCount";
             this.tbCount.Size = new System.Drawing.Size(60, 20);
-            // 
-            // lblPrice
-            // 
             this.lblPrice.Location = new System.Drawing.Point(562, 100);
             this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new System.Drawing.Size(70, 20);
             this.lblPrice.Text = "السعر";
-            // 
-            // tbPrice
-            // 
             this.tbPrice.Location = new System.Drawing.Point(562, 122);
             this.tbPrice.Name = "tbPrice";
             this.tbPrice.Size = new System.Drawing.Size(70, 20);
-            // 
-            // lblDiscount
-            // 
             this.lblDiscount.Location = new System.Drawing.Point(636, 100);
             this.lblDiscount.Name = "lblDiscount";
             this.lblDiscount.Size = new System.Drawing.Size(60, 20);
             this.lblDiscount.Text = "الخصم";
-            // 
-            // tbDiscount
-            // 
             this.tbDiscount.Location = new System.Drawing.Point(636, 122);
             this.tbDiscount.Name = "tbDiscount";
             this.tbDiscount.Size = new System.Drawing.Size(60, 20);
-            // 
-            // lblSerial
-            // 
             this.lblSerial.Location = new System.Drawing.Point(700, 100);
             this.lblSerial.Name = "lblSerial";
             this.lblSerial.Size = new System.Drawing.Size(120, 20);
             this.lblSerial.Text = "السيريال (يفصل بينها ,)";
-            // 
-            // tbSerial
-            // 
             this.tbSerial.Location = new System.Drawing.Point(700, 122);
             this.tbSerial.Name = "tbSerial";
             this.tbSerial.Size = new System.Drawing.Size(120, 20);
-            // 
-            // btnAddLine
-            // 
             this.btnAddLine.Location = new System.Drawing.Point(824, 121);
             this.btnAddLine.Name = "btnAddLine";
             this.btnAddLine.Size = new System.Drawing.Size(60, 23);
             this.btnAddLine.Text = "إضافة";
             this.btnAddLine.Click += new System.EventHandler(this.btnAddLine_Click);
-            // 
-            // dgvPurchase
-            // 
             this.dgvPurchase.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
@@ -292,172 +208,94 @@ namespace Advanced_JALDELIX.View
             this.dgvPurchase.ReadOnly = true;
             this.dgvPurchase.AllowUserToAddRows = false;
             this.dgvPurchase.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Totals_Changed);
-            // 
-            // ProductId
-            // 
             this.ProductId.HeaderText = "الصنف";
             this.ProductId.Name = "ProductId";
             this.ProductId.Width = 200;
-            // 
-            // StoreId
-            // 
             this.StoreId.HeaderText = "المخزن";
             this.StoreId.Name = "StoreId";
-            // 
-            // UnitId
-            // 
             this.UnitId.HeaderText = "الوحدة";
             this.UnitId.Name = "UnitId";
-            // 
-            // Count
-            // 
             this.Count.HeaderText = "الكمية";
             this.Count.Name = "Count";
-            // 
-            // Price
-            // 
             this.Price.HeaderText = "السعر";
             this.Price.Name = "Price";
-            // 
-            // Discount
-            // 
             this.Discount.HeaderText = "الخصم";
             this.Discount.Name = "Discount";
-            // 
-            // Total
-            // 
             this.Total.HeaderText = "الإجمالى";
             this.Total.Name = "Total";
-            // 
-            // Serial
-            // 
             this.Serial.HeaderText = "السيريال";
             this.Serial.Name = "Serial";
-            // 
-            // lblTotalBefore
-            // 
+            this.lblTotalBefore.AutoSize = true;
             this.lblTotalBefore.Location = new System.Drawing.Point(12, 410);
             this.lblTotalBefore.Name = "lblTotalBefore";
-            this.lblTotalBefore.Size = new System.Drawing.Size(100, 20);
             this.lblTotalBefore.Text = "الإجمالى";
-            // 
-            // tbTotalBefore
-            // 
             this.tbTotalBefore.Location = new System.Drawing.Point(122, 410);
             this.tbTotalBefore.Name = "tbTotalBefore";
             this.tbTotalBefore.Size = new System.Drawing.Size(150, 20);
             this.tbTotalBefore.ReadOnly = true;
-            // 
-            // lblDiscountFixed
-            // 
+            this.lblDiscountFixed.AutoSize = true;
             this.lblDiscountFixed.Location = new System.Drawing.Point(300, 410);
             this.lblDiscountFixed.Name = "lblDiscountFixed";
-            this.lblDiscountFixed.Size = new System.Drawing.Size(100, 20);
             this.lblDiscountFixed.Text = "خصم ثابت";
-            // 
-            // tbDiscountFixed
-            // 
             this.tbDiscountFixed.Location = new System.Drawing.Point(410, 410);
             this.tbDiscountFixed.Name = "tbDiscountFixed";
             this.tbDiscountFixed.Size = new System.Drawing.Size(150, 20);
             this.tbDiscountFixed.TextChanged += new System.EventHandler(this.Totals_Changed);
-            // 
-            // lblDiscountPercent
-            // 
+            this.lblDiscountPercent.AutoSize = true;
             this.lblDiscountPercent.Location = new System.Drawing.Point(588, 410);
             this.lblDiscountPercent.Name = "lblDiscountPercent";
-            this.lblDiscountPercent.Size = new System.Drawing.Size(100, 20);
             this.lblDiscountPercent.Text = "خصم نسبة %";
-            // 
-            // tbDiscountPercent
-            // 
             this.tbDiscountPercent.Location = new System.Drawing.Point(698, 410);
             this.tbDiscountPercent.Name = "tbDiscountPercent";
             this.tbDiscountPercent.Size = new System.Drawing.Size(150, 20);
             this.tbDiscountPercent.TextChanged += new System.EventHandler(this.Totals_Changed);
-            // 
-            // lblTotalDiscount
-            // 
+            this.lblTotalDiscount.AutoSize = true;
             this.lblTotalDiscount.Location = new System.Drawing.Point(12, 438);
             this.lblTotalDiscount.Name = "lblTotalDiscount";
-            this.lblTotalDiscount.Size = new System.Drawing.Size(100, 20);
             this.lblTotalDiscount.Text = "إجمالى الخصم";
-            // 
-            // tbTotalDiscount
-            // 
             this.tbTotalDiscount.Location = new System.Drawing.Point(122, 438);
             this.tbTotalDiscount.Name = "tbTotalDiscount";
             this.tbTotalDiscount.Size = new System.Drawing.Size(150, 20);
             this.tbTotalDiscount.ReadOnly = true;
-            // 
-            // lblTotalAfter
-            // 
+            this.lblTotalAfter.AutoSize = true;
             this.lblTotalAfter.Location = new System.Drawing.Point(300, 438);
             this.lblTotalAfter.Name = "lblTotalAfter";
-            this.lblTotalAfter.Size = new System.Drawing.Size(100, 20);
             this.lblTotalAfter.Text = "الصافى";
-            // 
-            // tbTotalAfter
-            // 
             this.tbTotalAfter.Location = new System.Drawing.Point(410, 438);
             this.tbTotalAfter.Name = "tbTotalAfter";
             this.tbTotalAfter.Size = new System.Drawing.Size(150, 20);
             this.tbTotalAfter.ReadOnly = true;
-            // 
-            // lblPaid
-            // 
+            this.lblPaid.AutoSize = true;
             this.lblPaid.Location = new System.Drawing.Point(588, 438);
             this.lblPaid.Name = "lblPaid";
-            this.lblPaid.Size = new System.Drawing.Size(100, 20);
             this.lblPaid.Text = "المدفوع";
-            // 
-            // tbPaid
-            // 
             this.tbPaid.Location = new System.Drawing.Point(698, 438);
             this.tbPaid.Name = "tbPaid";
             this.tbPaid.Size = new System.Drawing.Size(150, 20);
-            // 
-            // btnNew
-            // 
             this.btnNew.Location = new System.Drawing.Point(12, 480);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(75, 23);
             this.btnNew.Text = "جديد";
             this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
-            // 
-            // btnSave
-            // 
             this.btnSave.Location = new System.Drawing.Point(93, 480);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.Text = "حفظ";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
-            // 
-            // btnDelete
-            // 
             this.btnDelete.Location = new System.Drawing.Point(174, 480);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.Text = "حذف";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // 
-            // btnPrevious
-            // 
             this.btnPrevious.Location = new System.Drawing.Point(600, 480);
             this.btnPrevious.Name = "btnPrevious";
             this.btnPrevious.Size = new System.Drawing.Size(75, 23);
             this.btnPrevious.Text = "السابق";
             this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
-            // 
-            // lblPosition
-            // 
             this.lblPosition.Location = new System.Drawing.Point(681, 483);
             this.lblPosition.Name = "lblPosition";
             this.lblPosition.Size = new System.Drawing.Size(80, 20);
             this.lblPosition.Text = "";
-            // 
-            // btnNext
-            // 
             this.btnNext.Location = new System.Drawing.Point(767, 480);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(75, 23);

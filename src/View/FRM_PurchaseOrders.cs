@@ -1,10 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
+using Z.Core.DependencyInjection;
+using Z.Data.Core;
+using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
     public partial class FRM_PurchaseOrders : BaseForm
     {
+        private PurchaseOrderController purchaseOrderController = new PurchaseOrderController();
+
         #region Singleton Pattern
         private static FRM_PurchaseOrders frmPurchaseOrders;
 
@@ -31,11 +40,177 @@ namespace Advanced_JALDELIX.View
             if (frmPurchaseOrders == null || frmPurchaseOrders.IsDisposed)
                 frmPurchaseOrders = this;
             FormClosed += frmPurchaseOrders_FormClosed;
+
+            var stores = new CLS_Store().get_ComboBox_Store();
+            LoadComboBox(cbVendor, DependencyRegister.GetInstance<VendorService>().get_ComboBox_Vendors(), "اختر المورد", true);
+            LoadComboBox(cbCompanyStore, stores, "اختر المخزن", false, stores.Select(x => (int?)x.Value).FirstOrDefault());
+            ProductId.DisplayMember = StoreId.DisplayMember = "Display";
+            ProductId.ValueMember = StoreId.ValueMember = "Value";
+            ProductId.DataSource = new ProductService().get_ComboBox_Products(false);
+            StoreId.DataSource = stores;
+            New_Fields();
+            DataRefresh();
         }
 
-        // Summing the rows into the order's totals comes with the purchase orders area.
+        #region Events
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            New_Fields();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            Save();
+            this.Cursor = Cursors.Default;
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (tbId.Text == "0" || ConfirmNotification("هل تريد حذف طلب الشراء بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
+                return;
+            if (purchaseOrderController.Delete(int.Parse(tbId.Text)) == "Success")
+            {
+                SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+                New_Fields();
+                DataRefresh();
+            }
+        }
+
+        private void btnFinish_Click(object sender, EventArgs e)
+        {
+            if (tbId.Text == "0")
+                return;
+            purchaseOrderController.SetPurchaseIsFinished_true(int.Parse(tbId.Text));
+            chIsFinished.Checked = true;
+            SuccessNotification("تم إنهاء طلب الشراء", "طلب الشراء");
+        }
+
+        private void dgvPurchase_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            DataGridViewRow row = dgvPurchase.Rows[e.RowIndex];
+            if (e.ColumnIndex == ProductId.Index && row.Cells["ProductId"].Value != null && cbVendor.SelectedValue is int vendorId)
+            {
+                row.Cells["Price"].Value = PurchaseOrderController.getMinPriceForVendor(vendorId, Convert.ToInt64(row.Cells["ProductId"].Value)) ?? 0;
+                row.Cells["Quantity"].Value = row.Cells["Quantity"].Value ?? 1;
+                row.Cells["Discount"].Value = row.Cells["Discount"].Value ?? 0;
+                row.Cells["StoreId"].Value = row.Cells["StoreId"].Value ?? cbCompanyStore.SelectedValue;
+            }
+            if (e.ColumnIndex != Total.Index)
+                CalculateOverAllTotals();
+        }
+
+        private void Totals_Changed(object sender, EventArgs e)
+        {
+            CalculateOverAllTotals();
+        }
+
+        private void dgvPurchaseOrders_DoubleClick(object sender, EventArgs e)
+        {
+            if (dgvPurchaseOrders.CurrentRow != null)
+                RefreshFields(purchaseOrderController.getPurchaseIndex((int)dgvPurchaseOrders.CurrentRow.Cells["PurchaseOrderHeaderID"].Value));
+        }
+        #endregion
+
+        #region Methods
+        private static double Number(object value)
+        {
+            double.TryParse(Convert.ToString(value), out double number);
+            return number;
+        }
+
+        private IEnumerable<DataGridViewRow> Lines => dgvPurchase.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["ProductId"].Value != null);
+
         public void CalculateOverAllTotals()
         {
+            foreach (DataGridViewRow row in Lines)
+                row.Cells["Total"].Value = Number(row.Cells["Quantity"].Value) * (Number(row.Cells["Price"].Value) - Number(row.Cells["Discount"].Value));
+            double totalBefore = Lines.Sum(r => Number(r.Cells["Total"].Value));
+            double totalDiscount = Number(tbDiscountFixed.Text) + totalBefore * Number(tbDiscountPercent.Text) / 100;
+            tbTotalBefore.Text = totalBefore.ToString();
+            tbTotalDiscount.Text = totalDiscount.ToString();
+            tbTotalAfter.Text = (totalBefore - totalDiscount).ToString();
         }
+
+        private void New_Fields()
+        {
+            tbId.Text = "0";
+            tbNumber.Text = tbNote.Text = string.Empty;
+            tbDiscountFixed.Text = tbDiscountPercent.Text = "0";
+            dtpDate.Value = DateTime.Today;
+            cbVendor.SelectedIndex = 0;
+            chIsFinished.Checked = false;
+            dgvPurchase.Rows.Clear();
+            CalculateOverAllTotals();
+        }
+
+        private void DataRefresh()
+        {
+            dgvPurchaseOrders.DataSource = purchaseOrderController.getAllPurchases_For_DataGridView();
+        }
+
+        private string Save()
+        {
+            if (!(cbVendor.SelectedValue is int vendorId) || vendorId < 1 || !Lines.Any())
+            {
+                MessageBox.Show("اختر المورد وأضف أصناف الطلب !", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return "failed";
+            }
+            CalculateOverAllTotals();
+
+            PurchaseOrderHeader ph = new PurchaseOrderHeader
+            {
+                Id = int.Parse(tbId.Text),
+                VendorId = vendorId,
+                Number = tbNumber.Text,
+                Date = dtpDate.Value.Date,
+                Note = tbNote.Text,
+                TotalBefore = Number(tbTotalBefore.Text),
+                DiscountFixed = Number(tbDiscountFixed.Text),
+                DiscountPercent = Number(tbDiscountPercent.Text),
+                TotalDiscount = Number(tbTotalDiscount.Text),
+                TotalAfter = Number(tbTotalAfter.Text),
+                UserId = WorkContext.CurrentUser.UserID,
+                BranchId = WorkContext.CurrentBranch.Id,
+                CompanyId = WorkContext.CurrentCompany.Id
+            };
+            List<PurchaseOrderDetail> pd = Lines.Select(r => new PurchaseOrderDetail
+            {
+                ProductId = Convert.ToInt64(r.Cells["ProductId"].Value),
+                UnitId = ProductService.get_ComboBox_UnitsForProduct(Convert.ToInt64(r.Cells["ProductId"].Value)).Select(x => x.Value).FirstOrDefault(),
+                StoreId = Convert.ToInt32(r.Cells["StoreId"].Value ?? cbCompanyStore.SelectedValue),
+                Count = Number(r.Cells["Quantity"].Value),
+                Price = Number(r.Cells["Price"].Value),
+                Discount = Number(r.Cells["Discount"].Value)
+            }).ToList();
+
+            int id = ph.Id == 0 ? purchaseOrderController.add(ph, pd) : purchaseOrderController.Update(ph, pd);
+            DataRefresh();
+            RefreshFields(purchaseOrderController.getPurchaseIndex(id));
+            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            return "success";
+        }
+
+        private void RefreshFields(int index)
+        {
+            New_Fields();
+            if (index < 0 || index >= purchaseOrderController.Purchases.Count)
+                return;
+            PurchaseOrderHeader ph = purchaseOrderController.Purchases[index];
+            tbId.Text = ph.Id.ToString();
+            tbNumber.Text = ph.Number;
+            cbVendor.SelectedValue = ph.VendorId;
+            dtpDate.Value = ph.Date;
+            tbNote.Text = ph.Note;
+            tbDiscountFixed.Text = ph.DiscountFixed.ToString();
+            tbDiscountPercent.Text = ph.DiscountPercent.ToString();
+            chIsFinished.Checked = ph.IsFinished;
+            foreach (PurchaseOrderDetail d in ph.PurchaseOrderDetails.OrderBy(x => x.Id))
+                dgvPurchase.Rows.Add(d.ProductId, d.StoreId, d.Price, d.Count, d.Discount);
+            CalculateOverAllTotals();
+        }
+        #endregion
     }
 }

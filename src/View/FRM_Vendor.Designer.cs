@@ -62,228 +62,129 @@ namespace Advanced_JALDELIX.View
             this.lblPosition = new System.Windows.Forms.Label();
             this.btnNext = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // lblId
-            // 
+            this.lblId.AutoSize = true;
             this.lblId.Location = new System.Drawing.Point(12, 12);
             this.lblId.Name = "lblId";
-            this.lblId.Size = new System.Drawing.Size(100, 20);
             this.lblId.Text = "الكود";
-            // 
-            // tbId
-            // 
             this.tbId.Location = new System.Drawing.Point(122, 12);
             this.tbId.Name = "tbId";
             this.tbId.Size = new System.Drawing.Size(200, 20);
             this.tbId.ReadOnly = true;
-            // 
-            // lblName
-            // 
+            this.lblName.AutoSize = true;
             this.lblName.Location = new System.Drawing.Point(12, 40);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(100, 20);
             this.lblName.Text = "اسم المورد";
-            // 
-            // tbName
-            // 
             this.tbName.Location = new System.Drawing.Point(122, 40);
             this.tbName.Name = "tbName";
             this.tbName.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblCompanyName
-            // 
+            this.lblCompanyName.AutoSize = true;
             this.lblCompanyName.Location = new System.Drawing.Point(12, 68);
             this.lblCompanyName.Name = "lblCompanyName";
-            this.lblCompanyName.Size = new System.Drawing.Size(100, 20);
             this.lblCompanyName.Text = "الشركة";
-            // 
-            // tbCompanyName
-            // 
             this.tbCompanyName.Location = new System.Drawing.Point(122, 68);
             this.tbCompanyName.Name = "tbCompanyName";
             this.tbCompanyName.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblMobile1
-            // 
+            this.lblMobile1.AutoSize = true;
             this.lblMobile1.Location = new System.Drawing.Point(12, 96);
             this.lblMobile1.Name = "lblMobile1";
-            this.lblMobile1.Size = new System.Drawing.Size(100, 20);
             this.lblMobile1.Text = "الموبايل";
-            // 
-            // tbMobile1
-            // 
             this.tbMobile1.Location = new System.Drawing.Point(122, 96);
             this.tbMobile1.Name = "tbMobile1";
             this.tbMobile1.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblTelephone1
-            // 
+            this.lblTelephone1.AutoSize = true;
             this.lblTelephone1.Location = new System.Drawing.Point(12, 124);
             this.lblTelephone1.Name = "lblTelephone1";
-            this.lblTelephone1.Size = new System.Drawing.Size(100, 20);
             this.lblTelephone1.Text = "التليفون";
-            // 
-            // tbTelephone1
-            // 
             this.tbTelephone1.Location = new System.Drawing.Point(122, 124);
             this.tbTelephone1.Name = "tbTelephone1";
             this.tbTelephone1.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblMail
-            // 
+            this.lblMail.AutoSize = true;
             this.lblMail.Location = new System.Drawing.Point(12, 152);
             this.lblMail.Name = "lblMail";
-            this.lblMail.Size = new System.Drawing.Size(100, 20);
             this.lblMail.Text = "البريد الإلكترونى";
-            // 
-            // tbMail
-            // 
             this.tbMail.Location = new System.Drawing.Point(122, 152);
             this.tbMail.Name = "tbMail";
             this.tbMail.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblAddress
-            // 
+            this.lblAddress.AutoSize = true;
             this.lblAddress.Location = new System.Drawing.Point(12, 180);
             this.lblAddress.Name = "lblAddress";
-            this.lblAddress.Size = new System.Drawing.Size(100, 20);
             this.lblAddress.Text = "العنوان";
-            // 
-            // tbAddress
-            // 
             this.tbAddress.Location = new System.Drawing.Point(122, 180);
             this.tbAddress.Name = "tbAddress";
             this.tbAddress.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblOpeningBalance
-            // 
+            this.lblOpeningBalance.AutoSize = true;
             this.lblOpeningBalance.Location = new System.Drawing.Point(350, 12);
             this.lblOpeningBalance.Name = "lblOpeningBalance";
-            this.lblOpeningBalance.Size = new System.Drawing.Size(100, 20);
             this.lblOpeningBalance.Text = "الرصيد الافتتاحى";
-            // 
-            // tbOpeningBalance
-            // 
             this.tbOpeningBalance.Location = new System.Drawing.Point(460, 12);
             this.tbOpeningBalance.Name = "tbOpeningBalance";
             this.tbOpeningBalance.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblDate
-            // 
+            this.lblDate.AutoSize = true;
             this.lblDate.Location = new System.Drawing.Point(350, 40);
             this.lblDate.Name = "lblDate";
-            this.lblDate.Size = new System.Drawing.Size(100, 20);
             this.lblDate.Text = "التاريخ";
-            // 
-            // dtpDate
-            // 
             this.dtpDate.Location = new System.Drawing.Point(460, 40);
             this.dtpDate.Name = "dtpDate";
             this.dtpDate.Size = new System.Drawing.Size(200, 20);
             this.dtpDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            // 
-            // lblPaymentType
-            // 
+            this.lblPaymentType.AutoSize = true;
             this.lblPaymentType.Location = new System.Drawing.Point(350, 68);
             this.lblPaymentType.Name = "lblPaymentType";
-            this.lblPaymentType.Size = new System.Drawing.Size(100, 20);
             this.lblPaymentType.Text = "طريقة الدفع";
-            // 
-            // cbPaymentType
-            // 
             this.cbPaymentType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbPaymentType.Location = new System.Drawing.Point(460, 68);
             this.cbPaymentType.Name = "cbPaymentType";
             this.cbPaymentType.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblBankName
-            // 
+            this.lblBankName.AutoSize = true;
             this.lblBankName.Location = new System.Drawing.Point(350, 96);
             this.lblBankName.Name = "lblBankName";
-            this.lblBankName.Size = new System.Drawing.Size(100, 20);
             this.lblBankName.Text = "اسم البنك";
-            // 
-            // tbBankName
-            // 
             this.tbBankName.Location = new System.Drawing.Point(460, 96);
             this.tbBankName.Name = "tbBankName";
             this.tbBankName.Size = new System.Drawing.Size(200, 20);
-            // 
-            // lblBankAccountNumber
-            // 
+            this.lblBankAccountNumber.AutoSize = true;
             this.lblBankAccountNumber.Location = new System.Drawing.Point(350, 124);
             this.lblBankAccountNumber.Name = "lblBankAccountNumber";
-            this.lblBankAccountNumber.Size = new System.Drawing.Size(100, 20);
             this.lblBankAccountNumber.Text = "رقم الحساب";
-            // 
-            // tbBankAccountNumber
-            // 
             this.tbBankAccountNumber.Location = new System.Drawing.Point(460, 124);
             this.tbBankAccountNumber.Name = "tbBankAccountNumber";
             this.tbBankAccountNumber.Size = new System.Drawing.Size(200, 20);
-            // 
-            // chIsActive
-            // 
             this.chIsActive.Location = new System.Drawing.Point(460, 152);
             this.chIsActive.Name = "chIsActive";
             this.chIsActive.Size = new System.Drawing.Size(200, 20);
             this.chIsActive.Text = "نشط";
-            // 
-            // lblLastPurchase
-            // 
             this.lblLastPurchase.Location = new System.Drawing.Point(12, 236);
             this.lblLastPurchase.Name = "lblLastPurchase";
             this.lblLastPurchase.Size = new System.Drawing.Size(650, 20);
             this.lblLastPurchase.Text = "";
-            // 
-            // lblTotals
-            // 
             this.lblTotals.Location = new System.Drawing.Point(12, 264);
             this.lblTotals.Name = "lblTotals";
             this.lblTotals.Size = new System.Drawing.Size(650, 20);
             this.lblTotals.Text = "";
-            // 
-            // btnNew
-            // 
             this.btnNew.Location = new System.Drawing.Point(12, 310);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(75, 23);
             this.btnNew.Text = "جديد";
             this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
-            // 
-            // btnSave
-            // 
             this.btnSave.Location = new System.Drawing.Point(93, 310);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.Text = "حفظ";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
-            // 
-            // btnDelete
-            // 
             this.btnDelete.Location = new System.Drawing.Point(174, 310);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.Text = "حذف";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // 
-            // btnPrevious
-            // 
             this.btnPrevious.Location = new System.Drawing.Point(400, 310);
             this.btnPrevious.Name = "btnPrevious";
             this.btnPrevious.Size = new System.Drawing.Size(75, 23);
             this.btnPrevious.Text = "السابق";
             this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
-            // 
-            // lblPosition
-            // 
             this.lblPosition.Location = new System.Drawing.Point(481, 313);
             this.lblPosition.Name = "lblPosition";
             this.lblPosition.Size = new System.Drawing.Size(80, 20);
             this.lblPosition.Text = "";
-            // 
-            // btnNext
-            // 
             this.btnNext.Location = new System.Drawing.Point(567, 310);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(75, 23);
