@@ -159,5 +159,169 @@ namespace Advanced_JALDELIX.Tests
             Assert.Contains(((List<dgvPurchaseList>)list.gControl.DataSource), x => x.PurchaseHeaderID == id && x.Remained == 18);
             form.Close();
         }
+
+        [Fact]
+        public void A_vendor_needs_a_free_name_and_one_with_purchases_cannot_be_deleted()
+        {
+            FRM_Vendor form = new FRM_Vendor();
+            form.Show();
+            Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
+
+            int vendorId = NewVendor();
+            Vendor vendor = DependencyRegister.GetInstance<VendorService>().getVendorBalance(vendorId);
+            Set(form, "tbName", vendor.Name);
+            Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
+
+            new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 5, TotalAfter = 5 },
+                new List<PurchaseDetail> { new PurchaseDetail { ProductId = NewProduct().Id, StoreId = NewStore(), UnitId = 2, Count = 1, Price = 5, Total = 5, Serial = "" } });
+            form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(vendorId));
+            Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));
+
+            int freeId = NewVendor(100);
+            form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(freeId));
+            Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.NotNull(db.Vendors.Find(vendorId));
+                Assert.Null(db.Vendors.Find(freeId));
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void Editing_and_deleting_a_purchase_keeps_stock_cost_and_entries_right()
+        {
+            int storeId = NewStore(), otherStore = NewStore();
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            FRM_Purchase form = OpenPurchase();
+            Set(form, "cbVendor", vendorId);
+            AddLine(form, product, storeId, 2, 10, 1);
+            Click(form, "btnSave");
+            long id = long.Parse(C<TextBox>(form, "tbId").Text);
+
+            AddLine(form, product, otherStore, 1, 20);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Equal(new[] { 9.0, 20 }, db.Stocks.Where(x => x.ProductId == product.Id).OrderBy(x => x.StoreId).Select(x => x.Price).ToArray());
+                Assert.Equal(38, db.PurchaseHeaders.Find(id).TotalAfter);
+                Assert.Equal(3, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+            }
+
+            Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.Null(db.PurchaseHeaders.Find(id));
+                Assert.False(db.Stocks.Any(x => x.ProductId == product.Id));
+                Assert.False(db.Transactions.Any(x => x.ActionType == "Pu" && x.ActionId == id));
+                Assert.Equal(0, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void A_purchase_order_is_saved_edited_finished_and_deleted_through_its_screen()
+        {
+            int storeId = NewStore();
+            Product product = NewProduct(), other = NewProduct();
+            int vendorId = NewVendor();
+            new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 7, TotalAfter = 7 },
+                new List<PurchaseDetail> { new PurchaseDetail { ProductId = product.Id, StoreId = storeId, UnitId = 2, Count = 1, Price = 7, Total = 7, Serial = "" } });
+
+            FRM_PurchaseOrders form = new FRM_PurchaseOrders();
+            form.Show();
+            Set(form, "cbVendor", vendorId);
+            Set(form, "cbCompanyStore", storeId);
+            int row = form.dgvPurchase.Rows.Add();
+            form.dgvPurchase.Rows[row].Cells["ProductId"].Value = product.Id;
+            Assert.Equal(7.0, form.dgvPurchase.Rows[row].Cells["Price"].Value);
+            form.dgvPurchase.Rows[row].Cells["Quantity"].Value = 4;
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            int id = int.Parse(C<TextBox>(form, "tbId").Text);
+            Assert.Equal("28", C<TextBox>(form, "tbTotalAfter").Text);
+
+            row = form.dgvPurchase.Rows.Add();
+            form.dgvPurchase.Rows[row].Cells["ProductId"].Value = other.Id;
+            form.dgvPurchase.Rows[row].Cells["Price"].Value = 10;
+            form.dgvPurchase.Rows[row].Cells["Discount"].Value = 1;
+            Click(form, "btnSave");
+            Click(form, "btnFinish");
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                PurchaseOrderHeader order = db.PurchaseOrderHeaders.Include("PurchaseOrderDetails").Single(x => x.Id == id);
+                Assert.True(order.IsFinished);
+                Assert.Equal(37, order.TotalAfter);
+                Assert.Equal(new[] { 0.0, 1 }, order.PurchaseOrderDetails.OrderBy(x => x.Id).Select(x => x.Discount).ToArray());
+                Assert.True(db.Transactions.Any(x => x.ActionType == "PuO" && x.ActionId == id));
+            }
+            Assert.Contains(((List<dgvPurchaseOrderList>)C<DataGridView>(form, "dgvPurchaseOrders").DataSource), x => x.PurchaseOrderHeaderID == id);
+
+            Assert.Equal(new[] { "هل تريد حذف طلب الشراء بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Null(db.PurchaseOrderHeaders.Find(id));
+            form.Close();
+        }
+
+        [Fact]
+        public void Preparing_an_order_offers_each_re_order_product_at_each_vendors_lowest_price()
+        {
+            int storeId = NewStore();
+            Product product = NewProduct(5);
+            int cheap = NewVendor(), dear = NewVendor();
+            foreach (var (vendorId, price) in new[] { (cheap, 8.0), (cheap, 6.0), (dear, 9.0) })
+                new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = price, TotalAfter = price },
+                    new List<PurchaseDetail> { new PurchaseDetail { ProductId = product.Id, StoreId = storeId, UnitId = 2, Count = 1, Price = price, Total = price, Serial = "" } });
+
+            FRM_PurchaseOrderPrepare form = new FRM_PurchaseOrderPrepare();
+            form.Show();
+            DataGridView grid = form.dgvPurchaseOrderPrepare;
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.HeaderCell.Value, product.Name));
+            Assert.Equal(6.0, row.Cells[cheap.ToString()].Value);
+            Assert.Equal(9.0, row.Cells[dear.ToString()].Value);
+            Assert.Equal(System.Drawing.Color.DarkSeaGreen, row.Cells[cheap.ToString()].Style.BackColor);
+
+            row.Cells["chProCol"].Value = true;
+            int submit = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].Value, FRM_PurchaseOrderPrepare.POP_Operations.Submit)).Index;
+            object[] line = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                FRM_PurchaseOrders order = Application.OpenForms.OfType<FRM_PurchaseOrders>().FirstOrDefault(f => f.Visible);
+                if (order == null) return;
+                timer.Stop();
+                line = new[] { order.cbVendor.SelectedValue, order.dgvPurchase.Rows[0].Cells["ProductId"].Value, Convert.ToDouble(order.dgvPurchase.Rows[0].Cells["Price"].Value) };
+                order.Close();
+            };
+            timer.Start();
+            form.GetType().GetMethod("dgvPurchaseOrderPrepare_CellContentClick", Any).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[cheap.ToString()].Index, submit) });
+            Assert.Equal(new object[] { cheap, product.Id, 6.0 }, line);
+            form.Close();
+        }
+
+        [Fact]
+        public void The_products_a_vendor_sells_are_shown_and_replaced_through_their_screen()
+        {
+            int storeId = NewStore();
+            Product bought = NewProduct(), added = NewProduct();
+            int vendorId = NewVendor();
+            new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 5, TotalAfter = 5 },
+                new List<PurchaseDetail> { new PurchaseDetail { ProductId = bought.Id, StoreId = storeId, UnitId = 2, Count = 1, Price = 5, Total = 5, Serial = "" } });
+
+            FRM_VendorProduct form = new FRM_VendorProduct();
+            form.Show();
+            Set(form, "cbVendor", vendorId);
+            DataGridView grid = C<DataGridView>(form, "dgvProducts");
+            DataGridViewRow Row(Product p) => grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["ProductId"].Value == p.Id);
+            Assert.Equal(true, Row(bought).Cells["Selected"].Value);
+            Assert.Equal(false, Row(added).Cells["Selected"].Value);
+
+            Row(bought).Cells["Selected"].Value = false;
+            Row(added).Cells["Selected"].Value = true;
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { added.Id }, db.VendorProducts.Where(x => x.VendorId == vendorId).Select(x => x.ProductId).ToArray());
+            form.Close();
+        }
     }
 }

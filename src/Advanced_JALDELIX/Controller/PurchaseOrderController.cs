@@ -127,6 +127,8 @@ namespace Advanced_JALDELIX.Controller
                                 {
                                     ProductId = item.ProductId,
                                     Count = item.Count,
+                                    Discount = item.Discount,
+                                    UnitId = item.UnitId,
                                     StoreId = item.StoreId,
                                     Price = item.Price,
                                     PurchaseOrderHeaderId = ph.Id,

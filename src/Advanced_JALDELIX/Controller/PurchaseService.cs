@@ -212,11 +212,11 @@ namespace Advanced_JALDELIX.Controller
                                 StoreId = item.StoreId,
                                 Debit = item.Count,
                                 Credit = 0,
-                                Price = item.Price,
+                                Price = item.Price - item.Discount,
 
                                 Debit_SmallestUnit = item.Count * viewProd.Unit_ValueOfSmallest,
                                 Credit_SmallestUnit = 0,
-                                Price_SmallestUnit = item.Price / viewProd.Unit_ValueOfSmallest
+                                Price_SmallestUnit = (item.Price - item.Discount) / viewProd.Unit_ValueOfSmallest
                             });
 
                             mainFor_I_PH.PurchaseDetails.Add(new PurchaseDetail()
@@ -255,11 +255,11 @@ namespace Advanced_JALDELIX.Controller
                             stk.Description = "فاتورة شراء رقم " + ph.Id + " - " + vendor.Name;
                             stk.Debit = item.Count;
                             stk.Credit = 0;
-                            stk.Price = item.Price;
+                            stk.Price = item.Price - item.Discount;
 
                             stk.Debit_SmallestUnit = item.Count * viewProd.Unit_ValueOfSmallest;
                             stk.Credit_SmallestUnit = 0;
-                            stk.Price_SmallestUnit = item.Price / viewProd.Unit_ValueOfSmallest;
+                            stk.Price_SmallestUnit = (item.Price - item.Discount) / viewProd.Unit_ValueOfSmallest;
 
                             var purDetail = mainFor_I_PH.PurchaseDetails
                                 .FirstOrDefault(x => x.ProductId == item.ProductId && x.UnitId == item.UnitId && x.StoreId == item.StoreId);
@@ -369,8 +369,9 @@ namespace Advanced_JALDELIX.Controller
 
                 foreach (var store in stores)
                 {
-                    JournalEntryDetail journalEntryDetail_Store = dbe.JournalEntryDetails.Single(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == store.AccountChartId);
-                    dbe.JournalEntryDetails.Remove(journalEntryDetail_Store);
+                    JournalEntryDetail journalEntryDetail_Store = dbe.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == store.AccountChartId);
+                    if (journalEntryDetail_Store != null)
+                        dbe.JournalEntryDetails.Remove(journalEntryDetail_Store);
                 }
 
                 JournalEntryDetail journalEntryDetail_Payment = dbe.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Cash);
@@ -380,7 +381,7 @@ namespace Advanced_JALDELIX.Controller
                 foreach (var item in purchaseDetail)
                 {
                     Stock stocks = dbe.Stocks
-                        .Where(x => x.ProductId == item.ProductId && x.TransactionId == tbltransaction.Id)
+                        .Where(x => x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.UnitId == item.UnitId && x.TransactionId == tbltransaction.Id)
                         .FirstOrDefault();
                     dbe.Stocks.Remove(stocks);
                     dbe.PurchaseDetails.Remove(item);
@@ -401,6 +402,7 @@ namespace Advanced_JALDELIX.Controller
                 dbe.SaveChanges();
 
                 ProductService.Update_Product_AverageCost_LastCost_Quantity_StockTotal(dbe, productsFromPurchaseDetails);
+                dbe.SaveChanges();
 
                 UpdatePurchasesProperty();
                 UpdateViewProductsProperty();
