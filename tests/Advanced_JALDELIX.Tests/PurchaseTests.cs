@@ -71,6 +71,12 @@ namespace Advanced_JALDELIX.Tests
                 e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
         }
 
+        static double Capital()
+        {
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                return db.JournalEntryDetails.Where(x => x.AccountChartId == 11).Select(x => x.Debit).DefaultIfEmpty().Sum();
+        }
+
         static FRM_Purchase OpenPurchase()
         {
             FRM_Purchase form = new FRM_Purchase();
@@ -177,13 +183,17 @@ namespace Advanced_JALDELIX.Tests
             form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(vendorId));
             Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));
 
+            double capital = Capital();
             int freeId = NewVendor(100);
+            Assert.Equal(capital + 100, Capital());
             form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(freeId));
             Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 Assert.NotNull(db.Vendors.Find(vendorId));
                 Assert.Null(db.Vendors.Find(freeId));
+                Assert.False(db.Transactions.Any(x => x.ActionType == "Obv" && x.ActionId == freeId));
+                Assert.Equal(capital, Capital());
             }
             form.Close();
         }

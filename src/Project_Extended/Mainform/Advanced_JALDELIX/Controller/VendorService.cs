@@ -309,22 +309,19 @@ namespace Advanced_JALDELIX.Controller
                 }
                 else
                 {
-                    var OpeningBalance = vendor.OpeningBalanceVendors.FirstOrDefault();
-                    if (OpeningBalance != null)
+                    Transaction Transaction = this.UnitOfWork.Transactions.SingleOrDefault(x => x.ActionType == "Obv" && x.ActionId == vendor.Id);
+                    if (Transaction != null)
                     {
                         IntegrationModel accounts = JournalEntryController.getIntegrationAccounts(this.UnitOfWork);
-                        Transaction Transaction = this.UnitOfWork.Transactions.SingleOrDefault(x => x.ActionType == "Obv" && x.ActionId == OpeningBalance.Id);
-                        JournalEntryHeader JEH = this.UnitOfWork.JournalEntryHeaders.SingleOrDefault(x => x.TransactionId == Transaction.Id);
+                        JournalEntryHeader JEH = this.UnitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.FinancialYearId == WorkContext.CurrentFinancialYear.Id && x.JournalEntryCategoryId == 8);
 
-                        JournalEntryDetail debit = this.UnitOfWork.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Vendors);
+                        JournalEntryDetail debit = this.UnitOfWork.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == vendor.AccountChartId);
                         JournalEntryDetail credit = this.UnitOfWork.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Capital);
 
-                        this.UnitOfWork.JournalEntryDetails.Remove(credit);
+                        credit.Debit = credit.AccountedDebit = credit.AccountedDebit - debit.Credit;
                         this.UnitOfWork.JournalEntryDetails.Remove(debit);
 
-                        this.UnitOfWork.JournalEntryHeaders.Remove(JEH);
                         this.UnitOfWork.Transactions.Remove(Transaction);
-                        this.UnitOfWork.OpeningBalanceVendors.Remove(OpeningBalance);
                     }
 
                     this.UnitOfWork.Vendors.Remove(vendor);
