@@ -207,6 +207,7 @@ namespace Advanced_JALDELIX.View
             this.dgvPurchase.Size = new System.Drawing.Size(876, 250);
             this.dgvPurchase.ReadOnly = true;
             this.dgvPurchase.AllowUserToAddRows = false;
+            this.dgvPurchase.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(FRM_Purchase.dgvPurchase_CellFormatting);
             this.dgvPurchase.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Totals_Changed);
             this.ProductId.HeaderText = "الصنف";
             this.ProductId.Name = "ProductId";

@@ -156,6 +156,20 @@ namespace Advanced_JALDELIX.View
         {
             CalculateTotals();
         }
+
+        /// <summary>Shows the name that a combo box column's list gives the cell's id.</summary>
+        internal static void dgvPurchase_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (((DataGridView)sender).Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column && column.DataSource is IEnumerable<object> items)
+            {
+                object item = items.FirstOrDefault(x => Equals(x.GetType().GetProperty("Value").GetValue(x), e.Value));
+                if (item != null)
+                {
+                    e.Value = item.GetType().GetProperty("Display").GetValue(item);
+                    e.FormattingApplied = true;
+                }
+            }
+        }
         #endregion
 
         #region Methods

@@ -48,6 +48,7 @@ namespace Advanced_JALDELIX.View
             ProductId.ValueMember = StoreId.ValueMember = "Value";
             ProductId.DataSource = new ProductService().get_ComboBox_Products(false);
             StoreId.DataSource = stores;
+            dgvPurchase.CellFormatting += FRM_Purchase.dgvPurchase_CellFormatting;
             New_Fields();
             DataRefresh();
         }
