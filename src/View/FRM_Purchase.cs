@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
-using Z.Core.DependencyInjection;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
@@ -44,7 +43,7 @@ namespace Advanced_JALDELIX.View
             var products = productService.get_ComboBox_Products(false);
             var units = productService.get_ComboBox_Units();
             var stores = new CLS_Store().get_ComboBox_Store();
-            LoadComboBox(cbVendor, DependencyRegister.GetInstance<VendorService>().get_ComboBox_Vendors(), "اختر المورد", true);
+            LoadComboBox(cbVendor, new VendorService().get_ComboBox_Vendors(), "اختر المورد", true);
             LoadComboBox(cbStore, stores, "اختر المخزن", false, stores.Select(x => (int?)x.Value).FirstOrDefault());
             cbProduct.DisplayMember = ProductId.DisplayMember = StoreId.DisplayMember = UnitId.DisplayMember = "Display";
             cbProduct.ValueMember = ProductId.ValueMember = StoreId.ValueMember = UnitId.ValueMember = "Value";

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
-using Z.Core.DependencyInjection;
 using Z.Data.Core;
 using Z.Data.Model;
 
@@ -42,7 +41,7 @@ namespace Advanced_JALDELIX.View
             FormClosed += frmPurchaseOrders_FormClosed;
 
             var stores = new CLS_Store().get_ComboBox_Store();
-            LoadComboBox(cbVendor, DependencyRegister.GetInstance<VendorService>().get_ComboBox_Vendors(), "اختر المورد", true);
+            LoadComboBox(cbVendor, new VendorService().get_ComboBox_Vendors(), "اختر المورد", true);
             LoadComboBox(cbCompanyStore, stores, "اختر المخزن", false, stores.Select(x => (int?)x.Value).FirstOrDefault());
             ProductId.DisplayMember = StoreId.DisplayMember = "Display";
             ProductId.ValueMember = StoreId.ValueMember = "Value";

@@ -2,14 +2,13 @@ using System;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
-using Z.Core.DependencyInjection;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
     public partial class FRM_Vendor : BaseForm
     {
-        private VendorService vendorService = DependencyRegister.GetInstance<VendorService>();
+        internal VendorService vendorService = new VendorService();
 
         #region Singleton Pattern
         private static FRM_Vendor frmVendor;

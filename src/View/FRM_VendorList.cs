@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Z.Core.DependencyInjection;
 
 namespace Advanced_JALDELIX.View
 {
@@ -39,7 +38,7 @@ namespace Advanced_JALDELIX.View
 
         internal override void loadGridControl_DataSource()
         {
-            gControl.DataSource = DependencyRegister.GetInstance<VendorService>().getVendorList_For_DataGridView();
+            gControl.DataSource = new VendorService().getVendorList_For_DataGridView();
         }
 
         internal override void gControl_DoubleClick(object sender, EventArgs e)
@@ -48,10 +47,8 @@ namespace Advanced_JALDELIX.View
 
             if (info.InRow && info.InRowCell)
             {
-                int index = DependencyRegister.GetInstance<VendorService>().getVendorIndex(long.Parse(gView.GetRowCellValue(info.RowHandle, "ID").ToString()));
-
                 FRM_Vendor frmVendor = FRM_Vendor.getFRM_Vendor;
-                frmVendor.refreshFields(index);
+                frmVendor.refreshFields(frmVendor.vendorService.getVendorIndex(long.Parse(gView.GetRowCellValue(info.RowHandle, "ID").ToString())));
                 frmVendor.Refresh_lblPosition();
                 frmVendor.Show();
             }

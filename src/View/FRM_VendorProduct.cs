@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
-using Z.Core.DependencyInjection;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
@@ -42,7 +41,7 @@ namespace Advanced_JALDELIX.View
 
             foreach (var product in new ProductService().get_ComboBox_Products(false))
                 dgvProducts.Rows.Add(false, product.Value, product.Display);
-            LoadComboBox(cbVendor, DependencyRegister.GetInstance<VendorService>().get_ComboBox_Vendors(), "اختر المورد", true);
+            LoadComboBox(cbVendor, new VendorService().get_ComboBox_Vendors(), "اختر المورد", true);
         }
 
         private void cbVendor_SelectedIndexChanged(object sender, EventArgs e)

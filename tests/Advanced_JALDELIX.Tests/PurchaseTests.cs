@@ -7,7 +7,6 @@ using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
 using Xunit;
-using Z.Core.DependencyInjection;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Tests
@@ -67,7 +66,7 @@ namespace Advanced_JALDELIX.Tests
         static int NewVendor(double openingBalance = 0)
         {
             string e = "";
-            return (int)DependencyRegister.GetInstance<VendorService>().add(SignedIn.Unique("مورد"), e, e, e, openingBalance, DateTime.Today, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, true, e,
+            return (int)new VendorService().add(SignedIn.Unique("مورد"), e, e, e, openingBalance, DateTime.Today, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, true, e,
                 e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, e, 1).Item2;
         }
 
@@ -169,24 +168,23 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void A_vendor_needs_a_free_name_and_one_with_purchases_cannot_be_deleted()
         {
-            FRM_Vendor form = new FRM_Vendor();
-            form.Show();
-            Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
-
             int vendorId = NewVendor();
-            Vendor vendor = DependencyRegister.GetInstance<VendorService>().getVendorBalance(vendorId);
-            Set(form, "tbName", vendor.Name);
-            Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
-
             new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 5, TotalAfter = 5 },
                 new List<PurchaseDetail> { new PurchaseDetail { ProductId = NewProduct().Id, StoreId = NewStore(), UnitId = 2, Count = 1, Price = 5, Total = 5, Serial = "" } });
-            form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(vendorId));
-            Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));
-
             double capital = Capital();
             int freeId = NewVendor(100);
             Assert.Equal(capital + 100, Capital());
-            form.refreshFields(DependencyRegister.GetInstance<VendorService>().getVendorIndex(freeId));
+
+            FRM_Vendor form = new FRM_Vendor();
+            form.Show();
+            Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
+            Set(form, "tbName", form.vendorService.getVendorBalance(vendorId).Name);
+            Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
+
+            form.refreshFields(form.vendorService.getVendorIndex(vendorId));
+            Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));
+
+            form.refreshFields(form.vendorService.getVendorIndex(freeId));
             Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
