@@ -47,6 +47,15 @@ namespace Advanced_JALDELIX.Tests
 
         static List<string> Click(Form form, string button, DialogResult answer = DialogResult.Yes) => Answering(() => C<Button>(form, button).PerformClick(), answer);
 
+        /// <summary>Double-clicks the row of a list screen's grid, as the user does to open its record.</summary>
+        static void DoubleClick(BaseGridForm list, int row)
+        {
+            DataGridView grid = list.gControl.Controls.OfType<DataGridView>().Single();
+            grid.FirstDisplayedScrollingRowIndex = row;
+            Cursor.Position = grid.PointToScreen(grid.GetCellDisplayRectangle(1, row, true).Location + new System.Drawing.Size(3, 3));
+            list.gControl_DoubleClick(list.gControl, EventArgs.Empty);
+        }
+
         static int NewStore() => new CLS_Store().add(SignedIn.Unique("مخزن"), "1", "", "", "", "", false, DateTime.Today, 0);
 
         static Product NewProduct(int reOrderQuantity = 0)
@@ -118,13 +127,16 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(8, db.JournalEntryHeaders.Find(line.JournalEntryHeaderId).JournalEntryCategoryId);
                 Assert.Contains("الرصيد : 500", C<Label>(form, "lblTotals").Text);
 
-                FRM_VendorList list = new FRM_VendorList();
-                list.gControl.DataSource = null;
-                list.loadGridControl_DataSource();
-                dgvVendorList row = ((List<dgvVendorList>)list.gControl.DataSource).Single(x => x.Name == name);
-                Assert.Equal(500, row.Balance);
             }
             form.Close();
+            FRM_VendorList list = FRM_VendorList.getFRM_VendorList;
+            list.Show();
+            int row = ((List<dgvVendorList>)list.gControl.DataSource).FindIndex(x => x.Name == name);
+            Assert.Equal(500, ((List<dgvVendorList>)list.gControl.DataSource)[row].Balance);
+            DoubleClick(list, row);
+            Assert.Equal(name, C<TextBox>(FRM_Vendor.getFRM_Vendor, "tbName").Text);
+            FRM_Vendor.getFRM_Vendor.Close();
+            list.Close();
         }
 
         [Fact]
@@ -159,10 +171,14 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(28, lines.Single(x => x.AccountChartId == db.Vendors.Find(vendorId).AccountChartId).Credit);
             }
 
-            FRM_PurchaseList list = new FRM_PurchaseList();
-            list.loadGridControl_DataSource();
-            Assert.Contains(((List<dgvPurchaseList>)list.gControl.DataSource), x => x.PurchaseHeaderID == id && x.Remained == 18);
             form.Close();
+            FRM_PurchaseList list = FRM_PurchaseList.getFRM_PurchaseList;
+            list.Show();
+            int row = ((List<dgvPurchaseList>)list.gControl.DataSource).FindIndex(x => x.PurchaseHeaderID == id && x.Remained == 18);
+            DoubleClick(list, row);
+            Assert.Equal(id.ToString(), C<TextBox>(FRM_Purchase.getFRM_Purchase, "tbId").Text);
+            FRM_Purchase.getFRM_Purchase.Close();
+            list.Close();
         }
 
         [Fact]

@@ -32,13 +32,13 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
         {
             string folder = string.Empty;
             _name = Combine_UserName(_name);
-            if (c.GetType() == typeof(GridControl)) folder = p + "\\LayoutGrid";
-            else if (c.GetType() == typeof(TreeList)) folder = p + "\\LayoutTreeList";
-            else if (c.GetType() == typeof(NavBarControl)) folder = p + "\\LayoutNavBar";
-            else if (c.GetType() == typeof(RibbonControl)) folder = p + "\\LayoutRibbon";
-            else if (c.GetType() == typeof(TabPageControl)) folder = p + "\\LayoutTabPage";
+            if (c.GetType() == typeof(GridControl)) folder = Path.Combine(p, "LayoutGrid");
+            else if (c.GetType() == typeof(TreeList)) folder = Path.Combine(p, "LayoutTreeList");
+            else if (c.GetType() == typeof(NavBarControl)) folder = Path.Combine(p, "LayoutNavBar");
+            else if (c.GetType() == typeof(RibbonControl)) folder = Path.Combine(p, "LayoutRibbon");
+            else if (c.GetType() == typeof(TabPageControl)) folder = Path.Combine(p, "LayoutTabPage");
             if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
-            return folder + @"\"+_name+ ".xml";
+            return Path.Combine(folder, _name + ".xml");
         }
 
         static private string Combine_UserName(string _name )
