@@ -146,6 +146,9 @@ namespace Advanced_JALDELIX.Tests
             Product product = NewProduct();
             int vendorId = NewVendor();
             FRM_Purchase form = OpenPurchase();
+            Assert.Contains("أضف أصناف الفاتورة !", Click(form, "btnSave")[0]);
+            Set(form, "tbProductCode", "?");
+            Assert.Equal(new[] { "لا يوجد صنف بهذا الكود !" }, Answering(() => form.GetType().GetMethod("tbProductCode_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) })));
             Set(form, "cbVendor", vendorId);
             Set(form, "tbNumber", "F-1");
             AddLine(form, product, storeId, 3, 10, 0, "S1,S2");
@@ -256,6 +259,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_PurchaseOrders form = new FRM_PurchaseOrders();
             form.Show();
             Set(form, "cbVendor", vendorId);
+            Assert.Equal(new[] { "اختر المورد وأضف أصناف الطلب !" }, Click(form, "btnSave"));
             Set(form, "cbCompanyStore", storeId);
             int row = form.dgvPurchase.Rows.Add();
             form.dgvPurchase.Rows[row].Cells["ProductId"].Value = product.Id;
