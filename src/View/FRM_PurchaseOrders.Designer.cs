@@ -218,6 +218,7 @@ namespace Advanced_JALDELIX.View
             this.dgvPurchaseOrders.ReadOnly = true;
             this.dgvPurchaseOrders.AllowUserToAddRows = false;
             this.dgvPurchaseOrders.AllowUserToDeleteRows = false;
+            this.dgvPurchaseOrders.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPurchaseOrders_DataBindingComplete);
             this.dgvPurchaseOrders.DoubleClick += new System.EventHandler(this.dgvPurchaseOrders_DoubleClick);
             // 
             // FRM_PurchaseOrders

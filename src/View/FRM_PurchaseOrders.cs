@@ -107,6 +107,13 @@ namespace Advanced_JALDELIX.View
             CalculateOverAllTotals();
         }
 
+        private void dgvPurchaseOrders_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            string[] headers = { "م", "رقم الطلب", "المورد", "التاريخ", "إجمالى الخصم", "ملاحظات", "الإجمالى", "الصافى", "خصم ثابت", "خصم نسبة %", "المستخدم" };
+            for (int i = 0; i < headers.Length && i < dgvPurchaseOrders.Columns.Count; i++)
+                dgvPurchaseOrders.Columns[i].HeaderText = headers[i];
+        }
+
         private void dgvPurchaseOrders_DoubleClick(object sender, EventArgs e)
         {
             if (dgvPurchaseOrders.CurrentRow != null)
