@@ -126,13 +126,21 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(500, line.Credit);
                 Assert.Equal(8, db.JournalEntryHeaders.Find(line.JournalEntryHeaderId).JournalEntryCategoryId);
                 Assert.Contains("الرصيد : 500", C<Label>(form, "lblTotals").Text);
+            }
+            Set(form, "tbOpeningBalance", 600);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            Assert.Contains("الرصيد : 600", C<Label>(form, "lblTotals").Text);
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Vendor vendor = db.Vendors.Single(x => x.Name == name);
+                Assert.Equal(600, db.JournalEntryDetails.Single(x => x.AccountChartId == vendor.AccountChartId).Credit);
 
             }
             form.Close();
             FRM_VendorList list = FRM_VendorList.getFRM_VendorList;
             list.Show();
             int row = ((List<dgvVendorList>)list.gControl.DataSource).FindIndex(x => x.Name == name);
-            Assert.Equal(500, ((List<dgvVendorList>)list.gControl.DataSource)[row].Balance);
+            Assert.Equal(600, ((List<dgvVendorList>)list.gControl.DataSource)[row].Balance);
             DoubleClick(list, row);
             Assert.Equal(name, C<TextBox>(FRM_Vendor.getFRM_Vendor, "tbName").Text);
             FRM_Vendor.getFRM_Vendor.Close();
