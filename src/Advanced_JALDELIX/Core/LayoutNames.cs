@@ -6,5 +6,7 @@ namespace Advanced_JALDELIX.Core
         public const string ExpenseListGridLayout = "ExpenseListGridLayout";
         public const string ReceiptInListGridLayout = "ReceiptInListGridLayout";
         public const string ReceiptOutListGridLayout = "ReceiptOutListGridLayout";
+        public const string VendorListGridLayout = "VendorListGridLayout";
+        public const string PurchaseListGridLayout = "PurchaseListGridLayout";
     }
 }
