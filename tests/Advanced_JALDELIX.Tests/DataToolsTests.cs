@@ -42,6 +42,7 @@ namespace Advanced_JALDELIX.Tests
             Screens.Control<TextBox>(restore, "tbPath").Text = file;
             Assert.Equal(new[] { "تمت استعادة النسخة الاحتياطية بنجاح" }, Screens.Run(() => Screens.Control<Button>(restore, "btnRestore").PerformClick()));
 
+            Directory.Delete(folder, true);
             Assert.True(new CategoryController().IsCategoryPresent_For_New(before));
             Assert.False(new CategoryController().IsCategoryPresent_For_New(after));
         }
@@ -74,7 +75,9 @@ namespace Advanced_JALDELIX.Tests
             }));
 
             List<string> messages = null;
-            Screens.OnMainWindow(main => messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp => BackUpTo(backUp, NewFolder())));
+            string folder = NewFolder();
+            Screens.OnMainWindow(main => messages = Screens.Run(() => Screens.ClickItem(main, "btnResetData"), backUp => BackUpTo(backUp, folder)));
+            Directory.Delete(folder, true);
             Assert.Equal("تم تصفير البيانات بنجاح", messages.Last());
 
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
