@@ -59,7 +59,7 @@ namespace Advanced_JALDELIX.View
             this.dgvWarrenties.ReadOnly = true;
             this.dgvWarrenties.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvWarrenties.MultiSelect = false;
-            this.dgvWarrenties.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvWarrenties.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // FRM_WarrentyQueries
             // 

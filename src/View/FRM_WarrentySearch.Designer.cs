@@ -145,7 +145,7 @@ namespace Advanced_JALDELIX.View
             this.dgvSalesInvoiceDetails.ReadOnly = true;
             this.dgvSalesInvoiceDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvSalesInvoiceDetails.MultiSelect = false;
-            this.dgvSalesInvoiceDetails.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvSalesInvoiceDetails.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // label6
             // 

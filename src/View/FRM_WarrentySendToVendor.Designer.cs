@@ -104,7 +104,7 @@ namespace Advanced_JALDELIX.View
             this.dgvRecipt.ReadOnly = true;
             this.dgvRecipt.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvRecipt.MultiSelect = false;
-            this.dgvRecipt.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvRecipt.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // tabSend
             // 
@@ -132,7 +132,7 @@ namespace Advanced_JALDELIX.View
             this.dgvSend.ReadOnly = true;
             this.dgvSend.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvSend.MultiSelect = false;
-            this.dgvSend.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvSend.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // tabReciptFromVendor
             // 
@@ -156,7 +156,7 @@ namespace Advanced_JALDELIX.View
             this.dgvReciptFromVendor.ReadOnly = true;
             this.dgvReciptFromVendor.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvReciptFromVendor.MultiSelect = false;
-            this.dgvReciptFromVendor.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvReciptFromVendor.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // tabDelivered
             // 
@@ -175,7 +175,7 @@ namespace Advanced_JALDELIX.View
             this.dgvDelivered.ReadOnly = true;
             this.dgvDelivered.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvDelivered.MultiSelect = false;
-            this.dgvDelivered.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvDelivered.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             // 
             // label1
             // 
