@@ -36,6 +36,7 @@ namespace Advanced_JALDELIX.View
             this.lblSelected = new System.Windows.Forms.Label();
             this.lblTotalCaption = new System.Windows.Forms.Label();
             this.lblTotal = new System.Windows.Forms.Label();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvAttributes)).BeginInit();
             this.SuspendLayout();
             // 
@@ -55,6 +56,8 @@ namespace Advanced_JALDELIX.View
             this.dgvAttributes.Name = "dgvAttributes";
             this.dgvAttributes.Size = new System.Drawing.Size(496, 340);
             this.dgvAttributes.TabIndex = 0;
+            this.dgvAttributes.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAttributes_CellValueChanged);
+            this.dgvAttributes.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvAttributes_CurrentCellDirtyStateChanged);
             // 
             // IsSelected
             // 
@@ -115,6 +118,15 @@ namespace Advanced_JALDELIX.View
             this.lblTotal.Text = "0";
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnOK.Location = new System.Drawing.Point(12, 361);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.Text = "نسخ";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
             // FRM_ProductCopyByAttribute
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -125,6 +137,7 @@ namespace Advanced_JALDELIX.View
             this.Controls.Add(this.lblSelected);
             this.Controls.Add(this.lblTotalCaption);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.btnOK);
             this.Name = "FRM_ProductCopyByAttribute";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
@@ -144,5 +157,6 @@ namespace Advanced_JALDELIX.View
         public System.Windows.Forms.Label lblSelected;
         private System.Windows.Forms.Label lblTotalCaption;
         public System.Windows.Forms.Label lblTotal;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Core.Base;
 
@@ -31,6 +33,22 @@ namespace Advanced_JALDELIX.View
             if (frmProductCopyByAttribute == null || frmProductCopyByAttribute.IsDisposed)
                 frmProductCopyByAttribute = this;
             FormClosed += frmProductCopyByAttribute_FormClosed;
+        }
+
+        private void dgvAttributes_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dgvAttributes.IsCurrentCellDirty)
+                dgvAttributes.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void dgvAttributes_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            lblSelected.Text = dgvAttributes.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells["IsSelected"].Value)).ToString();
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
         }
     }
 }

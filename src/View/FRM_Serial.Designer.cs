@@ -34,6 +34,9 @@ namespace Advanced_JALDELIX.View
             this.cbUnit = new System.Windows.Forms.ComboBox();
             this.lblTotalCaption = new System.Windows.Forms.Label();
             this.lblTotal = new System.Windows.Forms.Label();
+            this.tbSerial = new System.Windows.Forms.TextBox();
+            this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             this.dgvSerials = new System.Windows.Forms.DataGridView();
             this.sn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.store = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -79,7 +82,7 @@ namespace Advanced_JALDELIX.View
             // 
             // lblTotalCaption
             // 
-            this.lblTotalCaption.Location = new System.Drawing.Point(372, 75);
+            this.lblTotalCaption.Location = new System.Drawing.Point(372, 105);
             this.lblTotalCaption.Name = "lblTotalCaption";
             this.lblTotalCaption.Size = new System.Drawing.Size(100, 21);
             this.lblTotalCaption.TabIndex = 4;
@@ -88,12 +91,36 @@ namespace Advanced_JALDELIX.View
             // 
             // lblTotal
             // 
-            this.lblTotal.Location = new System.Drawing.Point(266, 75);
+            this.lblTotal.Location = new System.Drawing.Point(266, 105);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(100, 21);
             this.lblTotal.TabIndex = 5;
             this.lblTotal.Text = "0";
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // tbSerial
+            // 
+            this.tbSerial.Location = new System.Drawing.Point(166, 75);
+            this.tbSerial.Name = "tbSerial";
+            this.tbSerial.Size = new System.Drawing.Size(200, 20);
+            this.tbSerial.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSerial_KeyDown);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(86, 73);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnAdd.Text = "إضافة";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnOK.Location = new System.Drawing.Point(12, 395);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.Text = "موافق";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // dgvSerials
             // 
@@ -108,9 +135,9 @@ namespace Advanced_JALDELIX.View
             this.storeid,
             this.unit,
             this.unitid});
-            this.dgvSerials.Location = new System.Drawing.Point(12, 108);
+            this.dgvSerials.Location = new System.Drawing.Point(12, 132);
             this.dgvSerials.Name = "dgvSerials";
-            this.dgvSerials.Size = new System.Drawing.Size(460, 280);
+            this.dgvSerials.Size = new System.Drawing.Size(460, 256);
             this.dgvSerials.TabIndex = 6;
             // 
             // sn
@@ -147,13 +174,16 @@ namespace Advanced_JALDELIX.View
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 400);
+            this.ClientSize = new System.Drawing.Size(484, 430);
             this.Controls.Add(this.lblStore);
             this.Controls.Add(this.cbStore);
             this.Controls.Add(this.lblUnit);
             this.Controls.Add(this.cbUnit);
             this.Controls.Add(this.lblTotalCaption);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.tbSerial);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.dgvSerials);
             this.Name = "FRM_Serial";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -172,6 +202,9 @@ namespace Advanced_JALDELIX.View
         public System.Windows.Forms.ComboBox cbUnit;
         private System.Windows.Forms.Label lblTotalCaption;
         public System.Windows.Forms.Label lblTotal;
+        private System.Windows.Forms.TextBox tbSerial;
+        private DevExpress.XtraEditors.SimpleButton btnAdd;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
         public System.Windows.Forms.DataGridView dgvSerials;
         private System.Windows.Forms.DataGridViewTextBoxColumn sn;
         private System.Windows.Forms.DataGridViewTextBoxColumn store;

@@ -19,6 +19,28 @@ namespace Advanced_JALDELIX.Core.Base
             RightToLeftLayout = true;
         }
 
+        /// <summary>
+        /// Mono names a column that a DataGridView generates from its DataSource after the property's DisplayName
+        /// (Windows Forms after the property): the screens look these columns up by the property's name.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            NameGeneratedColumns(e.Control);
+        }
+
+        private static void NameGeneratedColumns(Control control)
+        {
+            if (control is DataGridView grid)
+                grid.ColumnAdded += (s, e) =>
+                {
+                    if (e.Column.DataPropertyName.Length > 0 && e.Column.Name == e.Column.HeaderText)
+                        e.Column.Name = e.Column.DataPropertyName;
+                };
+            foreach (Control child in control.Controls)
+                NameGeneratedColumns(child);
+        }
+
         public void ErrorNotification(string message, string caption)
         {
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, ArabicOptions);
