@@ -206,19 +206,19 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProductFirstStockTacking> getProductList_For_DataGridView_FirstStockTacking() {
-			return DbClass.ExecuteQuery<dgvProductFirstStockTacking>("SELECT \n\t\t\t\t[prod].[Product].[Code] AS Code,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[ProductId] AS ProductId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[UnitId] AS UnitId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[StoreId] AS StoreId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[Quantity] AS Quantity,\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[Price] AS Cost,\n" +
-			"\t\t\t\t([prod].[Product].[Name] + (CASE WHEN NULLIF([prod].[Product].[AttributesName], '') IS NULL THEN '' ELSE ' - ' + [prod].[Product].[AttributesName] END )) AS ProductName ,\r\n" +
-			"\t\t\t\t[com].[Store].[Name] AS StoreName,\r\n" +
-			"\t\t\t\t[prod].[Unit].[Name] AS UnitName\r\n" +
-			"                FROM [prod].[OpeningBalanceProduct] WITH(NOLOCK)\n" +
-			"                INNER JOIN  [prod].[Product] On [prod].[OpeningBalanceProduct].ProductId = [prod].[Product].Id \n" +
-			"                INNER JOIN  [com].[Store] On [prod].[OpeningBalanceProduct].StoreId = [com].[Store].Id \n" +
-			"                INNER JOIN  [prod].[Unit] On [prod].[OpeningBalanceProduct].UnitId = [prod].[Unit].Id ");
+			return DbClass.ExecuteQuery<dgvProductFirstStockTacking>("SELECT \n\t\t\t\tprod.\"Product\".\"Code\" AS Code,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"ProductId\" AS ProductId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"UnitId\" AS UnitId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"StoreId\" AS StoreId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"Quantity\" AS Quantity,\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"Price\" AS Cost,\n" +
+			"\t\t\t\t(prod.\"Product\".\"Name\" || (CASE WHEN NULLIF(prod.\"Product\".\"AttributesName\", '') IS NULL THEN '' ELSE ' - ' || prod.\"Product\".\"AttributesName\" END )) AS ProductName ,\r\n" +
+			"\t\t\t\tcom.\"Store\".\"Name\" AS StoreName,\r\n" +
+			"\t\t\t\tprod.\"Unit\".\"Name\" AS UnitName\r\n" +
+			"                FROM prod.\"OpeningBalanceProduct\"\n" +
+			"                INNER JOIN  prod.\"Product\" On prod.\"OpeningBalanceProduct\".\"ProductId\" = prod.\"Product\".\"Id\" \n" +
+			"                INNER JOIN  com.\"Store\" On prod.\"OpeningBalanceProduct\".\"StoreId\" = com.\"Store\".\"Id\" \n" +
+			"                INNER JOIN  prod.\"Unit\" On prod.\"OpeningBalanceProduct\".\"UnitId\" = prod.\"Unit\".\"Id\" ");
 		}
 
 		#endregion

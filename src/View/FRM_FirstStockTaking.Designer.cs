@@ -2,15 +2,8 @@ namespace Advanced_JALDELIX.View
 {
     partial class FRM_FirstStockTaking
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -20,29 +13,65 @@ namespace Advanced_JALDELIX.View
             base.Dispose(disposing);
         }
 
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar2 = new DevExpress.XtraBars.Bar();
+            this.btnSave = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.btnClose = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbStore = new System.Windows.Forms.ComboBox();
+            this.dgvProducts = new System.Windows.Forms.DataGridView();
             this.SuspendLayout();
-            // 
-            // FRM_FirstStockTaking
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar2 });
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnSave, this.btnClose });
+            this.barManager1.MainMenu = this.bar2;
+            this.bar2.BarName = "Main menu";
+            this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.btnSave), new DevExpress.XtraBars.LinkPersistInfo(this.btnClose) });
+            this.bar2.OptionsBar.DrawDragBorder = false;
+            this.btnSave.Caption = "حفظ";
+            this.btnSave.Name = "btnSave";
+            this.btnSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSave_ItemClick);
+            this.btnClose.Caption = "إغلاق";
+            this.btnClose.Name = "btnClose";
+            this.btnClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnClose_ItemClick);
+            this.label1.Location = new System.Drawing.Point(664, 63);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(110, 17);
+            this.label1.Text = "المخزن";
+            this.cbStore.Location = new System.Drawing.Point(459, 60);
+            this.cbStore.Name = "cbStore";
+            this.cbStore.Size = new System.Drawing.Size(200, 21);
+            this.cbStore.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbStore.SelectionChangeCommitted += new System.EventHandler(this.cbStore_SelectionChangeCommitted);
+            this.dgvProducts.Location = new System.Drawing.Point(10, 90);
+            this.dgvProducts.Name = "dgvProducts";
+            this.dgvProducts.Size = new System.Drawing.Size(764, 360);
+            this.dgvProducts.AllowUserToAddRows = false;
+            this.dgvProducts.AllowUserToDeleteRows = false;
+            this.dgvProducts.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.ClientSize = new System.Drawing.Size(784, 461);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.cbStore, this.dgvProducts, this.barDockControlTop });
             this.Name = "FRM_FirstStockTaking";
-            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "جرد أول المدة";
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
         }
 
-        #endregion
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraBars.Bar bar2;
+        private DevExpress.XtraBars.BarLargeButtonItem btnSave;
+        private DevExpress.XtraBars.BarLargeButtonItem btnClose;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cbStore;
+        private System.Windows.Forms.DataGridView dgvProducts;
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
 
 namespace Advanced_JALDELIX.View
@@ -31,6 +33,50 @@ namespace Advanced_JALDELIX.View
             if (frmProductAttributeList == null || frmProductAttributeList.IsDisposed)
                 frmProductAttributeList = this;
             FormClosed += frmProductAttributeList_FormClosed;
+            DataRefresh();
+        }
+
+        private void btnClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Close();
+        }
+
+        private void dgvAttributes_DoubleClick(object sender, EventArgs e)
+        {
+            if (dgvAttributes.CurrentRow == null)
+                return;
+            FRM_ProductAttribute frmProductAttribute = FRM_ProductAttribute.getFRM_ProductAttribute;
+            frmProductAttribute.refreshFields(Convert.ToInt32(dgvAttributes.CurrentRow.Cells["Id"].Value));
+            Close();
+            if (!frmProductAttribute.Visible)
+                frmProductAttribute.Show();
+        }
+
+        private void btnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (dgvAttributes.CurrentRow == null)
+                return;
+            if (ConfirmNotification("هل تريد حذف الخاصية بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
+                return;
+            string Result = new ProductAttributeService().Delete(Convert.ToInt32(dgvAttributes.CurrentRow.Cells["Id"].Value));
+            switch (Result)
+            {
+                case "Success":
+                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+                    DataRefresh();
+                    break;
+                case "Failed":
+                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
+                    break;
+                default:
+                    ErrorNotification(Result, "خطأ");
+                    break;
+            }
+        }
+
+        private void DataRefresh()
+        {
+            dgvAttributes.DataSource = ProductAttributeService.GetAll_For_DataGridView();
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Core.Base;
 
 namespace Advanced_JALDELIX.View
@@ -31,6 +34,63 @@ namespace Advanced_JALDELIX.View
             if (frmProductList == null || frmProductList.IsDisposed)
                 frmProductList = this;
             FormClosed += frmProductList_FormClosed;
+            DataRefresh();
+        }
+
+        ProductService product = new ProductService();
+
+        private void btnClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Close();
+        }
+
+        private void btnRefresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DataRefresh();
+        }
+
+        private void tbFilter_KeyUp(object sender, KeyEventArgs e)
+        {
+            dgvProducts.DataSource = product.getProductList_For_DataGridView().Where(x => x.Name.Contains(tbFilter.Text.Trim()) || x.Code.Contains(tbFilter.Text.Trim())).ToList();
+        }
+
+        private void dgvProducts_DoubleClick(object sender, EventArgs e)
+        {
+            if (dgvProducts.CurrentRow == null)
+                return;
+            int index = new ProductService().getProductIndex(Convert.ToInt64(dgvProducts.CurrentRow.Cells["ID"].Value));
+            FRM_Product frmProduct = FRM_Product.getFRM_Product;
+            frmProduct.refreshFields(index);
+            frmProduct.Refresh_lblPosition();
+            frmProduct.Show();
+        }
+
+        private void btnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (dgvProducts.CurrentRow == null)
+                return;
+            if (ConfirmNotification("هل تريد حذف المنتج بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
+                return;
+            string Result = product.Delete(Convert.ToInt32(dgvProducts.CurrentRow.Cells["ID"].Value));
+            switch (Result)
+            {
+                case "Success":
+                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+                    DataRefresh();
+                    break;
+                case "Failed":
+                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
+                    break;
+                default:
+                    ErrorNotification(Result, "خطأ");
+                    break;
+            }
+        }
+
+        private void DataRefresh()
+        {
+            dgvProducts.DataSource = product.getProductList_For_DataGridView();
+            dgvProducts.Columns["ID"].Visible = false;
         }
     }
 }
