@@ -60,9 +60,9 @@ namespace Advanced_JALDELIX.View
                 return;
             int index = new ProductService().getProductIndex(Convert.ToInt64(dgvProducts.CurrentRow.Cells["ID"].Value));
             FRM_Product frmProduct = FRM_Product.getFRM_Product;
+            frmProduct.Show();
             frmProduct.refreshFields(index);
             frmProduct.Refresh_lblPosition();
-            frmProduct.Show();
         }
 
         private void btnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

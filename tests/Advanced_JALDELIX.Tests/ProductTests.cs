@@ -48,6 +48,12 @@ namespace Advanced_JALDELIX.Tests
             return texts;
         }
 
+        static ProductTests()
+        {
+            if (new CLS_Store().StoreList.Count == 0)
+                new CLS_Store().add("المخزن الرئيسى", "1", "", "", "", "", true, DateTime.Today, 0);
+        }
+
         static int NewCategory()
         {
             return new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("مجموعة"), IsActive = true });
@@ -93,12 +99,259 @@ namespace Advanced_JALDELIX.Tests
                     OpeningBalanceProduct o = db.OpeningBalanceProductDetails.Single(x => x.ProductId == p.Id && x.Quantity > 0);
                     Assert.Equal(400, o.Total);
                     Assert.Equal(4, db.StockTotals.Where(x => x.ProductId == p.Id).Sum(x => x.AvailableQuantity));
+                    // the opening journal entry debits the store with all the opening stock in it
+                    Store store = db.Stores.Find(o.StoreId);
+                    double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                    Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
                 }
                 Assert.Contains(C<DataGridView>(form, "dgvProducts").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
             }
             finally
             {
                 form.Close();
+            }
+        }
+
+        static long SaveProduct(string name, int categoryId, double quantity = 0, double price = 0)
+        {
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "10");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                ob.Rows[0].Cells["dgvOBQuantity"].Value = quantity;
+                ob.Rows[0].Cells["dgvOBPrice"].Value = price;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                return long.Parse(C<TextBox>(form, "tbProductId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_product_without_a_name_or_with_a_code_in_use_is_refused_and_nothing_is_saved()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("ماوس");
+            long first = SaveProduct(name, categoryId);
+            string code = new ProductService().GetProductById(first).Code;
+
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, "", categoryId, "10");
+                List<string> messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("اسم المنتج لا يجب أن يكون فارغا !", messages.Single());
+
+                Fill(form, SignedIn.Unique("ماوس"), categoryId, "10");
+                C<TextBox>(form, "tbCode").Text = code;
+                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("كود الصنف مستخدم سابقا", messages.Single());
+
+                C<TextBox>(form, "tbCode").Text = SignedIn.Unique("C");
+                C<TextBox>(form, "tbProductName").Text = name;
+                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("اسم المنتج موجود مسبقا", messages.Single());
+                Assert.Equal("", C<TextBox>(form, "tbProductId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.Products.Count(x => x.Name == name));
+        }
+
+        [Fact]
+        public void A_unit_added_on_the_screen_gets_its_opening_rows_and_is_saved_with_the_product()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("مياه");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "5");
+                DataGridView units = C<DataGridView>(form, "dgvProductUnits");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                int stores = ob.Rows.Count;
+                C<ComboBox>(form, "cbUnit").SelectedValue = 4;
+                C<TextBox>(form, "tbUnitValue").Text = "1";
+                Assert.Equal(new[] { "الوحدة الصغرى فقط قيمتها تساوى الواحد الصحيح" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+                C<TextBox>(form, "tbUnitValue").Text = "12";
+                Assert.Empty(Run(() => Call(form, "btnProductUnitAdd_Click")));
+                Assert.Equal(2, units.Rows.Count);
+                Assert.Equal(2 * stores, ob.Rows.Count);
+                Assert.Equal(new[] { "لا يمكن تكرار الوحدات" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                long id = db.Products.Single(x => x.Name == name).Id;
+                ProductUnit carton = db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 4);
+                Assert.Equal(12, carton.ValueOfSmallest);
+                Assert.False(carton.IsSmallest);
+                Assert.True(db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 2).IsSmallest);
+            }
+        }
+
+        [Fact]
+        public void A_product_is_deleted_from_its_screen_and_its_opening_stock_leaves_the_journal_entry()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("كابل");
+            long id = SaveProduct(name, categoryId, 3, 20);
+            FRM_Product form = OpenProduct();
+            try
+            {
+                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+                Call(form, "dgvProducts_DoubleClick");
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المنتج بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.False(db.Products.Any(x => x.Id == id));
+                Assert.False(db.OpeningBalanceProductDetails.Any(x => x.ProductId == id));
+                Store store = db.Stores.First();
+                double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+            }
+        }
+
+        [Fact]
+        public void The_product_list_shows_a_saved_product_opens_it_on_double_click_and_deletes_it()
+        {
+            string name = SignedIn.Unique("سماعة");
+            long id = SaveProduct(name, NewCategory(), 2, 30);
+            FRM_ProductList list = FRM_ProductList.getFRM_ProductList;
+            list.Show();
+            try
+            {
+                DataGridView grid = C<DataGridView>(list, "dgvProducts");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name);
+                Assert.Equal(2.0, row.Cells["Quantity"].Value);
+                grid.CurrentCell = row.Cells["Name"];
+                Call(list, "dgvProducts_DoubleClick");
+                FRM_Product form = FRM_Product.getFRM_Product;
+                Assert.True(form.Visible);
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(name, C<TextBox>(form, "tbProductName").Text);
+                Assert.Equal(2.0, C<DataGridView>(form, "dgvOpeningBalance").Rows[0].Cells["dgvOBQuantity"].Value);
+                form.Close();
+
+                Run(() => Call(list, "btnDelete_ItemClick"), DialogResult.Yes);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+            }
+            finally
+            {
+                list.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.False(db.Products.Any(x => x.Id == id));
+        }
+
+        [Fact]
+        public void A_category_is_saved_from_its_screen_a_name_in_use_is_refused_and_one_in_use_is_not_deleted()
+        {
+            string name = SignedIn.Unique("منظفات");
+            FRM_Category form = FRM_Category.getFRM_Category;
+            form.Show();
+            try
+            {
+                C<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                int id = int.Parse(C<TextBox>(form, "tbId").Text);
+                Assert.Contains(C<DataGridView>(form, "dgvCategories").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+
+                Call(form, "btnNew_ItemClick");
+                C<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "اسم المجموعة موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Call(form, "btnSave_ItemClick")));
+
+                SaveProduct(SignedIn.Unique("صابون"), id);
+                form.Close();
+                form = FRM_Category.getFRM_Category;
+                form.Show();
+                DataGridView grid = C<DataGridView>(form, "dgvCategories");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+                Call(form, "dgvCategories_DoubleClick");
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المجموعة بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.ProductCategories.Count(x => x.Name == name));
+        }
+
+        [Fact]
+        public void First_stock_taking_changes_a_store_s_opening_quantities_stock_and_journal_entry()
+        {
+            string name = SignedIn.Unique("قلم");
+            long id = SaveProduct(name, NewCategory(), 5, 2);
+            FRM_FirstStockTaking form = FRM_FirstStockTaking.getFRM_FirstStockTaking;
+            form.Show();
+            try
+            {
+                DataGridView grid = C<DataGridView>(form, "dgvProducts");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == id);
+                row.Cells["Quantity"].Value = 8.0;
+                row.Cells["Cost"].Value = 3.0;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                OpeningBalanceProduct o = db.OpeningBalanceProductDetails.Single(x => x.ProductId == id);
+                Assert.Equal(8, o.Quantity);
+                Assert.Equal(24, o.Total);
+                Assert.Equal(8, db.StockTotals.Single(x => x.ProductId == id).AvailableQuantity);
+                Store store = db.Stores.Find(o.StoreId);
+                double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+            }
+        }
+
+        [Fact]
+        public void The_price_look_up_of_the_main_window_shows_a_product_by_code_and_refuses_an_unknown_code()
+        {
+            string name = SignedIn.Unique("دفتر");
+            long id = SaveProduct(name, NewCategory());
+            string code = new ProductService().GetProductById(id).Code;
+            FRM_Main main = FRM_Main.getMainForm;
+            try
+            {
+                TextBox search = C<TextBox>(main, "tbProductCodeSearch");
+                MethodInfo keyDown = typeof(FRM_Main).GetMethod("tbProductCodeSearch_KeyDown", Any);
+                search.Text = code;
+                Assert.Empty(Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
+                Assert.Equal(code, C<TextBox>(main, "tbProductCode").Text);
+                Assert.Equal(name, C<TextBox>(main, "tbProductName").Text);
+                Assert.Equal(10.ToString("N2"), C<TextBox>(main, "tbProductPrice").Text);
+                Assert.Equal("", search.Text);
+
+                search.Text = SignedIn.Unique("X");
+                Assert.Equal(new[] { "هذا الصنف غير موجود" }, Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
+            }
+            finally
+            {
+                main.Close();
             }
         }
     }
