@@ -1,3 +1,10 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+
 namespace Advanced_JALDELIX.View
 {
     partial class FRM_FirstStockTaking
@@ -16,62 +23,59 @@ namespace Advanced_JALDELIX.View
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
-            this.bar2 = new DevExpress.XtraBars.Bar();
-            this.btnSave = new DevExpress.XtraBars.BarLargeButtonItem();
-            this.btnClose = new DevExpress.XtraBars.BarLargeButtonItem();
-            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
-            this.label1 = new System.Windows.Forms.Label();
-            this.cbStore = new System.Windows.Forms.ComboBox();
-            this.dgvProducts = new System.Windows.Forms.DataGridView();
+            this.barManager1 = new BarManager(this.components);
+            this.bar2 = new Bar();
+            this.btnSave = new BarLargeButtonItem();
+            this.btnClose = new BarLargeButtonItem();
+            this.barDockControlTop = new BarDockControl();
+            this.label1 = new Label();
+            this.cbStore = new ComboBox();
+            this.dgvProducts = new DataGridView();
             this.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
-            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar2 });
+            this.barManager1.Bars.AddRange(new Bar[] { this.bar2 });
             this.barManager1.DockControls.Add(this.barDockControlTop);
-            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Dock = DockStyle.Top;
             this.barManager1.Form = this;
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnSave, this.btnClose });
+            this.barManager1.Items.AddRange(new BarItem[] { this.btnSave, this.btnClose });
             this.barManager1.MainMenu = this.bar2;
             this.bar2.BarName = "Main menu";
-            this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.btnSave), new DevExpress.XtraBars.LinkPersistInfo(this.btnClose) });
+            this.bar2.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(this.btnSave), new LinkPersistInfo(this.btnClose) });
             this.bar2.OptionsBar.DrawDragBorder = false;
             this.btnSave.Caption = "حفظ";
             this.btnSave.Name = "btnSave";
-            this.btnSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSave_ItemClick);
+            this.btnSave.ItemClick += new ItemClickEventHandler(this.btnSave_ItemClick);
             this.btnClose.Caption = "إغلاق";
             this.btnClose.Name = "btnClose";
-            this.btnClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnClose_ItemClick);
-            this.label1.Location = new System.Drawing.Point(664, 63);
+            this.btnClose.ItemClick += new ItemClickEventHandler(this.btnClose_ItemClick);
+            this.label1.Bounds = new Rectangle(664, 63, 110, 17);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(110, 17);
             this.label1.Text = "المخزن";
-            this.cbStore.Location = new System.Drawing.Point(459, 60);
+            this.cbStore.Bounds = new Rectangle(459, 60, 200, 21);
             this.cbStore.Name = "cbStore";
-            this.cbStore.Size = new System.Drawing.Size(200, 21);
             this.cbStore.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbStore.SelectionChangeCommitted += new System.EventHandler(this.cbStore_SelectionChangeCommitted);
-            this.dgvProducts.Location = new System.Drawing.Point(10, 90);
+            this.cbStore.SelectionChangeCommitted += new EventHandler(this.cbStore_SelectionChangeCommitted);
+            this.dgvProducts.Bounds = new Rectangle(10, 90, 764, 360);
             this.dgvProducts.Name = "dgvProducts";
-            this.dgvProducts.Size = new System.Drawing.Size(764, 360);
             this.dgvProducts.AllowUserToAddRows = false;
             this.dgvProducts.AllowUserToDeleteRows = false;
             this.dgvProducts.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.ClientSize = new System.Drawing.Size(784, 461);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.cbStore, this.dgvProducts, this.barDockControlTop });
+            this.ClientSize = new Size(784, 461);
+            this.Controls.AddRange(new Control[] { this.label1, this.cbStore, this.dgvProducts, this.barDockControlTop });
             this.Name = "FRM_FirstStockTaking";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "جرد أول المدة";
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraBars.BarManager barManager1;
-        private DevExpress.XtraBars.Bar bar2;
-        private DevExpress.XtraBars.BarLargeButtonItem btnSave;
-        private DevExpress.XtraBars.BarLargeButtonItem btnClose;
-        private DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ComboBox cbStore;
-        private System.Windows.Forms.DataGridView dgvProducts;
+        private BarManager barManager1;
+        private Bar bar2;
+        private BarLargeButtonItem btnSave;
+        private BarLargeButtonItem btnClose;
+        private BarDockControl barDockControlTop;
+        private Label label1;
+        private ComboBox cbStore;
+        private DataGridView dgvProducts;
     }
 }
