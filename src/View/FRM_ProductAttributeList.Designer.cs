@@ -46,7 +46,7 @@ namespace Advanced_JALDELIX.View
             this.btnClose.Caption = "إغلاق";
             this.btnClose.Name = "btnClose";
             this.btnClose.ItemClick += new ItemClickEventHandler(this.btnClose_ItemClick);
-            this.dgvAttributes.Bounds = new Rectangle(10, 60, 764, 390);
+            this.dgvAttributes.Bounds = new Rectangle(10, 32, 764, 418);
             this.dgvAttributes.Name = "dgvAttributes";
             this.dgvAttributes.AllowUserToAddRows = false;
             this.dgvAttributes.AllowUserToDeleteRows = false;

@@ -52,13 +52,13 @@ namespace Advanced_JALDELIX.View
             this.btnClose.Caption = "إغلاق";
             this.btnClose.Name = "btnClose";
             this.btnClose.ItemClick += new ItemClickEventHandler(this.btnClose_ItemClick);
-            this.label1.Bounds = new Rectangle(664, 63, 110, 17);
+            this.label1.Bounds = new Rectangle(664, 35, 110, 17);
             this.label1.Name = "label1";
             this.label1.Text = "بحث";
-            this.tbFilter.Bounds = new Rectangle(459, 60, 200, 21);
+            this.tbFilter.Bounds = new Rectangle(459, 32, 200, 21);
             this.tbFilter.Name = "tbFilter";
             this.tbFilter.KeyUp += new KeyEventHandler(this.tbFilter_KeyUp);
-            this.dgvProducts.Bounds = new Rectangle(10, 90, 764, 360);
+            this.dgvProducts.Bounds = new Rectangle(10, 60, 764, 390);
             this.dgvProducts.Name = "dgvProducts";
             this.dgvProducts.AllowUserToAddRows = false;
             this.dgvProducts.AllowUserToDeleteRows = false;

@@ -21,7 +21,9 @@ namespace Advanced_JALDELIX.Core.Base
 
         /// <summary>
         /// Mono names a column that a DataGridView generates from its DataSource after the property's DisplayName
-        /// (Windows Forms after the property): the screens look these columns up by the property's name.
+        /// (Windows Forms after the property): the screens look these columns up by the property's name. Mono also
+        /// generates the columns again when the form is shown: a column generated again keeps what the screen set
+        /// on the one it replaces (hidden, read-only).
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -32,11 +34,28 @@ namespace Advanced_JALDELIX.Core.Base
         private static void NameGeneratedColumns(Control control)
         {
             if (control is DataGridView grid)
+            {
+                Dictionary<string, DataGridViewColumn> removed = new Dictionary<string, DataGridViewColumn>();
+                grid.ColumnRemoved += (s, e) =>
+                {
+                    if (e.Column.DataPropertyName.Length > 0)
+                        removed[e.Column.DataPropertyName] = e.Column;
+                };
                 grid.ColumnAdded += (s, e) =>
                 {
-                    if (e.Column.DataPropertyName.Length > 0 && e.Column.Name == e.Column.HeaderText)
-                        e.Column.Name = e.Column.DataPropertyName;
+                    DataGridViewColumn column = e.Column;
+                    if (column.DataPropertyName.Length == 0 || column.Name != column.HeaderText)
+                        return;
+                    string header = column.HeaderText;
+                    column.Name = column.DataPropertyName;
+                    column.HeaderText = header;
+                    if (removed.TryGetValue(column.DataPropertyName, out DataGridViewColumn old))
+                    {
+                        column.Visible = old.Visible;
+                        column.ReadOnly = old.ReadOnly;
+                    }
                 };
+            }
             foreach (Control child in control.Controls)
                 NameGeneratedColumns(child);
         }
