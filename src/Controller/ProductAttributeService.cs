@@ -96,7 +96,7 @@ namespace Advanced_JALDELIX.Controller
             using (AdvancedJALDELIX_WinFormsEntities db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 string ret = "Failed";
-                if (db.Attributes.Any())
+                if (db.Products.Select(x => x.AttributesIds).ToList().Any(x => ("," + x).Contains("," + Id + ":")))
                     ret = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
                 else
                 {

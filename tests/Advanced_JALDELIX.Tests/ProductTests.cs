@@ -38,8 +38,8 @@ namespace Advanced_JALDELIX.Tests
                         Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? f.Controls.OfType<Button>().First();
                         button.PerformClick();
                     }
-                    else
-                        onWindow?.Invoke(f);
+                    else if (onWindow != null)
+                        f.BeginInvoke(onWindow, f);
                 }
             };
             timer.Start();
@@ -62,8 +62,10 @@ namespace Advanced_JALDELIX.Tests
         static FRM_Product OpenProduct()
         {
             FRM_Product form = FRM_Product.getFRM_Product;
+            object before = C<object>(form, "_listAttributes");
             form.Show();
-            Application.DoEvents();
+            for (int i = 0; i < 100 && C<object>(form, "_listAttributes") == before; i++)
+                System.Threading.Thread.Sleep(50);
             return form;
         }
 
@@ -71,6 +73,7 @@ namespace Advanced_JALDELIX.Tests
         {
             C<TextBox>(form, "tbProductName").Text = name;
             C<ComboBox>(form, "cbCategory").SelectedValue = categoryId;
+            Call(form, "cbCategory_SelectionChangeCommitted");
             C<TextBox>(form, "tbLevel1Value").Text = price;
         }
 
@@ -352,6 +355,128 @@ namespace Advanced_JALDELIX.Tests
             finally
             {
                 main.Close();
+            }
+        }
+
+        /// <summary>An attribute of list type for one category, made on its screen.</summary>
+        static int NewAttribute(string name, int categoryId, params string[] values)
+        {
+            FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
+            form.Show();
+            try
+            {
+                C<TextBox>(form, "tbName").Text = name;
+                C<ComboBox>(form, "cbControlType").SelectedValue = 2;
+                foreach (string value in values)
+                {
+                    C<TextBox>(form, "tbValue").Text = value;
+                    Call(form, "btnAddValue_Click");
+                }
+                C<CheckBox>(form, "chIsActive").Checked = true;
+                C<CheckBox>(form, "chIsApplyToAllProductTypes").Checked = true;
+                DataGridView categories = C<DataGridView>(form, "gvProductCategory");
+                categories.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colPC_Id"].Value) == categoryId).Cells["colPC_Choose"].Value = true;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                return int.Parse(C<TextBox>(form, "tbId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void An_attribute_is_saved_listed_opened_from_the_list_and_deleted_while_no_product_uses_it()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("اللون");
+            int id = NewAttribute(name, categoryId, "أحمر", "أزرق");
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "أحمر", "أزرق" }.OrderBy(v => v), db.Attributes.Include("AttributeValues").Single(x => x.Id == id).AttributeValues.Select(v => v.Value).OrderBy(v => v).ToArray());
+
+            FRM_ProductAttributeList list = FRM_ProductAttributeList.getFRM_ProductAttributeList;
+            list.Show();
+            DataGridView grid = C<DataGridView>(list, "dgvAttributes");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+            Call(list, "dgvAttributes_DoubleClick");
+            FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
+            Assert.True(form.Visible);
+            Assert.Equal(name, C<TextBox>(form, "tbName").Text);
+            Assert.Equal(2, C<DataGridView>(form, "gvValues").Rows.Count);
+
+            Assert.Equal(new[] { "هل تريد حذف الحساب بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            form.Close();
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.False(db.Attributes.Any(x => x.Id == id));
+        }
+
+        [Fact]
+        public void A_product_takes_its_attribute_values_is_copied_for_the_chosen_combinations_and_keeps_the_attribute_from_deletion()
+        {
+            int categoryId = NewCategory();
+            string attr = SignedIn.Unique("المقاس");
+            int attrId = NewAttribute(attr, categoryId, "صغير", "كبير", "وسط");
+            string name = SignedIn.Unique("قميص");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "90");
+                ComboBox values = (ComboBox)form.Controls.Find("cbAttr" + attr, true).Single();
+                values.SelectedIndex = values.Items.Count - 1;
+                form.GetType().GetMethod("cbAttr_SelectionChangeCommitted", Any).Invoke(form, new object[] { values, EventArgs.Empty });
+                Assert.Equal("وسط", C<TextBox>(form, "tbAttributesName").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+
+                List<string> shown = new List<string>();
+                Run(() => Call(form, "btnCopyByAttributeWithoutOpeningBalance_ItemClick"), DialogResult.OK, dialog =>
+                {
+                    DataGridView rows = C<DataGridView>(dialog, "dgvAttributes");
+                    shown.AddRange(rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAttrNames"].Value.ToString()));
+                    rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "صغير").Cells["IsSelected"].Value = true;
+                    rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "كبير").Cells["IsSelected"].Value = true;
+                    Assert.Equal("2", C<Label>(dialog, "lblSelected").Text);
+                    C<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "صغير", "كبير", "وسط" }, shown.OrderBy(x => x).ToArray());
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "صغير", "كبير", "وسط" }, db.Products.Where(x => x.Name == name).Select(x => x.AttributesName).OrderBy(x => x).ToArray());
+            Assert.NotEqual("Success", new ProductAttributeService().Delete(attrId));
+        }
+
+        [Fact]
+        public void Serials_typed_in_the_serial_dialog_for_a_store_s_opening_stock_come_back_to_the_product_screen()
+        {
+            string first = SignedIn.Unique("SN"), second = SignedIn.Unique("SN");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, SignedIn.Unique("هاتف"), NewCategory(), "900");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                ob.Rows[0].Cells["dgvOBQuantity"].Value = 2;
+                ob.CurrentCell = ob.Rows[0].Cells["dgvOBQuantity"];
+                List<string> messages = Run(() => Call(form, "btnSerial_ItemClick"), DialogResult.OK, dialog =>
+                {
+                    Assert.Equal("2", C<Label>(dialog, "lblTotal").Text);
+                    foreach (string serial in new[] { first, first, second, SignedIn.Unique("SN") })
+                    {
+                        C<TextBox>(dialog, "tbSerial").Text = serial;
+                        C<Button>(dialog, "btnAdd").PerformClick();
+                    }
+                    C<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "هذا السيريال مسجل من قبل", "تم إدخال العدد المطلوب من السيريالات" }, messages);
+                List<ModelProductSerial> serials = C<List<ModelProductSerial>>(form, "proSerials");
+                Assert.Equal(new[] { first, second }, serials.Select(x => x.Serial).ToArray());
+                Assert.All(serials, x => Assert.Equal(Convert.ToInt32(ob.Rows[0].Cells["dgvObStockId"].Value), x.StoreId));
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }

@@ -118,7 +118,7 @@ namespace Advanced_JALDELIX.View
                 {
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                    string Result = account.Delete(int.Parse(tbId.Text));
+                    string Result = _attributeSvc.Delete(int.Parse(tbId.Text));
 
                     switch (Result)
                     {
