@@ -856,8 +856,8 @@ namespace Advanced_JALDELIX.Controller {
 			return false;
 		}
 
-		internal bool IsProductPresent_For_Update(long Id, string name) {
-			var objectt = Products.Where(x => x.Name == name && x.Id != Id).FirstOrDefault();
+		internal bool IsProductPresent_For_Update(long Id, string name, string attrName) {
+			var objectt = Products.Where(x => x.Name == name && x.AttributesName == attrName && x.Id != Id).FirstOrDefault();
 			if(objectt != null)
 				return true;
 			return false;

@@ -438,13 +438,20 @@ namespace Advanced_JALDELIX.Tests
                     C<Button>(dialog, "btnOK").PerformClick();
                 });
                 Assert.Equal(new[] { "صغير", "كبير", "وسط" }, shown.OrderBy(x => x).ToArray());
+
+                // a copy shares the name: it is told apart by its attributes when edited
+                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name + " كبير").Cells["Name"];
+                Call(form, "dgvProducts_DoubleClick");
+                C<TextBox>(form, "tbLevel1Value").Text = "95";
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
             }
             finally
             {
                 form.Close();
             }
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
-                Assert.Equal(new[] { "صغير", "كبير", "وسط" }, db.Products.Where(x => x.Name == name).Select(x => x.AttributesName).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { "صغير 90", "كبير 95", "وسط 90" }, db.Products.Where(x => x.Name == name).ToList().Select(x => x.AttributesName + " " + x.Level1Value).OrderBy(x => x).ToArray());
             Assert.NotEqual("Success", new ProductAttributeService().Delete(attrId));
         }
 

@@ -278,7 +278,7 @@ namespace Advanced_JALDELIX.View
                 {
                     if (WorkContext.CurrentUser.checkPermission(EnumUserRoles.ProductEdit))
                     {
-                        if (product.IsProductPresent_For_Update(_ProductModel.Product.Id, tbProductName.Text))
+                        if (product.IsProductPresent_For_Update(_ProductModel.Product.Id, tbProductName.Text, _ProductModel.Product.AttributesName))
                             ErrorNotification("هذا المنتج موجود مسبقا .. لا يمكن تكرار البيانات", "تنبيه");
                         else
                         {
