@@ -668,7 +668,7 @@ namespace Advanced_JALDELIX.Controller {
 							Total = data[i].Cost * data[i].Quantity,
 						}, Con, Transaction);
 					}
-					trans.Amount = Total;
+					trans.Amount = OpenBalanceProducts.Where(c => c.ProductId == data[i].ProductId).Sum(c => c.Total);
 					TransactionRepository.Update(trans, Con, Transaction);
 					JournalEntryController.PrepareJournalEntry_OpeningBalanceProduct(Con, Transaction);
 				}

@@ -303,8 +303,8 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void First_stock_taking_changes_a_store_s_opening_quantities_stock_and_journal_entry()
         {
-            string name = SignedIn.Unique("قلم");
-            long id = SaveProduct(name, NewCategory(), 5, 2);
+            long id = SaveProduct(SignedIn.Unique("قلم"), NewCategory(), 5, 2);
+            long other = SaveProduct(SignedIn.Unique("ممحاة"), NewCategory(), 1, 1);
             FRM_FirstStockTaking form = FRM_FirstStockTaking.getFRM_FirstStockTaking;
             form.Show();
             try
@@ -313,6 +313,7 @@ namespace Advanced_JALDELIX.Tests
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == id);
                 row.Cells["Quantity"].Value = 8.0;
                 row.Cells["Cost"].Value = 3.0;
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == other).Cells["Quantity"].Value = 2.0;
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
             }
             finally
@@ -325,6 +326,9 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(8, o.Quantity);
                 Assert.Equal(24, o.Total);
                 Assert.Equal(8, db.StockTotals.Single(x => x.ProductId == id).AvailableQuantity);
+                // each product's opening transaction carries its own opening stock
+                Assert.Equal(24, db.Transactions.Single(x => x.ActionType == "Obp" && x.ActionId == id).Amount);
+                Assert.Equal(2, db.Transactions.Single(x => x.ActionType == "Obp" && x.ActionId == other).Amount);
                 Store store = db.Stores.Find(o.StoreId);
                 double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
                 Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
