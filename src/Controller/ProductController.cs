@@ -183,7 +183,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProductList> getProductList_For_DataGridView() {
-			return Z.Data.View_ProductRepository.GetAll().GroupBy(c => new {
+			return Z.Data.View_ProductRepository.GetAll().Where(c => c.Unit_ValueOfSmallest == 1).GroupBy(c => new {
 				ProductId = c.ProductId,
 				ProductCode = c.ProductCode,
 				ProductName = c.ProductName,

@@ -202,6 +202,9 @@ namespace Advanced_JALDELIX.Tests
                 Assert.False(carton.IsSmallest);
                 Assert.True(db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 2).IsSmallest);
             }
+            // the product list shows the product once, at its smallest unit's price
+            dgvProductList listed = new ProductService().getProductList_For_DataGridView().Single(x => x.Name == name);
+            Assert.Equal(5, listed.SellPrice);
         }
 
         [Fact]
