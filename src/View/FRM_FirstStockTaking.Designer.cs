@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 
 namespace Advanced_JALDELIX.View
 {
