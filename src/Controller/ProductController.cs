@@ -508,8 +508,8 @@ namespace Advanced_JALDELIX.Controller {
 							ProductUnitRepository.Insert(new ProductUnit {
 								UnitId = item.UnitId,
 								IsSmallest = item.IsMaster,
-								IsMasterBuy = false,
-								IsMasterSale = false,
+								IsMasterBuy = item.IsMasterBuy,
+								IsMasterSale = item.IsMasterSale,
 								ProductId = product.Id,
 								ValueOfSmallest = item.Value
 							}, proConect, Transaction);

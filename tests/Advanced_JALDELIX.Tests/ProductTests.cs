@@ -168,7 +168,7 @@ namespace Advanced_JALDELIX.Tests
         }
 
         [Fact]
-        public void A_unit_added_on_the_screen_gets_its_opening_rows_and_is_saved_with_the_product()
+        public void A_unit_added_on_the_screen_gets_its_opening_rows_and_is_saved_with_the_product_as_the_sale_unit_chosen()
         {
             int categoryId = NewCategory();
             string name = SignedIn.Unique("مياه");
@@ -176,6 +176,8 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, name, categoryId, "5");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+
                 DataGridView units = C<DataGridView>(form, "dgvProductUnits");
                 DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
                 int stores = ob.Rows.Count;
@@ -187,8 +189,11 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(2, units.Rows.Count);
                 Assert.Equal(2 * stores, ob.Rows.Count);
                 Assert.Equal(new[] { "لا يمكن تكرار الوحدات" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+                // the carton becomes the unit sold by default
+                units.Rows[0].Cells["IsMasterSale"].Value = false;
+                units.Rows[1].Cells["IsMasterSale"].Value = true;
 
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
             }
             finally
             {
@@ -200,7 +205,10 @@ namespace Advanced_JALDELIX.Tests
                 ProductUnit carton = db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 4);
                 Assert.Equal(12, carton.ValueOfSmallest);
                 Assert.False(carton.IsSmallest);
-                Assert.True(db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 2).IsSmallest);
+                Assert.True(carton.IsMasterSale);
+                ProductUnit piece = db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 2);
+                Assert.True(piece.IsSmallest);
+                Assert.False(piece.IsMasterSale);
             }
             // the product list shows the product once, at its smallest unit's price
             dgvProductList listed = new ProductService().getProductList_For_DataGridView().Single(x => x.Name == name);
