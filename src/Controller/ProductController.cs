@@ -183,7 +183,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProductList> getProductList_For_DataGridView() {
-			return Z.Data.View_ProductRepository.GetAll().GroupBy(c => new {
+			return Z.Data.View_ProductRepository.GetAll().Where(c => c.Unit_ValueOfSmallest == 1).GroupBy(c => new {
 				ProductId = c.ProductId,
 				ProductCode = c.ProductCode,
 				ProductName = c.ProductName,
@@ -206,19 +206,19 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProductFirstStockTacking> getProductList_For_DataGridView_FirstStockTacking() {
-			return DbClass.ExecuteQuery<dgvProductFirstStockTacking>("SELECT \n\t\t\t\t[prod].[Product].[Code] AS Code,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[ProductId] AS ProductId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[UnitId] AS UnitId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[StoreId] AS StoreId,\r\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[Quantity] AS Quantity,\n" +
-			"\t\t\t\t[prod].[OpeningBalanceProduct].[Price] AS Cost,\n" +
-			"\t\t\t\t([prod].[Product].[Name] + (CASE WHEN NULLIF([prod].[Product].[AttributesName], '') IS NULL THEN '' ELSE ' - ' + [prod].[Product].[AttributesName] END )) AS ProductName ,\r\n" +
-			"\t\t\t\t[com].[Store].[Name] AS StoreName,\r\n" +
-			"\t\t\t\t[prod].[Unit].[Name] AS UnitName\r\n" +
-			"                FROM [prod].[OpeningBalanceProduct] WITH(NOLOCK)\n" +
-			"                INNER JOIN  [prod].[Product] On [prod].[OpeningBalanceProduct].ProductId = [prod].[Product].Id \n" +
-			"                INNER JOIN  [com].[Store] On [prod].[OpeningBalanceProduct].StoreId = [com].[Store].Id \n" +
-			"                INNER JOIN  [prod].[Unit] On [prod].[OpeningBalanceProduct].UnitId = [prod].[Unit].Id ");
+			return DbClass.ExecuteQuery<dgvProductFirstStockTacking>("SELECT \n\t\t\t\tprod.\"Product\".\"Code\" AS Code,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"ProductId\" AS ProductId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"UnitId\" AS UnitId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"StoreId\" AS StoreId,\r\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"Quantity\" AS Quantity,\n" +
+			"\t\t\t\tprod.\"OpeningBalanceProduct\".\"Price\" AS Cost,\n" +
+			"\t\t\t\t(prod.\"Product\".\"Name\" || (CASE WHEN NULLIF(prod.\"Product\".\"AttributesName\", '') IS NULL THEN '' ELSE ' - ' || prod.\"Product\".\"AttributesName\" END )) AS ProductName ,\r\n" +
+			"\t\t\t\tcom.\"Store\".\"Name\" AS StoreName,\r\n" +
+			"\t\t\t\tprod.\"Unit\".\"Name\" AS UnitName\r\n" +
+			"                FROM prod.\"OpeningBalanceProduct\"\n" +
+			"                INNER JOIN  prod.\"Product\" On prod.\"OpeningBalanceProduct\".\"ProductId\" = prod.\"Product\".\"Id\" \n" +
+			"                INNER JOIN  com.\"Store\" On prod.\"OpeningBalanceProduct\".\"StoreId\" = com.\"Store\".\"Id\" \n" +
+			"                INNER JOIN  prod.\"Unit\" On prod.\"OpeningBalanceProduct\".\"UnitId\" = prod.\"Unit\".\"Id\" ");
 		}
 
 		#endregion
@@ -508,8 +508,8 @@ namespace Advanced_JALDELIX.Controller {
 							ProductUnitRepository.Insert(new ProductUnit {
 								UnitId = item.UnitId,
 								IsSmallest = item.IsMaster,
-								IsMasterBuy = false,
-								IsMasterSale = false,
+								IsMasterBuy = item.IsMasterBuy,
+								IsMasterSale = item.IsMasterSale,
 								ProductId = product.Id,
 								ValueOfSmallest = item.Value
 							}, proConect, Transaction);
@@ -668,7 +668,7 @@ namespace Advanced_JALDELIX.Controller {
 							Total = data[i].Cost * data[i].Quantity,
 						}, Con, Transaction);
 					}
-					trans.Amount = Total;
+					trans.Amount = OpenBalanceProducts.Where(c => c.ProductId == data[i].ProductId).Sum(c => c.Total);
 					TransactionRepository.Update(trans, Con, Transaction);
 					JournalEntryController.PrepareJournalEntry_OpeningBalanceProduct(Con, Transaction);
 				}
@@ -856,8 +856,8 @@ namespace Advanced_JALDELIX.Controller {
 			return false;
 		}
 
-		internal bool IsProductPresent_For_Update(long Id, string name) {
-			var objectt = Products.Where(x => x.Name == name && x.Id != Id).FirstOrDefault();
+		internal bool IsProductPresent_For_Update(long Id, string name, string attrName) {
+			var objectt = Products.Where(x => x.Name == name && x.AttributesName == attrName && x.Id != Id).FirstOrDefault();
 			if(objectt != null)
 				return true;
 			return false;

@@ -19,6 +19,47 @@ namespace Advanced_JALDELIX.Core.Base
             RightToLeftLayout = true;
         }
 
+        /// <summary>
+        /// Mono names a column that a DataGridView generates from its DataSource after the property's DisplayName
+        /// (Windows Forms after the property): the screens look these columns up by the property's name. Mono also
+        /// generates the columns again when the form is shown: a column generated again keeps what the screen set
+        /// on the one it replaces (hidden, read-only).
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            NameGeneratedColumns(e.Control);
+        }
+
+        private static void NameGeneratedColumns(Control control)
+        {
+            if (control is DataGridView grid)
+            {
+                Dictionary<string, DataGridViewColumn> removed = new Dictionary<string, DataGridViewColumn>();
+                grid.ColumnRemoved += (s, e) =>
+                {
+                    if (e.Column.DataPropertyName.Length > 0)
+                        removed[e.Column.DataPropertyName] = e.Column;
+                };
+                grid.ColumnAdded += (s, e) =>
+                {
+                    DataGridViewColumn column = e.Column;
+                    if (column.DataPropertyName.Length == 0 || column.Name != column.HeaderText)
+                        return;
+                    string header = column.HeaderText;
+                    column.Name = column.DataPropertyName;
+                    column.HeaderText = header;
+                    if (removed.TryGetValue(column.DataPropertyName, out DataGridViewColumn old))
+                    {
+                        column.Visible = old.Visible;
+                        column.ReadOnly = old.ReadOnly;
+                    }
+                };
+            }
+            foreach (Control child in control.Controls)
+                NameGeneratedColumns(child);
+        }
+
         public void ErrorNotification(string message, string caption)
         {
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, ArabicOptions);

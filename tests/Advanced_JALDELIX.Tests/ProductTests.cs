@@ -1,0 +1,505 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Advanced_JALDELIX.Controller;
+using Advanced_JALDELIX.Model;
+using Advanced_JALDELIX.View;
+using Xunit;
+using Z.Data.Model;
+
+namespace Advanced_JALDELIX.Tests
+{
+    [Collection("db")]
+    public class ProductTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T C<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+
+        static void Call(Form form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
+
+        /// <summary>Runs the action; each message box or dialog that opens meanwhile is handed to onWindow
+        /// (a message box is answered with its first button of the result wanted). Returns the message texts.</summary>
+        static List<string> Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> onWindow = null)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !handled.Contains(f)).ToList())
+                {
+                    handled.Add(f);
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        texts.Add(f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)).First(t => !string.IsNullOrEmpty(t) && t != f.Text));
+                        Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? f.Controls.OfType<Button>().First();
+                        button.PerformClick();
+                    }
+                    else if (onWindow != null)
+                        f.BeginInvoke(onWindow, f);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        static ProductTests()
+        {
+            if (new CLS_Store().StoreList.Count == 0)
+                new CLS_Store().add("المخزن الرئيسى", "1", "", "", "", "", true, DateTime.Today, 0);
+        }
+
+        static int NewCategory()
+        {
+            return new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("مجموعة"), IsActive = true });
+        }
+
+        static FRM_Product OpenProduct()
+        {
+            FRM_Product form = FRM_Product.getFRM_Product;
+            object before = C<object>(form, "_listAttributes");
+            form.Show();
+            for (int i = 0; i < 100 && C<object>(form, "_listAttributes") == before; i++)
+                System.Threading.Thread.Sleep(50);
+            return form;
+        }
+
+        static void Fill(FRM_Product form, string name, int categoryId, string price)
+        {
+            C<TextBox>(form, "tbProductName").Text = name;
+            C<ComboBox>(form, "cbCategory").SelectedValue = categoryId;
+            Call(form, "cbCategory_SelectionChangeCommitted");
+            C<TextBox>(form, "tbLevel1Value").Text = price;
+        }
+
+        [Fact]
+        public void A_product_typed_into_the_screen_is_saved_with_its_opening_stock_and_journal_entry()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("طابعة");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "150");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                Assert.True(ob.Rows.Count > 0);
+                ob.Rows[0].Cells["dgvOBQuantity"].Value = 4;
+                ob.Rows[0].Cells["dgvOBPrice"].Value = 100;
+
+                List<string> messages = Run(() => Call(form, "btnSave_ItemClick"));
+
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, messages);
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                {
+                    Product p = db.Products.Single(x => x.Name == name);
+                    Assert.Equal(150, p.Level1Value);
+                    Assert.Equal(p.Id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                    OpeningBalanceProduct o = db.OpeningBalanceProductDetails.Single(x => x.ProductId == p.Id && x.Quantity > 0);
+                    Assert.Equal(400, o.Total);
+                    Assert.Equal(4, db.StockTotals.Where(x => x.ProductId == p.Id).Sum(x => x.AvailableQuantity));
+                    // the opening journal entry debits the store with all the opening stock in it
+                    Store store = db.Stores.Find(o.StoreId);
+                    double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                    Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+                }
+                Assert.Contains(C<DataGridView>(form, "dgvProducts").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static long SaveProduct(string name, int categoryId, double quantity = 0, double price = 0)
+        {
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "10");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                ob.Rows[0].Cells["dgvOBQuantity"].Value = quantity;
+                ob.Rows[0].Cells["dgvOBPrice"].Value = price;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                return long.Parse(C<TextBox>(form, "tbProductId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_product_without_a_name_or_with_a_code_in_use_is_refused_and_nothing_is_saved()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("ماوس");
+            long first = SaveProduct(name, categoryId);
+            string code = new ProductService().GetProductById(first).Code;
+
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, "", categoryId, "10");
+                List<string> messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("اسم المنتج لا يجب أن يكون فارغا !", messages.Single());
+
+                Fill(form, SignedIn.Unique("ماوس"), categoryId, "10");
+                C<TextBox>(form, "tbCode").Text = code;
+                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("كود الصنف مستخدم سابقا", messages.Single());
+
+                C<TextBox>(form, "tbCode").Text = SignedIn.Unique("C");
+                C<TextBox>(form, "tbProductName").Text = name;
+                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Assert.Contains("اسم المنتج موجود مسبقا", messages.Single());
+                Assert.Equal("", C<TextBox>(form, "tbProductId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.Products.Count(x => x.Name == name));
+        }
+
+        [Fact]
+        public void A_unit_added_on_the_screen_gets_its_opening_rows_and_is_saved_with_the_product_as_the_sale_unit_chosen()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("مياه");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "5");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+
+                DataGridView units = C<DataGridView>(form, "dgvProductUnits");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                int stores = ob.Rows.Count;
+                C<ComboBox>(form, "cbUnit").SelectedValue = 4;
+                C<TextBox>(form, "tbUnitValue").Text = "1";
+                Assert.Equal(new[] { "الوحدة الصغرى فقط قيمتها تساوى الواحد الصحيح" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+                C<TextBox>(form, "tbUnitValue").Text = "12";
+                Assert.Empty(Run(() => Call(form, "btnProductUnitAdd_Click")));
+                Assert.Equal(2, units.Rows.Count);
+                Assert.Equal(2 * stores, ob.Rows.Count);
+                Assert.Equal(new[] { "لا يمكن تكرار الوحدات" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+                // the carton becomes the unit sold by default
+                units.Rows[0].Cells["IsMasterSale"].Value = false;
+                units.Rows[1].Cells["IsMasterSale"].Value = true;
+
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                long id = db.Products.Single(x => x.Name == name).Id;
+                ProductUnit carton = db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 4);
+                Assert.Equal(12, carton.ValueOfSmallest);
+                Assert.False(carton.IsSmallest);
+                Assert.True(carton.IsMasterSale);
+                ProductUnit piece = db.ProductUnits.Single(x => x.ProductId == id && x.UnitId == 2);
+                Assert.True(piece.IsSmallest);
+                Assert.False(piece.IsMasterSale);
+            }
+            // the product list shows the product once, at its smallest unit's price
+            dgvProductList listed = new ProductService().getProductList_For_DataGridView().Single(x => x.Name == name);
+            Assert.Equal(5, listed.SellPrice);
+        }
+
+        [Fact]
+        public void A_product_is_deleted_from_its_screen_and_its_opening_stock_leaves_the_journal_entry()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("كابل");
+            long id = SaveProduct(name, categoryId, 3, 20);
+            FRM_Product form = OpenProduct();
+            try
+            {
+                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+                Call(form, "dgvProducts_DoubleClick");
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المنتج بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.False(db.Products.Any(x => x.Id == id));
+                Assert.False(db.OpeningBalanceProductDetails.Any(x => x.ProductId == id));
+                Store store = db.Stores.First();
+                double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+            }
+        }
+
+        [Fact]
+        public void The_product_list_shows_a_saved_product_opens_it_on_double_click_and_deletes_it()
+        {
+            string name = SignedIn.Unique("سماعة");
+            long id = SaveProduct(name, NewCategory(), 2, 30);
+            FRM_ProductList list = FRM_ProductList.getFRM_ProductList;
+            list.Show();
+            try
+            {
+                DataGridView grid = C<DataGridView>(list, "dgvProducts");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name);
+                Assert.Equal(2.0, row.Cells["Quantity"].Value);
+                grid.CurrentCell = row.Cells["Name"];
+                Call(list, "dgvProducts_DoubleClick");
+                FRM_Product form = FRM_Product.getFRM_Product;
+                Assert.True(form.Visible);
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(name, C<TextBox>(form, "tbProductName").Text);
+                Assert.Equal(2.0, C<DataGridView>(form, "dgvOpeningBalance").Rows[0].Cells["dgvOBQuantity"].Value);
+                form.Close();
+
+                Run(() => Call(list, "btnDelete_ItemClick"), DialogResult.Yes);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+            }
+            finally
+            {
+                list.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.False(db.Products.Any(x => x.Id == id));
+        }
+
+        [Fact]
+        public void A_category_is_saved_from_its_screen_a_name_in_use_is_refused_and_one_in_use_is_not_deleted()
+        {
+            string name = SignedIn.Unique("منظفات");
+            FRM_Category form = FRM_Category.getFRM_Category;
+            form.Show();
+            try
+            {
+                C<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                int id = int.Parse(C<TextBox>(form, "tbId").Text);
+                Assert.Contains(C<DataGridView>(form, "dgvCategories").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+
+                Call(form, "btnNew_ItemClick");
+                C<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "اسم المجموعة موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Call(form, "btnSave_ItemClick")));
+
+                SaveProduct(SignedIn.Unique("صابون"), id);
+                form.Close();
+                form = FRM_Category.getFRM_Category;
+                form.Show();
+                DataGridView grid = C<DataGridView>(form, "dgvCategories");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+                Call(form, "dgvCategories_DoubleClick");
+                Assert.Equal(id.ToString(), C<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المجموعة بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.ProductCategories.Count(x => x.Name == name));
+        }
+
+        [Fact]
+        public void First_stock_taking_changes_a_store_s_opening_quantities_stock_and_journal_entry()
+        {
+            long id = SaveProduct(SignedIn.Unique("قلم"), NewCategory(), 5, 2);
+            long other = SaveProduct(SignedIn.Unique("ممحاة"), NewCategory(), 1, 1);
+            FRM_FirstStockTaking form = FRM_FirstStockTaking.getFRM_FirstStockTaking;
+            form.Show();
+            try
+            {
+                DataGridView grid = C<DataGridView>(form, "dgvProducts");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == id);
+                row.Cells["Quantity"].Value = 8.0;
+                row.Cells["Cost"].Value = 3.0;
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == other).Cells["Quantity"].Value = 2.0;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                OpeningBalanceProduct o = db.OpeningBalanceProductDetails.Single(x => x.ProductId == id);
+                Assert.Equal(8, o.Quantity);
+                Assert.Equal(24, o.Total);
+                Assert.Equal(8, db.StockTotals.Single(x => x.ProductId == id).AvailableQuantity);
+                // each product's opening transaction carries its own opening stock
+                Assert.Equal(24, db.Transactions.Single(x => x.ActionType == "Obp" && x.ActionId == id).Amount);
+                Assert.Equal(2, db.Transactions.Single(x => x.ActionType == "Obp" && x.ActionId == other).Amount);
+                Store store = db.Stores.Find(o.StoreId);
+                double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+            }
+        }
+
+        [Fact]
+        public void The_price_look_up_of_the_main_window_shows_a_product_by_code_and_refuses_an_unknown_code()
+        {
+            string name = SignedIn.Unique("دفتر");
+            long id = SaveProduct(name, NewCategory());
+            string code = new ProductService().GetProductById(id).Code;
+            FRM_Main main = FRM_Main.getMainForm;
+            try
+            {
+                TextBox search = C<TextBox>(main, "tbProductCodeSearch");
+                MethodInfo keyDown = typeof(FRM_Main).GetMethod("tbProductCodeSearch_KeyDown", Any);
+                search.Text = code;
+                Assert.Empty(Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
+                Assert.Equal(code, C<TextBox>(main, "tbProductCode").Text);
+                Assert.Equal(name, C<TextBox>(main, "tbProductName").Text);
+                Assert.Equal(10.ToString("N2"), C<TextBox>(main, "tbProductPrice").Text);
+                Assert.Equal("", search.Text);
+
+                search.Text = SignedIn.Unique("X");
+                Assert.Equal(new[] { "هذا الصنف غير موجود" }, Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        /// <summary>An attribute of list type for one category, made on its screen.</summary>
+        static int NewAttribute(string name, int categoryId, params string[] values)
+        {
+            FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
+            form.Show();
+            try
+            {
+                C<TextBox>(form, "tbName").Text = name;
+                C<ComboBox>(form, "cbControlType").SelectedValue = 2;
+                foreach (string value in values)
+                {
+                    C<TextBox>(form, "tbValue").Text = value;
+                    Call(form, "btnAddValue_Click");
+                }
+                C<CheckBox>(form, "chIsActive").Checked = true;
+                C<CheckBox>(form, "chIsApplyToAllProductTypes").Checked = true;
+                DataGridView categories = C<DataGridView>(form, "gvProductCategory");
+                categories.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colPC_Id"].Value) == categoryId).Cells["colPC_Choose"].Value = true;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                return int.Parse(C<TextBox>(form, "tbId").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void An_attribute_is_saved_listed_opened_from_the_list_and_deleted_while_no_product_uses_it()
+        {
+            int categoryId = NewCategory();
+            string name = SignedIn.Unique("اللون");
+            int id = NewAttribute(name, categoryId, "أحمر", "أزرق");
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "أحمر", "أزرق" }.OrderBy(v => v), db.Attributes.Include("AttributeValues").Single(x => x.Id == id).AttributeValues.Select(v => v.Value).OrderBy(v => v).ToArray());
+
+            FRM_ProductAttributeList list = FRM_ProductAttributeList.getFRM_ProductAttributeList;
+            list.Show();
+            DataGridView grid = C<DataGridView>(list, "dgvAttributes");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+            Call(list, "dgvAttributes_DoubleClick");
+            FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
+            Assert.True(form.Visible);
+            Assert.Equal(name, C<TextBox>(form, "tbName").Text);
+            Assert.Equal(2, C<DataGridView>(form, "gvValues").Rows.Count);
+
+            Assert.Equal(new[] { "هل تريد حذف الحساب بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            form.Close();
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.False(db.Attributes.Any(x => x.Id == id));
+        }
+
+        [Fact]
+        public void A_product_takes_its_attribute_values_is_copied_for_the_chosen_combinations_and_keeps_the_attribute_from_deletion()
+        {
+            int categoryId = NewCategory();
+            string attr = SignedIn.Unique("المقاس");
+            int attrId = NewAttribute(attr, categoryId, "صغير", "كبير", "وسط");
+            string name = SignedIn.Unique("قميص");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "90");
+                ComboBox values = (ComboBox)form.Controls.Find("cbAttr" + attr, true).Single();
+                values.SelectedIndex = values.Items.Count - 1;
+                form.GetType().GetMethod("cbAttr_SelectionChangeCommitted", Any).Invoke(form, new object[] { values, EventArgs.Empty });
+                Assert.Equal("وسط", C<TextBox>(form, "tbAttributesName").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+
+                List<string> shown = new List<string>();
+                Run(() => Call(form, "btnCopyByAttributeWithoutOpeningBalance_ItemClick"), DialogResult.OK, dialog =>
+                {
+                    DataGridView rows = C<DataGridView>(dialog, "dgvAttributes");
+                    shown.AddRange(rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAttrNames"].Value.ToString()));
+                    rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "صغير").Cells["IsSelected"].Value = true;
+                    rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "كبير").Cells["IsSelected"].Value = true;
+                    Assert.Equal("2", C<Label>(dialog, "lblSelected").Text);
+                    C<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "صغير", "كبير", "وسط" }, shown.OrderBy(x => x).ToArray());
+
+                // a copy shares the name: it is told apart by its attributes when edited
+                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name + " كبير").Cells["Name"];
+                Call(form, "dgvProducts_DoubleClick");
+                C<TextBox>(form, "tbLevel1Value").Text = "95";
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "صغير 90", "كبير 95", "وسط 90" }, db.Products.Where(x => x.Name == name).ToList().Select(x => x.AttributesName + " " + x.Level1Value).OrderBy(x => x).ToArray());
+            Assert.NotEqual("Success", new ProductAttributeService().Delete(attrId));
+        }
+
+        [Fact]
+        public void Serials_typed_in_the_serial_dialog_for_a_store_s_opening_stock_come_back_to_the_product_screen()
+        {
+            string first = SignedIn.Unique("SN"), second = SignedIn.Unique("SN");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, SignedIn.Unique("هاتف"), NewCategory(), "900");
+                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                ob.Rows[0].Cells["dgvOBQuantity"].Value = 2;
+                ob.CurrentCell = ob.Rows[0].Cells["dgvOBQuantity"];
+                List<string> messages = Run(() => Call(form, "btnSerial_ItemClick"), DialogResult.OK, dialog =>
+                {
+                    Assert.Equal("2", C<Label>(dialog, "lblTotal").Text);
+                    foreach (string serial in new[] { first, first, second, SignedIn.Unique("SN") })
+                    {
+                        C<TextBox>(dialog, "tbSerial").Text = serial;
+                        C<Button>(dialog, "btnAdd").PerformClick();
+                    }
+                    C<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "هذا السيريال مسجل من قبل", "تم إدخال العدد المطلوب من السيريالات" }, messages);
+                List<ModelProductSerial> serials = C<List<ModelProductSerial>>(form, "proSerials");
+                Assert.Equal(new[] { first, second }, serials.Select(x => x.Serial).ToArray());
+                Assert.All(serials, x => Assert.Equal(Convert.ToInt32(ob.Rows[0].Cells["dgvObStockId"].Value), x.StoreId));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
