@@ -105,7 +105,7 @@ namespace Advanced_JALDELIX.Tests
                     // the opening journal entry debits the store with all the opening stock in it
                     Store store = db.Stores.Find(o.StoreId);
                     double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
-                    Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+                    Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId && x.JournalEntryHeader.JournalEntryCategoryId == 8).Debit);
                 }
                 Assert.Contains(C<DataGridView>(form, "dgvProducts").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
             }
@@ -240,7 +240,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.False(db.OpeningBalanceProductDetails.Any(x => x.ProductId == id));
                 Store store = db.Stores.First();
                 double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
-                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId && x.JournalEntryHeader.JournalEntryCategoryId == 8).Debit);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(2, db.Transactions.Single(x => x.ActionType == "Obp" && x.ActionId == other).Amount);
                 Store store = db.Stores.Find(o.StoreId);
                 double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
-                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId).Debit);
+                Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId && x.JournalEntryHeader.JournalEntryCategoryId == 8).Debit);
             }
         }
 

@@ -43,7 +43,7 @@ namespace Z.Data.Migrations
                        pu."IsMasterBuy",
                        pu."IsMasterSale",
                        CAST(p."ReOrderLimit" AS double precision) AS "ReOrderLimit",
-                       p."LastInPrice",
+                       COALESCE(p."LastInPrice", 0) AS "LastInPrice",
                        p."ProductAverageCost_SmallestUnit",
                        COALESCE(stock.quantity, 0) AS "StoreAvailableQuantity_SmallestUnit",
                        pu."ValueOfSmallest" AS "Unit_ValueOfSmallest",
@@ -103,11 +103,11 @@ namespace Z.Data.Migrations
 
         static string LevelPrice(int level) =>
             $"""
-            CASE p."Level{level}CalculationTypeId"
+            COALESCE(CASE p."Level{level}CalculationTypeId"
                            WHEN 1 THEN p."Level{level}Value"
                            WHEN 2 THEN c.cost + p."Level{level}Value"
                            WHEN 3 THEN c.cost * (1 + p."Level{level}Value" / 100)
-                       END * pu."ValueOfSmallest" AS "Level{level}Price"
+                       END * pu."ValueOfSmallest", 0) AS "Level{level}Price"
             """;
 
         void AddInitialRows()
