@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
@@ -10,54 +9,13 @@ using Xunit;
 using Z.Core.Models;
 using Z.Data.Core;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
     [Collection("db")]
     public class AccountTests
     {
-        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        static void Set(object form, string name, string text) => Field<Control>(form, name).Text = text;
-
-        static void Pick(object form, string name, int value) => Field<ComboBox>(form, name).SelectedValue = value;
-
-        /// <summary>Runs the user's action; answers each message box it shows and hands each window it opens modally to onDialog; returns the messages' texts.</summary>
-        static List<string> Run(Action action, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
-                if (top == null) return;
-                if (top.GetType().Name.Contains("MessageBox"))
-                {
-                    texts.Add(top.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(top)).First(x => !string.IsNullOrEmpty(x) && x != top.Text));
-                    (top.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer) ?? top.Controls.OfType<Button>().First()).PerformClick();
-                }
-                else if (top.Modal)
-                {
-                    seen.Add(top);
-                    onDialog?.Invoke(top);
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return texts;
-        }
-
-        static List<string> Click(object form, string button, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
-            => Run(() => Field<Button>(form, button).PerformClick(), answer, onDialog);
-
-        static T Shown<T>(T screen) where T : Form
-        {
-            screen.Show();
-            return screen;
-        }
-
         static TreeNode Node(TreeNodeCollection nodes, int accountId)
         {
             foreach (TreeNode node in nodes)
@@ -93,7 +51,7 @@ namespace Advanced_JALDELIX.Tests
                 tree.SelectedNode = Node(tree.Nodes, expenses);
                 string name = SignedIn.Unique("مصروف كهرباء");
                 List<string> saved = null;
-                Click(chart, "btnNew", onDialog: account =>
+                Click(chart, "btnNew", DialogResult.Yes, account =>
                 {
                     Assert.Equal("2", Field<TextBox>(account, "tbLevel").Text);
                     Set(account, "tbName", name);
@@ -110,7 +68,7 @@ namespace Advanced_JALDELIX.Tests
 
                 tree.SelectedNode = Node(tree.Nodes, added.Id);
                 List<string> deleted = null;
-                Click(chart, "btnEdit", onDialog: account =>
+                Click(chart, "btnEdit", DialogResult.Yes, account =>
                 {
                     Assert.Equal(name, Field<TextBox>(account, "tbName").Text);
                     deleted = Click(account, "btnDelete");
@@ -129,7 +87,7 @@ namespace Advanced_JALDELIX.Tests
             {
                 string name = SignedIn.Unique("مصروف نظافة");
                 List<string> saved = null;
-                Run(() => typeof(FRM_Main).GetMethod("btnExpenseType_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null }), onDialog: account =>
+                Run(() => Handle(main, "btnExpenseType_ItemClick"), account =>
                 {
                     Assert.False(Field<ComboBox>(account, "cbParent").Enabled);
                     Set(account, "tbName", name);
@@ -152,7 +110,7 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 int before = new AccountChartService().getList_Of_ModelChartOfAccounts().Count;
-                Pick(screen, "cbParent", JournalEntryController.getIntegrationAccounts().Expenses);
+                Set(screen, "cbParent", JournalEntryController.getIntegrationAccounts().Expenses);
                 Set(screen, "tbLevel", "2");
                 Assert.Equal(new[] { "اسم الحساب لا يجب أن يكون فارغا !" + Environment.NewLine }, Click(screen, "btnSave"));
                 Set(screen, "tbName", new AccountChartService().Get(cash).Name);
@@ -175,12 +133,12 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 string description = SignedIn.Unique("قيد تسوية");
-                Pick(screen, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
+                Set(screen, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
                 Set(screen, "tbDescription", description);
-                Pick(screen, "cbAccount", integration.Bank);
+                Set(screen, "cbAccount", integration.Bank);
                 Set(screen, "tbDebit", "250");
                 Click(screen, "btnAddLine");
-                Pick(screen, "cbAccount", integration.Cash);
+                Set(screen, "cbAccount", integration.Cash);
                 Set(screen, "tbCredit", "200");
                 Click(screen, "btnAddLine");
                 Assert.Equal("إجمالى المدين : 250", Field<Label>(screen, "lblTotalDebit").Text);
@@ -188,7 +146,7 @@ namespace Advanced_JALDELIX.Tests
 
                 Field<DataGridView>(screen, "dgvDetails").CurrentCell = Field<DataGridView>(screen, "dgvDetails").Rows[1].Cells[0];
                 Click(screen, "btnRemoveLine");
-                Pick(screen, "cbAccount", integration.Cash);
+                Set(screen, "cbAccount", integration.Cash);
                 Set(screen, "tbCredit", "250");
                 Set(screen, "tbNote", "من الصندوق");
                 Click(screen, "btnAddLine");
@@ -210,15 +168,15 @@ namespace Advanced_JALDELIX.Tests
             FRM_JournalEntryList list = Shown(FRM_JournalEntryList.getFRM_JournalEntryList);
             try
             {
-                Pick(list, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
+                Set(list, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
                 Click(list, "btnSearch");
                 DataGridView grid = Field<DataGridView>(list, "dgvJournalEntries");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["JournalEntryHeaderID"].Value == id);
-                Pick(list, "cbCategory", (int)JournalEntryCategoryEnum.BankOut);
+                Set(list, "cbCategory", (int)JournalEntryCategoryEnum.BankOut);
                 Click(list, "btnSearch");
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (long)r.Cells["JournalEntryHeaderID"].Value == id);
 
-                Pick(list, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
+                Set(list, "cbCategory", (int)JournalEntryCategoryEnum.BankIn);
                 Click(list, "btnSearch");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["JournalEntryHeaderID"].Value == id).Cells[1];
                 Assert.Equal(new[] { "هل تريد حذف القيد بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(list, "btnDelete"));
@@ -253,7 +211,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.False(Field<ComboBox>(screen, "cbCategory").Enabled);
                 Field<DataGridView>(screen, "dgvDetails").CurrentCell = Field<DataGridView>(screen, "dgvDetails").Rows[1].Cells[0];
                 Click(screen, "btnRemoveLine");
-                Pick(screen, "cbAccount", integration.Capital);
+                Set(screen, "cbAccount", integration.Capital);
                 Set(screen, "tbCredit", "100");
                 Click(screen, "btnAddLine");
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
@@ -300,11 +258,11 @@ namespace Advanced_JALDELIX.Tests
             FRM_AccountOpeningBalance screen = Shown(FRM_AccountOpeningBalance.getFRM_AccountOpeningBalance);
             try
             {
-                Pick(screen, "cbAccount", accountId);
+                Set(screen, "cbAccount", accountId);
                 Assert.Equal("0", Field<TextBox>(screen, "tbDebit").Text);
                 Set(screen, "tbDebit", "500");
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
-                Pick(screen, "cbAccount", accountId);
+                Set(screen, "cbAccount", accountId);
                 Set(screen, "tbDebit", "");
                 Set(screen, "tbCredit", "300");
                 Click(screen, "btnSave");
