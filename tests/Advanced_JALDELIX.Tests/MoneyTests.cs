@@ -9,37 +9,13 @@ using Advanced_JALDELIX.View;
 using Xunit;
 using Z.Data.Core;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
     [Collection("db")]
     public class MoneyTests
     {
-        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        static void Set(object form, string name, string text) => Field<Control>(form, name).Text = text;
-
-        /// <summary>Clicks the button as the user does and answers every message box it shows; returns their texts.</summary>
-        static List<string> Click(object form, string button)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
-                Form crash = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Exception"));
-                if (crash != null) { texts.Add(string.Join(" ", crash.Controls.Cast<Control>().Select(c => c.Text))); crash.Close(); }
-                if (box == null) return;
-                texts.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).First(x => !string.IsNullOrEmpty(x) && x != box.Text));
-                Button b = box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes) ?? box.Controls.OfType<Button>().First();
-                b.PerformClick();
-            };
-            timer.Start();
-            try { Field<Button>(form, button).PerformClick(); }
-            finally { timer.Dispose(); }
-            return texts;
-        }
-
         static AccountChart Account(int id)
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -49,7 +25,7 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void Income_type_screen_adds_renames_and_deletes_a_type_under_other_income()
         {
-            FRM_IncomeType screen = FRM_Main_Opens(() => FRM_IncomeType.getFRM_IncomeType);
+            FRM_IncomeType screen = Shown(FRM_IncomeType.getFRM_IncomeType);
             try
             {
                 string name = SignedIn.Unique("ايراد ايجار");
@@ -83,12 +59,12 @@ namespace Advanced_JALDELIX.Tests
                     new JournalEntryDetail { AccountChartId = id, Credit = 10, AccountedCredit = 10, CurrencyId = currency, CurrencyValue = 1 }
                 });
 
-            FRM_IncomeType screen = FRM_Main_Opens(() => FRM_IncomeType.getFRM_IncomeType);
+            FRM_IncomeType screen = Shown(FRM_IncomeType.getFRM_IncomeType);
             try
             {
                 DataGridView grid = Field<DataGridView>(screen, "dgvIncomeTypes");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((dgvIncomeTypes)r.DataBoundItem).ID == id).Cells[1];
-                typeof(FRM_IncomeType).GetMethod("dgvIncomeTypes_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, EventArgs.Empty });
+                Handle(screen, "dgvIncomeTypes_DoubleClick", grid, EventArgs.Empty);
                 Assert.Equal(id.ToString(), Field<TextBox>(screen, "tbId").Text);
                 Assert.Equal(new[] { "هل تريد حذف البند بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(screen, "btnDelete"));
                 Assert.NotNull(Account(id));
@@ -101,7 +77,7 @@ namespace Advanced_JALDELIX.Tests
         {
             string name = SignedIn.Unique("ايراد");
             new IncomeTypeController().add(name);
-            FRM_IncomeType screen = FRM_Main_Opens(() => FRM_IncomeType.getFRM_IncomeType);
+            FRM_IncomeType screen = Shown(FRM_IncomeType.getFRM_IncomeType);
             try
             {
                 int before = new IncomeTypeController().IncomeTypes.Count;
@@ -134,7 +110,7 @@ namespace Advanced_JALDELIX.Tests
         {
             int typeId = ExpenseType();
             int cash = JournalEntryController.getIntegrationAccounts().Cash;
-            FRM_Expense screen = FRM_Main_Opens(() => FRM_Expense.getFRM_Expense);
+            FRM_Expense screen = Shown(FRM_Expense.getFRM_Expense);
             try
             {
                 Field<ComboBox>(screen, "cbExpenseType").SelectedValue = typeId;
@@ -157,7 +133,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { 0d, 150 }, lines.Select(x => x.Debit));
                 Assert.Equal(new[] { 150d, 0 }, lines.Select(x => x.Credit));
 
-                FRM_ExpenseList list = FRM_Main_Opens(() => FRM_ExpenseList.getFRM_ExpenseList);
+                FRM_ExpenseList list = Shown(FRM_ExpenseList.getFRM_ExpenseList);
                 try
                 {
                     var row = ((List<Model.dgvExpenseList>)list.gControl.DataSource).Single(x => x.ID == id);
@@ -239,7 +215,7 @@ namespace Advanced_JALDELIX.Tests
             int customerId = Customer();
             long older = Sale(customerId, 300, 1), newer = Sale(customerId, 500, 2);
             int cash = JournalEntryController.getIntegrationAccounts().Cash;
-            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            FRM_ReceiptIn screen = Shown(FRM_ReceiptIn.getFRM_ReceiptIn);
             try
             {
                 Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
@@ -259,7 +235,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { 0d, 400 }, lines.Select(x => x.Debit));
                 Assert.Equal(cash, lines[1].AccountChartId);
 
-                FRM_ReceiptInList list = FRM_Main_Opens(() => FRM_ReceiptInList.getFRM_ReceiptInList);
+                FRM_ReceiptInList list = Shown(FRM_ReceiptInList.getFRM_ReceiptInList);
                 try { Assert.Equal(400, ((List<Model.dgvReceiptInList>)list.gControl.DataSource).Single(x => x.ReceiptInID == id).Money); }
                 finally { list.Close(); }
             }
@@ -278,7 +254,7 @@ namespace Advanced_JALDELIX.Tests
             int vendorId = Vendor();
             long older = Purchase(vendorId, 300), newer = Purchase(vendorId, 500);
             int cash = JournalEntryController.getIntegrationAccounts().Cash;
-            FRM_ReceiptOut screen = FRM_Main_Opens(() => FRM_ReceiptOut.getFRM_ReceiptOut);
+            FRM_ReceiptOut screen = Shown(FRM_ReceiptOut.getFRM_ReceiptOut);
             try
             {
                 Field<ComboBox>(screen, "cbVendor").SelectedValue = vendorId;
@@ -296,7 +272,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { 0d, 400 }, lines.Select(x => x.Debit));
                 Assert.Equal(cash, lines[0].AccountChartId);
 
-                FRM_ReceiptOutList list = FRM_Main_Opens(() => FRM_ReceiptOutList.getFRM_ReceiptOutList);
+                FRM_ReceiptOutList list = Shown(FRM_ReceiptOutList.getFRM_ReceiptOutList);
                 try { Assert.Equal(400, ((List<Model.dgvReceiptOutList>)list.gControl.DataSource).Single(x => x.ReceiptOutID == id).Money); }
                 finally { list.Close(); }
             }
@@ -308,7 +284,7 @@ namespace Advanced_JALDELIX.Tests
         {
             double before = CashController.AmountPresentInCash();
             new ExpenseController().add("EX-2", ExpenseType(), new DateTime(2026, 12, 31), 40, "");
-            FRM_Cash screen = FRM_Main_Opens(() => FRM_Cash.getFRM_Cash);
+            FRM_Cash screen = Shown(FRM_Cash.getFRM_Cash);
             try
             {
                 Assert.Equal((before - 40).ToString(), Field<TextBox>(screen, "tbAmountPresentInCash").Text);
@@ -323,7 +299,7 @@ namespace Advanced_JALDELIX.Tests
         public void Receipt_screens_refuse_a_receipt_without_number_party_or_amount()
         {
             int receipts = new ReceiptInController().ReceiptInList.Count;
-            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            FRM_ReceiptIn screen = Shown(FRM_ReceiptIn.getFRM_ReceiptIn);
             try
             {
                 Set(screen, "tbTotalPaid", "0");
@@ -338,7 +314,7 @@ namespace Advanced_JALDELIX.Tests
         {
             int customerId = Customer();
             long older = Sale(customerId, 300, 3), newer = Sale(customerId, 500, 4);
-            FRM_ReceiptIn screen = FRM_Main_Opens(() => FRM_ReceiptIn.getFRM_ReceiptIn);
+            FRM_ReceiptIn screen = Shown(FRM_ReceiptIn.getFRM_ReceiptIn);
             try
             {
                 Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
@@ -388,14 +364,6 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal("Success", receipts.Delete(id));
             Assert.Null(Posted("Reo", id));
             Assert.False(PurchaseOf(purchase).IsFullPaid);
-        }
-
-        /// <summary>Opens the screen as its FRM_Main button does (getFRM_X.Show()).</summary>
-        static T FRM_Main_Opens<T>(Func<T> get) where T : Form
-        {
-            T screen = get();
-            screen.Show();
-            return screen;
         }
     }
 }
