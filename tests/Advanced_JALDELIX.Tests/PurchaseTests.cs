@@ -1,52 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
 using Xunit;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
     [Collection("db")]
     public class PurchaseTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T C<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
-
-        static void Set(Form form, string name, object value)
-        {
-            Control c = C<Control>(form, name);
-            if (c is ComboBox cb) cb.SelectedValue = value;
-            else c.Text = value.ToString();
-        }
-
-        /// <summary>Runs the action as the user does it, answering each message box with <paramref name="answer"/>; returns their texts.</summary>
-        static List<string> Answering(Action act, DialogResult answer = DialogResult.Yes)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    texts.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(x => !string.IsNullOrEmpty(x) && x != box.Text));
-                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || answer == DialogResult.Yes && b.DialogResult == DialogResult.OK) ?? box.Controls.OfType<Button>().First();
-                    button.PerformClick();
-                }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); }
-            return texts;
-        }
-
-        static List<string> Click(Form form, string button, DialogResult answer = DialogResult.Yes) => Answering(() => C<Button>(form, button).PerformClick(), answer);
-
         /// <summary>Double-clicks the row of a list screen's grid, as the user does to open its record.</summary>
         static void DoubleClick(BaseGridForm list, int row)
         {
@@ -95,7 +62,7 @@ namespace Advanced_JALDELIX.Tests
         static void AddLine(FRM_Purchase form, Product product, int storeId, double count, double price, double discount = 0, string serial = "")
         {
             Set(form, "tbProductCode", product.Code);
-            form.GetType().GetMethod("tbProductCode_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            Handle(form, "tbProductCode_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Set(form, "cbStore", storeId);
             Set(form, "tbCount", count);
             Set(form, "tbPrice", price);
@@ -118,18 +85,18 @@ namespace Advanced_JALDELIX.Tests
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 Vendor vendor = db.Vendors.Include("AccountChart").Single(x => x.Name == name);
-                Assert.Equal(vendor.Id.ToString(), C<TextBox>(form, "tbId").Text);
+                Assert.Equal(vendor.Id.ToString(), Field<TextBox>(form, "tbId").Text);
                 Assert.Equal(500, vendor.OpeningBalance);
                 Assert.True(vendor.IsActive);
                 Assert.Equal(9, vendor.AccountChart.AccountChartId);
                 JournalEntryDetail line = db.JournalEntryDetails.Single(x => x.AccountChartId == vendor.AccountChartId);
                 Assert.Equal(500, line.Credit);
                 Assert.Equal(8, db.JournalEntryHeaders.Find(line.JournalEntryHeaderId).JournalEntryCategoryId);
-                Assert.Contains("الرصيد : 500", C<Label>(form, "lblTotals").Text);
+                Assert.Contains("الرصيد : 500", Field<Label>(form, "lblTotals").Text);
             }
             Set(form, "tbOpeningBalance", 600);
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
-            Assert.Contains("الرصيد : 600", C<Label>(form, "lblTotals").Text);
+            Assert.Contains("الرصيد : 600", Field<Label>(form, "lblTotals").Text);
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 Vendor vendor = db.Vendors.Single(x => x.Name == name);
@@ -142,7 +109,7 @@ namespace Advanced_JALDELIX.Tests
             int row = ((List<dgvVendorList>)list.gControl.DataSource).FindIndex(x => x.Name == name);
             Assert.Equal(600, ((List<dgvVendorList>)list.gControl.DataSource)[row].Balance);
             DoubleClick(list, row);
-            Assert.Equal(name, C<TextBox>(FRM_Vendor.getFRM_Vendor, "tbName").Text);
+            Assert.Equal(name, Field<TextBox>(FRM_Vendor.getFRM_Vendor, "tbName").Text);
             FRM_Vendor.getFRM_Vendor.Close();
             list.Close();
         }
@@ -156,7 +123,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_Purchase form = OpenPurchase();
             Assert.Contains("أضف أصناف الفاتورة !", Click(form, "btnSave")[0]);
             Set(form, "tbProductCode", "?");
-            Assert.Equal(new[] { "لا يوجد صنف بهذا الكود !" }, Answering(() => form.GetType().GetMethod("tbProductCode_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) })));
+            Assert.Equal(new[] { "لا يوجد صنف بهذا الكود !" }, Run(() => Handle(form, "tbProductCode_KeyDown", null, new KeyEventArgs(Keys.Enter))));
             Set(form, "cbVendor", vendorId);
             Set(form, "tbNumber", "F-1");
             AddLine(form, product, storeId, 3, 10, 0, "S1,S2");
@@ -164,9 +131,9 @@ namespace Advanced_JALDELIX.Tests
             Set(form, "tbPaid", 10);
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
 
-            long id = long.Parse(C<TextBox>(form, "tbId").Text);
-            Assert.Equal("28", C<TextBox>(form, "tbTotalAfter").Text);
-            Assert.Single(C<DataGridView>(form, "dgvPurchase").Rows);
+            long id = long.Parse(Field<TextBox>(form, "tbId").Text);
+            Assert.Equal("28", Field<TextBox>(form, "tbTotalAfter").Text);
+            Assert.Single(Field<DataGridView>(form, "dgvPurchase").Rows);
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
                 PurchaseHeader ph = db.PurchaseHeaders.Include("PurchaseDetails").Single(x => x.Id == id);
@@ -187,7 +154,7 @@ namespace Advanced_JALDELIX.Tests
             list.Show();
             int row = ((List<dgvPurchaseList>)list.gControl.DataSource).FindIndex(x => x.PurchaseHeaderID == id && x.Remained == 18);
             DoubleClick(list, row);
-            Assert.Equal(id.ToString(), C<TextBox>(FRM_Purchase.getFRM_Purchase, "tbId").Text);
+            Assert.Equal(id.ToString(), Field<TextBox>(FRM_Purchase.getFRM_Purchase, "tbId").Text);
             FRM_Purchase.getFRM_Purchase.Close();
             list.Close();
         }
@@ -233,7 +200,7 @@ namespace Advanced_JALDELIX.Tests
             Set(form, "cbVendor", vendorId);
             AddLine(form, product, storeId, 2, 10, 1);
             Click(form, "btnSave");
-            long id = long.Parse(C<TextBox>(form, "tbId").Text);
+            long id = long.Parse(Field<TextBox>(form, "tbId").Text);
 
             AddLine(form, product, otherStore, 1, 20);
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
@@ -274,8 +241,8 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal(7.0, form.dgvPurchase.Rows[row].Cells["Price"].Value);
             form.dgvPurchase.Rows[row].Cells["Quantity"].Value = 4;
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
-            int id = int.Parse(C<TextBox>(form, "tbId").Text);
-            Assert.Equal("28", C<TextBox>(form, "tbTotalAfter").Text);
+            int id = int.Parse(Field<TextBox>(form, "tbId").Text);
+            Assert.Equal("28", Field<TextBox>(form, "tbTotalAfter").Text);
 
             row = form.dgvPurchase.Rows.Add();
             form.dgvPurchase.Rows[row].Cells["ProductId"].Value = other.Id;
@@ -291,7 +258,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { 0.0, 1 }, order.PurchaseOrderDetails.OrderBy(x => x.Id).Select(x => x.Discount).ToArray());
                 Assert.True(db.Transactions.Any(x => x.ActionType == "PuO" && x.ActionId == id));
             }
-            Assert.Contains(((List<dgvPurchaseOrderList>)C<DataGridView>(form, "dgvPurchaseOrders").DataSource), x => x.PurchaseOrderHeaderID == id);
+            Assert.Contains(((List<dgvPurchaseOrderList>)Field<DataGridView>(form, "dgvPurchaseOrders").DataSource), x => x.PurchaseOrderHeaderID == id);
 
             Assert.Equal(new[] { "هل تريد حذف طلب الشراء بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -320,17 +287,12 @@ namespace Advanced_JALDELIX.Tests
             row.Cells["chProCol"].Value = true;
             int submit = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[0].Value, FRM_PurchaseOrderPrepare.POP_Operations.Submit)).Index;
             object[] line = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            Run(() => Handle(form, "dgvPurchaseOrderPrepare_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[cheap.ToString()].Index, submit)), f =>
             {
-                FRM_PurchaseOrders order = Application.OpenForms.OfType<FRM_PurchaseOrders>().FirstOrDefault(f => f.Visible);
-                if (order == null) return;
-                timer.Stop();
+                FRM_PurchaseOrders order = (FRM_PurchaseOrders)f;
                 line = new[] { order.cbVendor.SelectedValue, order.dgvPurchase.Rows[0].Cells["ProductId"].Value, Convert.ToDouble(order.dgvPurchase.Rows[0].Cells["Price"].Value) };
                 order.Close();
-            };
-            timer.Start();
-            form.GetType().GetMethod("dgvPurchaseOrderPrepare_CellContentClick", Any).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[cheap.ToString()].Index, submit) });
+            });
             Assert.Equal(new object[] { cheap, product.Id, 6.0 }, line);
             form.Close();
         }
@@ -347,7 +309,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_VendorProduct form = new FRM_VendorProduct();
             form.Show();
             Set(form, "cbVendor", vendorId);
-            DataGridView grid = C<DataGridView>(form, "dgvProducts");
+            DataGridView grid = Field<DataGridView>(form, "dgvProducts");
             DataGridViewRow Row(Product p) => grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["ProductId"].Value == p.Id);
             Assert.Equal(true, Row(bought).Cells["Selected"].Value);
             Assert.Equal(false, Row(added).Cells["Selected"].Value);
