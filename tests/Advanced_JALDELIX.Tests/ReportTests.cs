@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
@@ -12,6 +11,7 @@ using DevExpress.XtraReports.UI;
 using Xunit;
 using Z.Data.Core;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
@@ -67,30 +67,6 @@ namespace Advanced_JALDELIX.Tests
             return w;
         }
 
-        static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
-        static void Invoke(object target, string handler, params object[] args)
-            => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args.Length > 0 ? args : new object[] { null, null });
-
-        /// <summary>Runs the action and answers the message box that it opens (OK); returns the box's text (null when none opened).</summary>
-        static string Answered(Action action)
-        {
-            string text = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                timer.Stop();
-                text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(x => !string.IsNullOrEmpty(x) && x != box.Text);
-                box.Controls.OfType<Button>().First().PerformClick();
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-            return text;
-        }
-
         /// <summary>Opens the parameter screen as FRM_Main's report button does, lets <paramref name="fill"/> choose
         /// the parameters, clicks "عرض التقرير" and returns the report that the viewer shows (its viewer closed).</summary>
         static XtraReport Show(string report, string fields, Action<FRM_ReportParameter> fill = null)
@@ -101,7 +77,7 @@ namespace Advanced_JALDELIX.Tests
             frm.Show_Fields(fields);
             frm.Show();
             fill?.Invoke(frm);
-            Assert.Null(Answered(() => Invoke(frm, "btnShowReport_ItemClick")));
+            Assert.Empty(Run(() => Handle(frm, "btnShowReport_ItemClick")));
             Assert.True(frm.IsDisposed, "the parameter screen closes once the report shows");
             FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
             XtraReport shown = (XtraReport)viewer.dv.DocumentSource;
@@ -234,7 +210,7 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal(w.ProductId.ToString(), Control<TextBox>(frm, "tbProductID").Text);
             Assert.Equal("وحدة", Control<ComboBox>(frm, "cbUnit").Items.Cast<object>().Select(x => Control<ComboBox>(frm, "cbUnit").GetItemText(x)).Last());
 
-            Invoke(frm, "btnClear_ItemClick");
+            Handle(frm, "btnClear_ItemClick");
             Assert.Equal("", Control<TextBox>(frm, "tbProductID").Text);
             foreach (string combo in new[] { "cbProduct", "cbStore", "cbProductCategory", "cbCustomer", "cbVendor", "cbBranch" })
                 Assert.True(Control<ComboBox>(frm, combo).SelectedValue == null || Convert.ToInt64(Control<ComboBox>(frm, combo).SelectedValue) == -1, combo);
@@ -279,7 +255,7 @@ namespace Advanced_JALDELIX.Tests
             var menu = new BaseGridForm.GridViewColumnButtonMenu(list.gView);
             menu.Init(list.gView.CalcHitInfo(System.Drawing.Point.Empty));
             Assert.Equal(new[] { "طباعة", "معاينة الطباعة" }, menu.Items.Select(x => x.Caption));
-            Invoke(menu, "OnMenuItemClick", menu.Items[1], EventArgs.Empty);
+            Handle(menu, "OnMenuItemClick", menu.Items[1], EventArgs.Empty);
             FRM_Report viewer = Application.OpenForms.OfType<FRM_Report>().Single();
             DataTable rows = (DataTable)((XtraReport)viewer.dv.DocumentSource).DataSource;
             Assert.Equal(Grids(list).Single().Rows.Count, rows.Rows.Count);
@@ -305,7 +281,7 @@ namespace Advanced_JALDELIX.Tests
                 frm.ReportName = report;
                 frm.Show_Fields(fields);
                 frm.Show();
-                Assert.Equal(message, Answered(() => Invoke(frm, "btnShowReport_ItemClick")));
+                Assert.Equal(new[] { message }, Run(() => Handle(frm, "btnShowReport_ItemClick")));
                 Assert.False(frm.IsDisposed);
                 Assert.Empty(Application.OpenForms.OfType<FRM_Report>());
                 frm.Close();
