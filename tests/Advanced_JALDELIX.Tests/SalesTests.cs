@@ -1,59 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
 using Xunit;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
     [Collection("db")]
     public class SalesTests
     {
-        #region screen helpers
-        static T Get<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
-        static void Set(Form form, string name, object value)
-        {
-            Control c = form.Controls.Find(name, true).Single();
-            if (c is ComboBox cb) cb.SelectedValue = value;
-            else if (c is CheckBox ch) ch.Checked = (bool)value;
-            else if (c is DateTimePicker dtp) dtp.Value = (DateTime)value;
-            else c.Text = value.ToString();
-        }
-
-        /// <summary>Calls the screen's handler as a click does; the message boxes it opens are answered (Yes/OK) and returned.</summary>
-        static List<string> Click(Form form, string handler, object args = null)
-        {
-            var messages = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    messages.Add(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string))
-                        .Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != box.Text));
-                    (box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK) ?? box.Controls.OfType<Button>().First()).PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { form, args ?? EventArgs.Empty });
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return messages;
-        }
-        #endregion
-
         #region rows the tests make
         static int MakeStore() => new CLS_Store().add(SignedIn.Unique("مخزن"), "1", "", "", "", "", true, new DateTime(2026, 1, 1), 0);
 
@@ -92,15 +52,15 @@ namespace Advanced_JALDELIX.Tests
             FRM_Customer form = new FRM_Customer();
             try
             {
-                Click(form, "btnNew_Click");
+                Run(() => Handle(form, "btnNew_Click"));
                 Set(form, "tbName", name);
                 Set(form, "tbMobile1", "0100");
                 Set(form, "tbOpeningBalance", "250");
                 Set(form, "cbPriceLevel", 3);
                 Set(form, "cbPaymentType", 2);
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
 
-                int id = int.Parse(Get<TextBox>(form, "tbId").Text);
+                int id = int.Parse(Control<TextBox>(form, "tbId").Text);
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Customer customer = db.Customers.Find(id);
@@ -111,10 +71,10 @@ namespace Advanced_JALDELIX.Tests
                     Assert.Equal(250, db.JournalEntryDetails.Where(x => x.AccountChartId == customer.AccountChartId).Sum(x => x.Debit));
                     Assert.Equal(250, db.Transactions.Single(x => x.ActionType == "Obc" && x.ActionId == id).Amount);
                 }
-                Assert.Equal("0", Get<Label>(form, "lblAllCredit").Text);
+                Assert.Equal("0", Control<Label>(form, "lblAllCredit").Text);
 
                 Set(form, "tbOpeningBalance", "100");
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     int account = db.Customers.Find(id).AccountChartId;
@@ -124,8 +84,8 @@ namespace Advanced_JALDELIX.Tests
                 FRM_CustomerList list = new FRM_CustomerList();
                 list.Show();
                 Set(list, "tbFilter", name);
-                Click(list, "btnRefresh_Click");
-                Assert.Equal(name, Get<DataGridView>(list, "dgvCustomers").Rows.Cast<DataGridViewRow>().Select(r => ((dgvCustomerList)r.DataBoundItem).Name).Single());
+                Run(() => Handle(list, "btnRefresh_Click"));
+                Assert.Equal(name, Control<DataGridView>(list, "dgvCustomers").Rows.Cast<DataGridViewRow>().Select(r => ((dgvCustomerList)r.DataBoundItem).Name).Single());
                 list.Dispose();
             }
             finally
@@ -142,12 +102,12 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 int before = new AdvancedJALDELIX_WinFormsEntities().Customers.Count();
-                Assert.StartsWith("اسم العميل لا يجب أن يكون فارغا", Click(form, "btnSave_Click").Single());
+                Assert.StartsWith("اسم العميل لا يجب أن يكون فارغا", Run(() => Handle(form, "btnSave_Click")).Single());
                 Set(form, "tbName", name);
-                Click(form, "btnSave_Click");
-                Click(form, "btnNew_Click");
+                Run(() => Handle(form, "btnSave_Click"));
+                Run(() => Handle(form, "btnNew_Click"));
                 Set(form, "tbName", name);
-                Assert.Equal(new[] { "اسم العميل موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave_Click"));
+                Assert.Equal(new[] { "اسم العميل موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Handle(form, "btnSave_Click")));
                 Assert.Equal(before + 1, new AdvancedJALDELIX_WinFormsEntities().Customers.Count());
             }
             finally
@@ -165,12 +125,12 @@ namespace Advanced_JALDELIX.Tests
                 int capital = JournalEntryController.getIntegrationAccounts().Capital;
                 Set(form, "tbName", SignedIn.Unique("عميل"));
                 Set(form, "tbOpeningBalance", "250");
-                Click(form, "btnSave_Click");
-                int id = int.Parse(Get<TextBox>(form, "tbId").Text);
+                Run(() => Handle(form, "btnSave_Click"));
+                int id = int.Parse(Control<TextBox>(form, "tbId").Text);
                 int account = new AdvancedJALDELIX_WinFormsEntities().Customers.Find(id).AccountChartId;
                 double before = Balance(new AdvancedJALDELIX_WinFormsEntities(), capital);
 
-                Assert.Equal(new[] { "هل تريد حذف العميل بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete_Click"));
+                Assert.Equal(new[] { "هل تريد حذف العميل بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Handle(form, "btnDelete_Click")));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Assert.Null(db.Customers.Find(id));
@@ -199,16 +159,16 @@ namespace Advanced_JALDELIX.Tests
                 Set(form, "cbCustomer", customer.Id);
                 Set(form, "cbStore", storeId);
                 Set(form, "tbProductCode", product.Code);
-                Click(form, "tbProductCode_KeyDown", new KeyEventArgs(Keys.Enter));
-                Assert.Equal("12", Get<TextBox>(form, "tbPrice").Text);
+                Run(() => Handle(form, "tbProductCode_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+                Assert.Equal("12", Control<TextBox>(form, "tbPrice").Text);
                 Set(form, "tbQuantity", "4");
-                Click(form, "btnAddLine_Click");
+                Run(() => Handle(form, "btnAddLine_Click"));
                 Set(form, "tbDiscountFixed", "8");
                 Set(form, "tbPaid", "10");
-                Assert.Equal("40", Get<Label>(form, "lblTotalAfter").Text);
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
+                Assert.Equal("40", Control<Label>(form, "lblTotalAfter").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
 
-                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+                long id = long.Parse(Control<TextBox>(form, "tbId").Text);
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     SalesInvoiceHeader sh = db.SalesInvoiceHeaders.Include("SalesInvoiceDetails").Single(x => x.Id == id);
@@ -306,17 +266,17 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 int before = new AdvancedJALDELIX_WinFormsEntities().SalesInvoiceHeaders.Count();
-                Assert.Equal("قم باختيار العميل !\nقم بإضافة أصناف للفاتورة !\n", Click(form, "btnSave_Click").Single().Replace("\r", ""));
+                Assert.Equal("قم باختيار العميل !\nقم بإضافة أصناف للفاتورة !\n", Run(() => Handle(form, "btnSave_Click")).Single().Replace("\r", ""));
                 Set(form, "cbCustomer", customer.Id);
                 Set(form, "cbStore", storeId);
                 Set(form, "cbProduct", product.Id);
-                Click(form, "cbProduct_SelectionChangeCommitted");
+                Run(() => Handle(form, "cbProduct_SelectionChangeCommitted"));
                 Set(form, "tbQuantity", "4");
-                Assert.Equal(new[] { "الكمية المتاحة فى المخزن لا تكفى" }, Click(form, "btnAddLine_Click"));
+                Assert.Equal(new[] { "الكمية المتاحة فى المخزن لا تكفى" }, Run(() => Handle(form, "btnAddLine_Click")));
                 Set(form, "tbQuantity", "2");
-                Click(form, "btnAddLine_Click");
+                Run(() => Handle(form, "btnAddLine_Click"));
                 Set(form, "tbPaid", "10");
-                Assert.Equal(new[] { "هذا العميل يتعامل كاش فقط !\n" }, Click(form, "btnSave_Click").Select(x => x.Replace("\r", "")));
+                Assert.Equal(new[] { "هذا العميل يتعامل كاش فقط !\n" }, Run(() => Handle(form, "btnSave_Click")).Select(x => x.Replace("\r", "")));
                 Assert.Equal(before, new AdvancedJALDELIX_WinFormsEntities().SalesInvoiceHeaders.Count());
             }
             finally
@@ -337,33 +297,33 @@ namespace Advanced_JALDELIX.Tests
                 Set(form, "cbCustomer", customer.Id);
                 Set(form, "cbStore", storeId);
                 Set(form, "tbSerial", "A1");
-                Click(form, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter));
-                Click(form, "btnAddLine_Click");
+                Run(() => Handle(form, "tbSerial_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+                Run(() => Handle(form, "btnAddLine_Click"));
                 Set(form, "tbPaid", "10");
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
-                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
+                long id = long.Parse(Control<TextBox>(form, "tbId").Text);
                 Set(form, "tbSerial", "A1");
-                Assert.Equal(new[] { "هذا الرقم التسلسلى مباع من قبل" }, Click(form, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter)));
+                Assert.Equal(new[] { "هذا الرقم التسلسلى مباع من قبل" }, Run(() => Handle(form, "tbSerial_KeyDown", null, new KeyEventArgs(Keys.Enter))));
 
                 FRM_SalesInvoice opened = new FRM_SalesInvoice();
                 opened.Show();
                 opened.RefreshFields(new SalesInvoiceService().getSalesInvoiceIndex(id));
-                Assert.Equal(id.ToString(), Get<TextBox>(opened, "tbId").Text);
-                DataGridView details = Get<DataGridView>(opened, "dgvDetails");
+                Assert.Equal(id.ToString(), Control<TextBox>(opened, "tbId").Text);
+                DataGridView details = Control<DataGridView>(opened, "dgvDetails");
                 details.CurrentCell = details.Rows[0].Cells[0];
-                Click(opened, "btnRemoveLine_Click");
+                Run(() => Handle(opened, "btnRemoveLine_Click"));
                 Set(opened, "tbSerial", "A2");
-                Click(opened, "tbSerial_KeyDown", new KeyEventArgs(Keys.Enter));
-                Click(opened, "btnAddLine_Click");
+                Run(() => Handle(opened, "tbSerial_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+                Run(() => Handle(opened, "btnAddLine_Click"));
                 Set(opened, "tbPaid", "15");
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(opened, "btnSave_Click"));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(opened, "btnSave_Click")));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Assert.True(db.SalesInvoiceHeaders.Find(id).IsFullPaid);
                     Assert.Equal(new[] { "A1:1", "A2:2" }, db.ProductSerials.Where(x => x.ProductId == product.Id).OrderBy(x => x.Serial).ToList().Select(x => x.Serial + ":" + x.ProductStateId));
                 }
 
-                Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(opened, "btnDelete_Click"));
+                Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Handle(opened, "btnDelete_Click")));
                 opened.Dispose();
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
@@ -398,14 +358,14 @@ namespace Advanced_JALDELIX.Tests
             {
                 Set(form, "cbSalesInvoice", (int)invoiceId);
                 Set(form, "tbReturnCount", "3");
-                Click(form, "btnSetCount_Click");
-                Assert.Equal(new[] { "الكمية المرتجعة أكبر من الكمية المباعة !\n" }, Click(form, "btnSave_Click").Select(x => x.Replace("\r", "")));
+                Run(() => Handle(form, "btnSetCount_Click"));
+                Assert.Equal(new[] { "الكمية المرتجعة أكبر من الكمية المباعة !\n" }, Run(() => Handle(form, "btnSave_Click")).Select(x => x.Replace("\r", "")));
 
                 Set(form, "tbReturnCount", "2");
-                Click(form, "btnSetCount_Click");
-                Assert.Equal("30", Get<Label>(form, "lblTotalAfter").Text);
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave_Click"));
-                long id = long.Parse(Get<TextBox>(form, "tbId").Text);
+                Run(() => Handle(form, "btnSetCount_Click"));
+                Assert.Equal("30", Control<Label>(form, "lblTotalAfter").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
+                long id = long.Parse(Control<TextBox>(form, "tbId").Text);
 
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
@@ -419,9 +379,9 @@ namespace Advanced_JALDELIX.Tests
 
                 FRM_SalesInvoiceReturnList list = new FRM_SalesInvoiceReturnList();
                 list.Show();
-                DataGridView rows = Get<DataGridView>(list, "dgvSalesInvoiceReturns");
+                DataGridView rows = Control<DataGridView>(list, "dgvSalesInvoiceReturns");
                 rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => ((dgvSalesInvoiceReturnList)r.DataBoundItem).SalesInvoiceReturnHeaderID == id).Cells[0];
-                Assert.Empty(Click(list, "btnDelete_Click").Skip(1));
+                Assert.Empty(Run(() => Handle(list, "btnDelete_Click")).Skip(1));
                 Assert.DoesNotContain(rows.Rows.Cast<DataGridViewRow>(), r => ((dgvSalesInvoiceReturnList)r.DataBoundItem).SalesInvoiceReturnHeaderID == id);
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
