@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Controller.Security;
@@ -11,6 +10,7 @@ using Advanced_JALDELIX.View.Setting;
 using Xunit;
 using Z.Data.Core;
 using Z.Data.Model;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
@@ -18,35 +18,7 @@ namespace Advanced_JALDELIX.Tests
     [Collection("db")]
     public class SetupTests
     {
-        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Get<T>(object form, string name) => (T)form.GetType().GetField(name, Hidden).GetValue(form);
-        static void Set(Form form, string name, string text) => Get<Control>(form, name).Text = text;
-        static void Check(Form form, string name, bool value) => Get<CheckBox>(form, name).Checked = value;
-        static void Raise(Control control, string method, EventArgs e) => typeof(Control).GetMethod(method, Hidden).Invoke(control, new object[] { e });
-        static void Click(Form form, string button) => Raise(Get<Control>(form, button), "OnClick", EventArgs.Empty);
-        static void ItemClick(Form form, string item) => form.GetType().GetMethod(item + "_ItemClick", Hidden).Invoke(form, new object[] { null, null });
-        static List<string> Grid(Form form, string grid, int column) => Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
-
-        /// <summary>Runs the action, answering every message box it shows with its first button (OK, Yes); returns their texts.</summary>
-        static List<string> Messages(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
-                    if (box == null)
-                        return;
-                    texts.Add(box.GetType().GetFields(Hidden).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).First(t => !string.IsNullOrEmpty(t) && t != box.Text));
-                    box.Controls.OfType<Button>().First().PerformClick();
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
+        static List<string> Grid(Form form, string grid, int column) => Field<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
 
         /// <summary>Shows the screen, runs the test on it and closes it.</summary>
         static void On<T>(T form, Action<T> test) where T : Form
@@ -80,9 +52,9 @@ namespace Advanced_JALDELIX.Tests
 
         static void DoubleClickRow(Form form, string grid, string text)
         {
-            DataGridView dgv = Get<DataGridView>(form, grid);
+            DataGridView dgv = Field<DataGridView>(form, grid);
             dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == text)).Cells[1];
-            Raise(dgv, "OnDoubleClick", EventArgs.Empty);
+            Handle(dgv, "OnDoubleClick", EventArgs.Empty);
         }
 
         static void SignIn(string user, string password) => On(new FRM_Login(), login =>
@@ -103,11 +75,11 @@ namespace Advanced_JALDELIX.Tests
                 WorkContext.clearWorkContext();
                 Set(f, "tbUserName", "admin");
                 Set(f, "tbPassword", "wrong");
-                Assert.Equal(new[] { "اسم المستخدم أو كلمة المرور غير صحيحة" }, Messages(() => Click(f, "btnLogin")));
+                Assert.Equal(new[] { "اسم المستخدم أو كلمة المرور غير صحيحة" }, Click(f, "btnLogin"));
                 Assert.Null(WorkContext.CurrentUser);
 
                 Set(f, "tbPassword", "admin");
-                Assert.Empty(Messages(() => Click(f, "btnLogin")));
+                Assert.Empty(Click(f, "btnLogin"));
                 Assert.Equal("admin", WorkContext.CurrentUser.UserName);
                 Assert.True(WorkContext.CurrentUser.checkPermission(Tables.EnumUserRoles.CustomerNew));
                 Assert.Equal(companyId, WorkContext.CurrentCompany.Id);
@@ -118,7 +90,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.True(main.ribbonPageالاعدادات.Visible);
                 Assert.False(f.Visible);
 
-                typeof(FRM_Main).GetMethod("BVCbtnLogout_ItemClick", Hidden).Invoke(main, new object[] { null, null });
+                Handle(main, "BVCbtnLogout_ItemClick");
                 Assert.Null(WorkContext.CurrentUser);
                 Assert.Null(WorkContext.CurrentCompany);
                 Assert.True(main.BVCbtnLogin.Enabled);
@@ -132,17 +104,17 @@ namespace Advanced_JALDELIX.Tests
             string company = SignedIn.Unique("شركة البداية"), branch = SignedIn.Unique("فرع البداية");
             On(new FRM_StartCompany(), f =>
             {
-                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Click(f, "btnSave"));
                 Set(f, "tbName", company);
                 Set(f, "tbCountry", "مصر");
-                Get<ComboBox>(f, "cbCurrency").SelectedValue = 1;
-                Assert.Empty(Messages(() => Click(f, "btnSave")));
+                Set(f, "cbCurrency", 1);
+                Assert.Empty(Click(f, "btnSave"));
             });
             On(new FRM_StartBranch(), f =>
             {
                 Set(f, "tbName", branch);
                 Set(f, "tbNumber", "7");
-                Assert.Empty(Messages(() => Click(f, "btnSave")));
+                Assert.Empty(Click(f, "btnSave"));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -162,13 +134,13 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(userId, WorkContext.CurrentUser.UserID);
                 On(new FRM_ChangeLogin(), f =>
                 {
-                    Assert.Equal(name, Get<TextBox>(f, "tbUserName").Text);
+                    Assert.Equal(name, Field<TextBox>(f, "tbUserName").Text);
                     Set(f, "tbUserName", name + "2");
                     Set(f, "tbPassword", "abc");
                     Set(f, "tbConfirmPassword", "abd");
-                    Assert.Equal(new[] { "كلمة المرور وتأكيدها غير متطابقين !" }, Messages(() => Click(f, "btnSave")));
+                    Assert.Equal(new[] { "كلمة المرور وتأكيدها غير متطابقين !" }, Click(f, "btnSave"));
                     Set(f, "tbConfirmPassword", "abc");
-                    Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Messages(() => Click(f, "btnSave")));
+                    Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(f, "btnSave"));
                     Assert.Equal(name + "2", WorkContext.CurrentUser.UserName);
                 });
             });
@@ -181,10 +153,10 @@ namespace Advanced_JALDELIX.Tests
             FRM_ChangeLogin chosen = new FRM_ChangeLogin { _userId = userId };
             On(chosen, f =>
             {
-                Assert.False(Get<TextBox>(f, "tbUserName").Enabled);
+                Assert.False(Field<TextBox>(f, "tbUserName").Enabled);
                 Set(f, "tbPassword", "xyz");
                 Set(f, "tbConfirmPassword", "xyz");
-                Messages(() => Click(f, "btnSave"));
+                Click(f, "btnSave");
             });
             Assert.NotNull(new LoginController().Login(name + "2", "xyz"));
         }
@@ -197,15 +169,15 @@ namespace Advanced_JALDELIX.Tests
             On(new FRM_User(), f =>
             {
                 DoubleClickRow(f, "dgvUsers", name);
-                Assert.Equal(name, Get<TextBox>(f, "tbName").Text);
-                Check(f, "CustomerView", true);
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Messages(() => ItemClick(f, "btnSave")));
+                Assert.Equal(name, Field<TextBox>(f, "tbName").Text);
+                Set(f, "CustomerView", true);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(f, "btnSave_ItemClick")));
 
                 Set(f, "tbName", "admin");
-                Assert.Equal(new[] { "اسم المستخدم موجود مسبقا .. لا يمكن تكرار البيانات" }, Messages(() => ItemClick(f, "btnSave")));
+                Assert.Equal(new[] { "اسم المستخدم موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Handle(f, "btnSave_ItemClick")));
 
                 Set(f, "tbRoleGroupName", group);
-                Assert.Equal(new[] { "تمت عملية الحفظ بنجاح" }, Messages(() => Click(f, "btnAddRoleGroup")));
+                Assert.Equal(new[] { "تمت عملية الحفظ بنجاح" }, Click(f, "btnAddRoleGroup"));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -224,17 +196,17 @@ namespace Advanced_JALDELIX.Tests
             On(new FRM_Company(), f =>
             {
                 Set(f, "tbName", name);
-                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Messages(() => Click(f, "btnSave")));
-                Get<ComboBox>(f, "cbCurrency").SelectedValue = 1;
+                Assert.Equal(new[] { "قم بإدخال اسم الشركة واختيار العملة !" }, Click(f, "btnSave"));
+                Set(f, "cbCurrency", 1);
                 Set(f, "tbMail", "info@example.com");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 Assert.Contains(name, Grid(f, "dgvCompanies", 1));
 
                 Click(f, "btnNew");
                 DoubleClickRow(f, "dgvCompanies", name);
-                Assert.Equal("info@example.com", Get<TextBox>(f, "tbMail").Text);
+                Assert.Equal("info@example.com", Field<TextBox>(f, "tbMail").Text);
                 Set(f, "tbFax", "0222");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
             });
             int companyId;
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -244,9 +216,9 @@ namespace Advanced_JALDELIX.Tests
             On(new FRM_Company(), f =>
             {
                 DoubleClickRow(f, "dgvCompanies", name);
-                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", InUse }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", InUse }, Click(f, "btnDelete"));
                 new CompanyBranchController().Delete(branchId);
-                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف الشركة بالفعل ؟", Deleted }, Click(f, "btnDelete"));
                 Assert.DoesNotContain(name, Grid(f, "dgvCompanies", 1));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -259,17 +231,17 @@ namespace Advanced_JALDELIX.Tests
             string name = SignedIn.Unique("فرع");
             On(new FRM_CompanyBranch(), f =>
             {
-                Assert.Equal(new[] { "قم بإدخال اسم الفرع واختيار الشركة !" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "قم بإدخال اسم الفرع واختيار الشركة !" }, Click(f, "btnSave"));
                 Set(f, "tbName", name);
                 Set(f, "tbNumber", "5");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 Assert.Contains(name, Grid(f, "dgvCompanyBranches", 1));
                 Set(f, "tbAddress", "طنطا");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                     Assert.Equal("طنطا", db.Branches.Single(x => x.Name == name && x.Number == "5" && x.CompanyId == WorkContext.CurrentCompany.Id && x.IsActive).Address);
 
-                Assert.Equal(new[] { "هل تريد حذف الفرع بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف الفرع بالفعل ؟", Deleted }, Click(f, "btnDelete"));
                 Assert.DoesNotContain(name, Grid(f, "dgvCompanyBranches", 1));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -284,11 +256,11 @@ namespace Advanced_JALDELIX.Tests
             {
                 Set(f, "tbName", name);
                 Set(f, "tbArea", "كبير");
-                Assert.Equal(new[] { "قم بإدخال اسم المخزن ومساحته أرقاما !" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "قم بإدخال اسم المخزن ومساحته أرقاما !" }, Click(f, "btnSave"));
                 Set(f, "tbArea", "150");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 Set(f, "tbName", name + " 2");
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 Assert.Contains(name + " 2", Grid(f, "dgvStores", 1));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
@@ -297,7 +269,7 @@ namespace Advanced_JALDELIX.Tests
                     Assert.Equal(name + " 2", account.Name);
                     Assert.Equal(JournalEntryController.getIntegrationAccounts().Inventory, account.AccountChartId);
                 }
-                Assert.Equal(new[] { "هل تريد حذف المخزن بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف المخزن بالفعل ؟", Deleted }, Click(f, "btnDelete"));
                 Assert.DoesNotContain(name + " 2", Grid(f, "dgvStores", 1));
             });
         }
@@ -308,19 +280,19 @@ namespace Advanced_JALDELIX.Tests
             string name = SignedIn.Unique("دولار");
             On(new FRM_Currency(), f =>
             {
-                Assert.Equal(new[] { "اسم العملة لا يجب أن يكون فارغا !" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "اسم العملة لا يجب أن يكون فارغا !" }, Click(f, "btnSave"));
                 Set(f, "tbName", name);
                 Set(f, "tbSymbol", "$");
-                Assert.Equal(new[] { "تمت العملية بنجاح" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "تمت العملية بنجاح" }, Click(f, "btnSave"));
                 Assert.Contains(name, Grid(f, "dgvCurrencies", 1));
                 Click(f, "btnNew");
                 Set(f, "tbName", name);
-                Assert.Equal(new[] { "لا يمكن تكرار اسم العملة" }, Messages(() => Click(f, "btnSave")));
+                Assert.Equal(new[] { "لا يمكن تكرار اسم العملة" }, Click(f, "btnSave"));
                 DoubleClickRow(f, "dgvCurrencies", "جنيه مصرى");
                 // refused: in use by journal entries where there are any, and by the company in any case
-                Assert.DoesNotContain(Deleted, Messages(() => Click(f, "btnDelete")));
+                Assert.DoesNotContain(Deleted, Click(f, "btnDelete"));
                 DoubleClickRow(f, "dgvCurrencies", name);
-                Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف العملة بالفعل ؟", Deleted }, Click(f, "btnDelete"));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -334,28 +306,28 @@ namespace Advanced_JALDELIX.Tests
         {
             On(new FRM_FinancialYear(), f =>
             {
-                Get<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2040, 1, 1);
-                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2039, 12, 31);
-                Assert.Equal(new[] { "تاريخ نهاية السنة المالية لابد أن يكون بعد تاريخ بدايتها" }, Messages(() => Click(f, "btnSave")));
-                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2040, 12, 31);
-                Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                Set(f, "dtpStartDate", new DateTime(2040, 1, 1));
+                Set(f, "dtpEndDate", new DateTime(2039, 12, 31));
+                Assert.Equal(new[] { "تاريخ نهاية السنة المالية لابد أن يكون بعد تاريخ بدايتها" }, Click(f, "btnSave"));
+                Set(f, "dtpEndDate", new DateTime(2040, 12, 31));
+                Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 Assert.Contains("2040/01/01", Grid(f, "dgvFinancialYears", 1));
                 Click(f, "btnNew");
-                Get<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2040, 7, 1);
-                Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2041, 6, 30);
-                Assert.Equal(new[] { "هذه الفترة متداخلة مع سنة مالية أخرى" }, Messages(() => Click(f, "btnSave")));
+                Set(f, "dtpStartDate", new DateTime(2040, 7, 1));
+                Set(f, "dtpEndDate", new DateTime(2041, 6, 30));
+                Assert.Equal(new[] { "هذه الفترة متداخلة مع سنة مالية أخرى" }, Click(f, "btnSave"));
 
                 DoubleClickRow(f, "dgvFinancialYears", "2040/01/01");
-                int yearId = Get<int>(f, "Id");
+                int yearId = Field<int>(f, "Id");
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     db.JournalEntryHeaders.Add(new JournalEntryHeader { FinancialYearId = yearId, Date = new DateTime(2040, 2, 1), CompanyId = WorkContext.CurrentCompany.Id, BranchId = WorkContext.CurrentBranch.Id, JournalEntryCategoryId = 8 });
                     db.SaveChanges();
-                    Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", "لا يمكن حذف هذه السنة المالية لأن بها قيود يومية" }, Messages(() => Click(f, "btnDelete")));
+                    Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", "لا يمكن حذف هذه السنة المالية لأن بها قيود يومية" }, Click(f, "btnDelete"));
                     db.JournalEntryHeaders.RemoveRange(db.JournalEntryHeaders.Where(x => x.FinancialYearId == yearId));
                     db.SaveChanges();
                 }
-                Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", Deleted }, Messages(() => Click(f, "btnDelete")));
+                Assert.Equal(new[] { "هل تريد حذف السنة المالية بالفعل ؟", Deleted }, Click(f, "btnDelete"));
                 Assert.DoesNotContain("2040/01/01", Grid(f, "dgvFinancialYears", 1));
             });
         }
@@ -369,10 +341,10 @@ namespace Advanced_JALDELIX.Tests
                 On(new FRM_Setting(), f =>
                 {
                     Set(f, "tbLayoutReportFolderPath", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
-                    Assert.Equal(new[] { "مجلد تصميمات التقارير غير موجود !" }, Messages(() => Click(f, "btnSave")));
+                    Assert.Equal(new[] { "مجلد تصميمات التقارير غير موجود !" }, Click(f, "btnSave"));
                     Set(f, "tbLayoutReportFolderPath", Path.GetTempPath());
-                    Check(f, "chFastSalesInvoice", true);
-                    Assert.Equal(new[] { Saved }, Messages(() => Click(f, "btnSave")));
+                    Set(f, "chFastSalesInvoice", true);
+                    Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
                 });
                 Assert.True(WorkContext.SysSetting.FastSalesInvoice);
                 Assert.Equal(Path.GetTempPath(), SettingController.Get_LayoutReportFolderPath());
@@ -383,7 +355,7 @@ namespace Advanced_JALDELIX.Tests
                 File.Delete(SettingController.SettingFilePath);
                 WorkContext.SysSetting = before;
             }
-            On(new FRM_About(), f => Assert.Equal("Advanced JALDELIX", Get<Label>(f, "lblName").Text));
+            On(new FRM_About(), f => Assert.Equal("Advanced JALDELIX", Field<Label>(f, "lblName").Text));
         }
     }
 }
