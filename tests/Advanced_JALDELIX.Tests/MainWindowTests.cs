@@ -1,19 +1,17 @@
 using System.IO;
-using System.Reflection;
 using Advanced_JALDELIX.View;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Xunit;
 using Z.Data.API;
 using Z.Data.Core;
+using static Advanced_JALDELIX.Tests.Screens;
 
 namespace Advanced_JALDELIX.Tests
 {
     [Collection("db")]
     public class MainWindowTests
     {
-        static T Field<T>(FRM_Main main, string name) => (T)typeof(FRM_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
-
         [Fact]
         public void Without_a_licence_file_the_main_window_starts_unlicensed()
         {
