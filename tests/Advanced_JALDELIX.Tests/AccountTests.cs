@@ -51,7 +51,7 @@ namespace Advanced_JALDELIX.Tests
                 tree.SelectedNode = Node(tree.Nodes, expenses);
                 string name = SignedIn.Unique("مصروف كهرباء");
                 List<string> saved = null;
-                Click(chart, "btnNew", DialogResult.Yes, account =>
+                Click(chart, "btnNew", account =>
                 {
                     Assert.Equal("2", Field<TextBox>(account, "tbLevel").Text);
                     Set(account, "tbName", name);
@@ -68,7 +68,7 @@ namespace Advanced_JALDELIX.Tests
 
                 tree.SelectedNode = Node(tree.Nodes, added.Id);
                 List<string> deleted = null;
-                Click(chart, "btnEdit", DialogResult.Yes, account =>
+                Click(chart, "btnEdit", account =>
                 {
                     Assert.Equal(name, Field<TextBox>(account, "tbName").Text);
                     deleted = Click(account, "btnDelete");

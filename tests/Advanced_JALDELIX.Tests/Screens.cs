@@ -28,8 +28,8 @@ namespace Advanced_JALDELIX.Tests
         /// <summary>Calls the handler as its control's event does, with the arguments given (sender and e null when none).</summary>
         public static void Handle(object target, string handler, params object[] args) => target.GetType().GetMethod(handler, Members).Invoke(target, args.Length > 0 ? args : new object[] { null, null });
 
-        /// <summary>Clicks the button as the user does; answers and returns as <see cref="Run(Action, DialogResult, Action{Form}[])"/>.</summary>
-        public static List<string> Click(object form, string button, DialogResult answer = DialogResult.Yes, params Action<Form>[] dialogs) => Run(() => Field<Button>(form, button).PerformClick(), answer, dialogs);
+        /// <summary>Clicks the button as the user does; answers and returns as <see cref="Run(Action, Action{Form}[])"/>.</summary>
+        public static List<string> Click(object form, string button, params Action<Form>[] dialogs) => Run(() => Field<Button>(form, button).PerformClick(), dialogs);
 
         /// <summary>Shows the screen as its FRM_Main button does (getFRM_X.Show()).</summary>
         public static T Shown<T>(T screen) where T : Form
