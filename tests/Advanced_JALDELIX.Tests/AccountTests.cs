@@ -83,7 +83,7 @@ namespace Advanced_JALDELIX.Tests
         [Fact]
         public void Expense_type_button_opens_the_account_screen_under_expenses()
         {
-            Screens.OnMainWindow(main =>
+            OnMainWindow(main =>
             {
                 string name = SignedIn.Unique("مصروف نظافة");
                 List<string> saved = null;

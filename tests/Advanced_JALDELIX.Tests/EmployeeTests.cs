@@ -19,7 +19,7 @@ namespace Advanced_JALDELIX.Tests
         /// (role MenuEmployee); the main window, never shown so never closed, is then let go as closing it would.</summary>
         static FRM_Employee Open()
         {
-            Screens.OnMainWindow(main =>
+            OnMainWindow(main =>
             {
                 WorkContext.CurrentUser.ApplyUserRoles();
                 Assert.True(main.ribbonPageالموظفين.Visible);

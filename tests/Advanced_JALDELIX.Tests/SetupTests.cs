@@ -70,7 +70,7 @@ namespace Advanced_JALDELIX.Tests
         public void Signing_in_fills_the_work_context_and_shows_the_pages_and_signing_out_clears_it()
         {
             int companyId = WorkContext.CurrentCompany.Id;
-            Screens.OnMainWindow(main => KeepingWorkContext(() => On(new FRM_Login(), f =>
+            OnMainWindow(main => KeepingWorkContext(() => On(new FRM_Login(), f =>
             {
                 WorkContext.clearWorkContext();
                 Set(f, "tbUserName", "admin");
