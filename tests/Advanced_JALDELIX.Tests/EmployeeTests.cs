@@ -47,8 +47,8 @@ namespace Advanced_JALDELIX.Tests
             Set(form, "tbPercentAmount", "0");
             Set(form, "tbNoOfWorkDays", "6");
             Field<TabControl>(form, "tabEmployee").SelectedTab = Field<TabPage>(form, "tabSalary");
-            Field<DateTimePicker>(form, "dtpStartWorkingHour").Value = DateTime.Today.AddHours(8);
-            Field<DateTimePicker>(form, "dtpEndWorkingHour").Value = DateTime.Today.AddHours(16.5);
+            Set(form, "dtpStartWorkingHour", DateTime.Today.AddHours(8));
+            Set(form, "dtpEndWorkingHour", DateTime.Today.AddHours(16.5));
             Set(form, "tbAddress", "الجيزة");
             Set(form, "tbMail1", "employee@example.com");
             Set(form, "tbMobile1", "01000000002");

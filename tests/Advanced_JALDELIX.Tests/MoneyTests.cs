@@ -113,9 +113,9 @@ namespace Advanced_JALDELIX.Tests
             FRM_Expense screen = Shown(FRM_Expense.getFRM_Expense);
             try
             {
-                Field<ComboBox>(screen, "cbExpenseType").SelectedValue = typeId;
+                Set(screen, "cbExpenseType", typeId);
                 Set(screen, "tbNumber", "EX-1");
-                Field<DateTimePicker>(screen, "dtpDate").Value = new DateTime(2026, 3, 5);
+                Set(screen, "dtpDate", new DateTime(2026, 3, 5));
                 Set(screen, "tbMoney", "150");
                 Set(screen, "tbDescription", "فاتورة الكهرباء");
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
@@ -218,11 +218,11 @@ namespace Advanced_JALDELIX.Tests
             FRM_ReceiptIn screen = Shown(FRM_ReceiptIn.getFRM_ReceiptIn);
             try
             {
-                Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
+                Set(screen, "cbCustomer", customerId);
                 DataGridView invoices = Field<DataGridView>(screen, "dgvInvoices");
                 Assert.Equal(new[] { older, newer }, invoices.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["colInvoiceId"].Value));
                 Set(screen, "tbNumber", "R-1");
-                Field<DateTimePicker>(screen, "dtpDate").Value = new DateTime(2026, 3, 10);
+                Set(screen, "dtpDate", new DateTime(2026, 3, 10));
                 Set(screen, "tbTotalPaid", "400");
                 Assert.Equal(new[] { 300d, 100 }, invoices.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells["colPaid"].Value));
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
@@ -257,7 +257,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_ReceiptOut screen = Shown(FRM_ReceiptOut.getFRM_ReceiptOut);
             try
             {
-                Field<ComboBox>(screen, "cbVendor").SelectedValue = vendorId;
+                Set(screen, "cbVendor", vendorId);
                 DataGridView purchases = Field<DataGridView>(screen, "dgvInvoices");
                 Assert.Equal(new[] { older, newer }, purchases.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["colInvoiceId"].Value));
                 Set(screen, "tbNumber", "P-1");
@@ -317,7 +317,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_ReceiptIn screen = Shown(FRM_ReceiptIn.getFRM_ReceiptIn);
             try
             {
-                Field<ComboBox>(screen, "cbCustomer").SelectedValue = customerId;
+                Set(screen, "cbCustomer", customerId);
                 Set(screen, "tbNumber", "R-2");
                 Set(screen, "tbTotalPaid", "400");
                 Click(screen, "btnSave");
