@@ -52,13 +52,6 @@ namespace Advanced_JALDELIX.Tests
                 return db.JournalEntryDetails.Where(x => x.AccountChartId == 11).Select(x => x.Debit).DefaultIfEmpty().Sum();
         }
 
-        static FRM_Purchase OpenPurchase()
-        {
-            FRM_Purchase form = new FRM_Purchase();
-            form.Show();
-            return form;
-        }
-
         static void AddLine(FRM_Purchase form, Product product, int storeId, double count, double price, double discount = 0, string serial = "")
         {
             Set(form, "tbProductCode", product.Code);
@@ -120,7 +113,7 @@ namespace Advanced_JALDELIX.Tests
             int storeId = NewStore();
             Product product = NewProduct();
             int vendorId = NewVendor();
-            FRM_Purchase form = OpenPurchase();
+            FRM_Purchase form = Shown(new FRM_Purchase());
             Assert.Contains("أضف أصناف الفاتورة !", Click(form, "btnSave")[0]);
             Set(form, "tbProductCode", "?");
             Assert.Equal(new[] { "لا يوجد صنف بهذا الكود !" }, Run(() => Handle(form, "tbProductCode_KeyDown", null, new KeyEventArgs(Keys.Enter))));
@@ -196,7 +189,7 @@ namespace Advanced_JALDELIX.Tests
             int storeId = NewStore(), otherStore = NewStore();
             Product product = NewProduct();
             int vendorId = NewVendor();
-            FRM_Purchase form = OpenPurchase();
+            FRM_Purchase form = Shown(new FRM_Purchase());
             Set(form, "cbVendor", vendorId);
             AddLine(form, product, storeId, 2, 10, 1);
             Click(form, "btnSave");
