@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
 using Xunit;
+using static Advanced_JALDELIX.Tests.Screens;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Tests
@@ -14,40 +14,6 @@ namespace Advanced_JALDELIX.Tests
     [Collection("db")]
     public class ProductTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T C<T>(Form form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
-
-        static void Call(Form form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, null });
-
-        /// <summary>Runs the action; each message box or dialog that opens meanwhile is handed to onWindow
-        /// (a message box is answered with its first button of the result wanted). Returns the message texts.</summary>
-        static List<string> Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> onWindow = null)
-        {
-            List<string> texts = new List<string>();
-            HashSet<Form> handled = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !handled.Contains(f)).ToList())
-                {
-                    handled.Add(f);
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        texts.Add(f.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)).First(t => !string.IsNullOrEmpty(t) && t != f.Text));
-                        Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer) ?? f.Controls.OfType<Button>().First();
-                        button.PerformClick();
-                    }
-                    else if (onWindow != null)
-                        f.BeginInvoke(onWindow, f);
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
         static ProductTests()
         {
             if (new CLS_Store().StoreList.Count == 0)
@@ -62,19 +28,19 @@ namespace Advanced_JALDELIX.Tests
         static FRM_Product OpenProduct()
         {
             FRM_Product form = FRM_Product.getFRM_Product;
-            object before = C<object>(form, "_listAttributes");
+            object before = Field<object>(form, "_listAttributes");
             form.Show();
-            for (int i = 0; i < 100 && C<object>(form, "_listAttributes") == before; i++)
+            for (int i = 0; i < 100 && Field<object>(form, "_listAttributes") == before; i++)
                 System.Threading.Thread.Sleep(50);
             return form;
         }
 
         static void Fill(FRM_Product form, string name, int categoryId, string price)
         {
-            C<TextBox>(form, "tbProductName").Text = name;
-            C<ComboBox>(form, "cbCategory").SelectedValue = categoryId;
-            Call(form, "cbCategory_SelectionChangeCommitted");
-            C<TextBox>(form, "tbLevel1Value").Text = price;
+            Field<TextBox>(form, "tbProductName").Text = name;
+            Field<ComboBox>(form, "cbCategory").SelectedValue = categoryId;
+            Handle(form, "cbCategory_SelectionChangeCommitted");
+            Field<TextBox>(form, "tbLevel1Value").Text = price;
         }
 
         [Fact]
@@ -86,19 +52,19 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, name, categoryId, "150");
-                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                DataGridView ob = Field<DataGridView>(form, "dgvOpeningBalance");
                 Assert.True(ob.Rows.Count > 0);
                 ob.Rows[0].Cells["dgvOBQuantity"].Value = 4;
                 ob.Rows[0].Cells["dgvOBPrice"].Value = 100;
 
-                List<string> messages = Run(() => Call(form, "btnSave_ItemClick"));
+                List<string> messages = Run(() => Handle(form, "btnSave_ItemClick"));
 
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, messages);
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Product p = db.Products.Single(x => x.Name == name);
                     Assert.Equal(150, p.Level1Value);
-                    Assert.Equal(p.Id.ToString(), C<TextBox>(form, "tbProductId").Text);
+                    Assert.Equal(p.Id.ToString(), Field<TextBox>(form, "tbProductId").Text);
                     OpeningBalanceProduct o = db.OpeningBalanceProductDetails.Single(x => x.ProductId == p.Id && x.Quantity > 0);
                     Assert.Equal(400, o.Total);
                     Assert.Equal(4, db.StockTotals.Where(x => x.ProductId == p.Id).Sum(x => x.AvailableQuantity));
@@ -107,7 +73,7 @@ namespace Advanced_JALDELIX.Tests
                     double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
                     Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId && x.JournalEntryHeader.JournalEntryCategoryId == 8).Debit);
                 }
-                Assert.Contains(C<DataGridView>(form, "dgvProducts").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+                Assert.Contains(Field<DataGridView>(form, "dgvProducts").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
             }
             finally
             {
@@ -121,11 +87,11 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, name, categoryId, "10");
-                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                DataGridView ob = Field<DataGridView>(form, "dgvOpeningBalance");
                 ob.Rows[0].Cells["dgvOBQuantity"].Value = quantity;
                 ob.Rows[0].Cells["dgvOBPrice"].Value = price;
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
-                return long.Parse(C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
+                return long.Parse(Field<TextBox>(form, "tbProductId").Text);
             }
             finally
             {
@@ -145,19 +111,19 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, "", categoryId, "10");
-                List<string> messages = Run(() => Call(form, "btnSave_ItemClick"));
+                List<string> messages = Run(() => Handle(form, "btnSave_ItemClick"));
                 Assert.Contains("اسم المنتج لا يجب أن يكون فارغا !", messages.Single());
 
                 Fill(form, SignedIn.Unique("ماوس"), categoryId, "10");
-                C<TextBox>(form, "tbCode").Text = code;
-                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Field<TextBox>(form, "tbCode").Text = code;
+                messages = Run(() => Handle(form, "btnSave_ItemClick"));
                 Assert.Contains("كود الصنف مستخدم سابقا", messages.Single());
 
-                C<TextBox>(form, "tbCode").Text = SignedIn.Unique("C");
-                C<TextBox>(form, "tbProductName").Text = name;
-                messages = Run(() => Call(form, "btnSave_ItemClick"));
+                Field<TextBox>(form, "tbCode").Text = SignedIn.Unique("C");
+                Field<TextBox>(form, "tbProductName").Text = name;
+                messages = Run(() => Handle(form, "btnSave_ItemClick"));
                 Assert.Contains("اسم المنتج موجود مسبقا", messages.Single());
-                Assert.Equal("", C<TextBox>(form, "tbProductId").Text);
+                Assert.Equal("", Field<TextBox>(form, "tbProductId").Text);
             }
             finally
             {
@@ -176,24 +142,24 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, name, categoryId, "5");
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
 
-                DataGridView units = C<DataGridView>(form, "dgvProductUnits");
-                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                DataGridView units = Field<DataGridView>(form, "dgvProductUnits");
+                DataGridView ob = Field<DataGridView>(form, "dgvOpeningBalance");
                 int stores = ob.Rows.Count;
-                C<ComboBox>(form, "cbUnit").SelectedValue = 4;
-                C<TextBox>(form, "tbUnitValue").Text = "1";
-                Assert.Equal(new[] { "الوحدة الصغرى فقط قيمتها تساوى الواحد الصحيح" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
-                C<TextBox>(form, "tbUnitValue").Text = "12";
-                Assert.Empty(Run(() => Call(form, "btnProductUnitAdd_Click")));
+                Field<ComboBox>(form, "cbUnit").SelectedValue = 4;
+                Field<TextBox>(form, "tbUnitValue").Text = "1";
+                Assert.Equal(new[] { "الوحدة الصغرى فقط قيمتها تساوى الواحد الصحيح" }, Run(() => Handle(form, "btnProductUnitAdd_Click")));
+                Field<TextBox>(form, "tbUnitValue").Text = "12";
+                Assert.Empty(Run(() => Handle(form, "btnProductUnitAdd_Click")));
                 Assert.Equal(2, units.Rows.Count);
                 Assert.Equal(2 * stores, ob.Rows.Count);
-                Assert.Equal(new[] { "لا يمكن تكرار الوحدات" }, Run(() => Call(form, "btnProductUnitAdd_Click")));
+                Assert.Equal(new[] { "لا يمكن تكرار الوحدات" }, Run(() => Handle(form, "btnProductUnitAdd_Click")));
                 // the carton becomes the unit sold by default
                 units.Rows[0].Cells["IsMasterSale"].Value = false;
                 units.Rows[1].Cells["IsMasterSale"].Value = true;
 
-                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
             }
             finally
             {
@@ -224,11 +190,11 @@ namespace Advanced_JALDELIX.Tests
             FRM_Product form = OpenProduct();
             try
             {
-                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                DataGridView list = Field<DataGridView>(form, "dgvProducts");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
-                Call(form, "dgvProducts_DoubleClick");
-                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
-                Assert.Equal(new[] { "هل تريد حذف المنتج بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+                Handle(form, "dgvProducts_DoubleClick");
+                Assert.Equal(id.ToString(), Field<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المنتج بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Handle(form, "btnDelete_ItemClick")));
             }
             finally
             {
@@ -253,19 +219,19 @@ namespace Advanced_JALDELIX.Tests
             list.Show();
             try
             {
-                DataGridView grid = C<DataGridView>(list, "dgvProducts");
+                DataGridView grid = Field<DataGridView>(list, "dgvProducts");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name);
                 Assert.Equal(2.0, row.Cells["Quantity"].Value);
                 grid.CurrentCell = row.Cells["Name"];
-                Call(list, "dgvProducts_DoubleClick");
+                Handle(list, "dgvProducts_DoubleClick");
                 FRM_Product form = FRM_Product.getFRM_Product;
                 Assert.True(form.Visible);
-                Assert.Equal(id.ToString(), C<TextBox>(form, "tbProductId").Text);
-                Assert.Equal(name, C<TextBox>(form, "tbProductName").Text);
-                Assert.Equal(2.0, C<DataGridView>(form, "dgvOpeningBalance").Rows[0].Cells["dgvOBQuantity"].Value);
+                Assert.Equal(id.ToString(), Field<TextBox>(form, "tbProductId").Text);
+                Assert.Equal(name, Field<TextBox>(form, "tbProductName").Text);
+                Assert.Equal(2.0, Field<DataGridView>(form, "dgvOpeningBalance").Rows[0].Cells["dgvOBQuantity"].Value);
                 form.Close();
 
-                Run(() => Call(list, "btnDelete_ItemClick"), DialogResult.Yes);
+                Run(() => Handle(list, "btnDelete_ItemClick"));
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
             }
             finally
@@ -284,24 +250,24 @@ namespace Advanced_JALDELIX.Tests
             form.Show();
             try
             {
-                C<TextBox>(form, "tbName").Text = name;
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
-                int id = int.Parse(C<TextBox>(form, "tbId").Text);
-                Assert.Contains(C<DataGridView>(form, "dgvCategories").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
+                Field<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
+                int id = int.Parse(Field<TextBox>(form, "tbId").Text);
+                Assert.Contains(Field<DataGridView>(form, "dgvCategories").Rows.Cast<DataGridViewRow>(), r => r.Cells["Name"].Value.ToString() == name);
 
-                Call(form, "btnNew_ItemClick");
-                C<TextBox>(form, "tbName").Text = name;
-                Assert.Equal(new[] { "اسم المجموعة موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Handle(form, "btnNew_ItemClick");
+                Field<TextBox>(form, "tbName").Text = name;
+                Assert.Equal(new[] { "اسم المجموعة موجود مسبقا .. لا يمكن تكرار البيانات" }, Run(() => Handle(form, "btnSave_ItemClick")));
 
                 SaveProduct(SignedIn.Unique("صابون"), id);
                 form.Close();
                 form = FRM_Category.getFRM_Category;
                 form.Show();
-                DataGridView grid = C<DataGridView>(form, "dgvCategories");
+                DataGridView grid = Field<DataGridView>(form, "dgvCategories");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
-                Call(form, "dgvCategories_DoubleClick");
-                Assert.Equal(id.ToString(), C<TextBox>(form, "tbId").Text);
-                Assert.Equal(new[] { "هل تريد حذف المجموعة بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+                Handle(form, "dgvCategories_DoubleClick");
+                Assert.Equal(id.ToString(), Field<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "هل تريد حذف المجموعة بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Run(() => Handle(form, "btnDelete_ItemClick")));
             }
             finally
             {
@@ -320,12 +286,12 @@ namespace Advanced_JALDELIX.Tests
             form.Show();
             try
             {
-                DataGridView grid = C<DataGridView>(form, "dgvProducts");
+                DataGridView grid = Field<DataGridView>(form, "dgvProducts");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == id);
                 row.Cells["Quantity"].Value = 8.0;
                 row.Cells["Cost"].Value = 3.0;
                 grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ProductId"].Value) == other).Cells["Quantity"].Value = 2.0;
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
             }
             finally
             {
@@ -352,25 +318,19 @@ namespace Advanced_JALDELIX.Tests
             string name = SignedIn.Unique("دفتر");
             long id = SaveProduct(name, NewCategory());
             string code = new ProductService().GetProductById(id).Code;
-            FRM_Main main = FRM_Main.getMainForm;
-            try
+            OnMainWindow(main =>
             {
-                TextBox search = C<TextBox>(main, "tbProductCodeSearch");
-                MethodInfo keyDown = typeof(FRM_Main).GetMethod("tbProductCodeSearch_KeyDown", Any);
+                TextBox search = Field<TextBox>(main, "tbProductCodeSearch");
                 search.Text = code;
-                Assert.Empty(Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
-                Assert.Equal(code, C<TextBox>(main, "tbProductCode").Text);
-                Assert.Equal(name, C<TextBox>(main, "tbProductName").Text);
-                Assert.Equal(10.ToString("N2"), C<TextBox>(main, "tbProductPrice").Text);
+                Assert.Empty(Run(() => Handle(main, "tbProductCodeSearch_KeyDown", search, new KeyEventArgs(Keys.Return))));
+                Assert.Equal(code, Field<TextBox>(main, "tbProductCode").Text);
+                Assert.Equal(name, Field<TextBox>(main, "tbProductName").Text);
+                Assert.Equal(10.ToString("N2"), Field<TextBox>(main, "tbProductPrice").Text);
                 Assert.Equal("", search.Text);
 
                 search.Text = SignedIn.Unique("X");
-                Assert.Equal(new[] { "هذا الصنف غير موجود" }, Run(() => keyDown.Invoke(main, new object[] { search, new KeyEventArgs(Keys.Return) })));
-            }
-            finally
-            {
-                main.Close();
-            }
+                Assert.Equal(new[] { "هذا الصنف غير موجود" }, Run(() => Handle(main, "tbProductCodeSearch_KeyDown", search, new KeyEventArgs(Keys.Return))));
+            });
         }
 
         /// <summary>An attribute of list type for one category, made on its screen.</summary>
@@ -380,19 +340,19 @@ namespace Advanced_JALDELIX.Tests
             form.Show();
             try
             {
-                C<TextBox>(form, "tbName").Text = name;
-                C<ComboBox>(form, "cbControlType").SelectedValue = 2;
+                Field<TextBox>(form, "tbName").Text = name;
+                Field<ComboBox>(form, "cbControlType").SelectedValue = 2;
                 foreach (string value in values)
                 {
-                    C<TextBox>(form, "tbValue").Text = value;
-                    Call(form, "btnAddValue_Click");
+                    Field<TextBox>(form, "tbValue").Text = value;
+                    Handle(form, "btnAddValue_Click");
                 }
-                C<CheckBox>(form, "chIsActive").Checked = true;
-                C<CheckBox>(form, "chIsApplyToAllProductTypes").Checked = true;
-                DataGridView categories = C<DataGridView>(form, "gvProductCategory");
+                Field<CheckBox>(form, "chIsActive").Checked = true;
+                Field<CheckBox>(form, "chIsApplyToAllProductTypes").Checked = true;
+                DataGridView categories = Field<DataGridView>(form, "gvProductCategory");
                 categories.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colPC_Id"].Value) == categoryId).Cells["colPC_Choose"].Value = true;
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
-                return int.Parse(C<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
+                return int.Parse(Field<TextBox>(form, "tbId").Text);
             }
             finally
             {
@@ -411,15 +371,15 @@ namespace Advanced_JALDELIX.Tests
 
             FRM_ProductAttributeList list = FRM_ProductAttributeList.getFRM_ProductAttributeList;
             list.Show();
-            DataGridView grid = C<DataGridView>(list, "dgvAttributes");
+            DataGridView grid = Field<DataGridView>(list, "dgvAttributes");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
-            Call(list, "dgvAttributes_DoubleClick");
+            Handle(list, "dgvAttributes_DoubleClick");
             FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
             Assert.True(form.Visible);
-            Assert.Equal(name, C<TextBox>(form, "tbName").Text);
-            Assert.Equal(2, C<DataGridView>(form, "gvValues").Rows.Count);
+            Assert.Equal(name, Field<TextBox>(form, "tbName").Text);
+            Assert.Equal(2, Field<DataGridView>(form, "gvValues").Rows.Count);
 
-            Assert.Equal(new[] { "هل تريد حذف الحساب بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Call(form, "btnDelete_ItemClick"), DialogResult.Yes));
+            Assert.Equal(new[] { "هل تريد حذف الحساب بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Run(() => Handle(form, "btnDelete_ItemClick")));
             form.Close();
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 Assert.False(db.Attributes.Any(x => x.Id == id));
@@ -438,28 +398,28 @@ namespace Advanced_JALDELIX.Tests
                 Fill(form, name, categoryId, "90");
                 ComboBox values = (ComboBox)form.Controls.Find("cbAttr" + attr, true).Single();
                 values.SelectedIndex = values.Items.Count - 1;
-                form.GetType().GetMethod("cbAttr_SelectionChangeCommitted", Any).Invoke(form, new object[] { values, EventArgs.Empty });
-                Assert.Equal("وسط", C<TextBox>(form, "tbAttributesName").Text);
-                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Handle(form, "cbAttr_SelectionChangeCommitted", values, EventArgs.Empty);
+                Assert.Equal("وسط", Field<TextBox>(form, "tbAttributesName").Text);
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
 
                 List<string> shown = new List<string>();
-                Run(() => Call(form, "btnCopyByAttributeWithoutOpeningBalance_ItemClick"), DialogResult.OK, dialog =>
+                Run(() => Handle(form, "btnCopyByAttributeWithoutOpeningBalance_ItemClick"), dialog =>
                 {
-                    DataGridView rows = C<DataGridView>(dialog, "dgvAttributes");
+                    DataGridView rows = Field<DataGridView>(dialog, "dgvAttributes");
                     shown.AddRange(rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAttrNames"].Value.ToString()));
                     rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "صغير").Cells["IsSelected"].Value = true;
                     rows.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colAttrNames"].Value.ToString() == "كبير").Cells["IsSelected"].Value = true;
-                    Assert.Equal("2", C<Label>(dialog, "lblSelected").Text);
-                    C<Button>(dialog, "btnOK").PerformClick();
+                    Assert.Equal("2", Field<Label>(dialog, "lblSelected").Text);
+                    Field<Button>(dialog, "btnOK").PerformClick();
                 });
                 Assert.Equal(new[] { "صغير", "كبير", "وسط" }, shown.OrderBy(x => x).ToArray());
 
                 // a copy shares the name: it is told apart by its attributes when edited
-                DataGridView list = C<DataGridView>(form, "dgvProducts");
+                DataGridView list = Field<DataGridView>(form, "dgvProducts");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name + " كبير").Cells["Name"];
-                Call(form, "dgvProducts_DoubleClick");
-                C<TextBox>(form, "tbLevel1Value").Text = "95";
-                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Call(form, "btnSave_ItemClick")));
+                Handle(form, "dgvProducts_DoubleClick");
+                Field<TextBox>(form, "tbLevel1Value").Text = "95";
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
             }
             finally
             {
@@ -478,21 +438,21 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, SignedIn.Unique("هاتف"), NewCategory(), "900");
-                DataGridView ob = C<DataGridView>(form, "dgvOpeningBalance");
+                DataGridView ob = Field<DataGridView>(form, "dgvOpeningBalance");
                 ob.Rows[0].Cells["dgvOBQuantity"].Value = 2;
                 ob.CurrentCell = ob.Rows[0].Cells["dgvOBQuantity"];
-                List<string> messages = Run(() => Call(form, "btnSerial_ItemClick"), DialogResult.OK, dialog =>
+                List<string> messages = Run(() => Handle(form, "btnSerial_ItemClick"), dialog =>
                 {
-                    Assert.Equal("2", C<Label>(dialog, "lblTotal").Text);
+                    Assert.Equal("2", Field<Label>(dialog, "lblTotal").Text);
                     foreach (string serial in new[] { first, first, second, SignedIn.Unique("SN") })
                     {
-                        C<TextBox>(dialog, "tbSerial").Text = serial;
-                        C<Button>(dialog, "btnAdd").PerformClick();
+                        Field<TextBox>(dialog, "tbSerial").Text = serial;
+                        Field<Button>(dialog, "btnAdd").PerformClick();
                     }
-                    C<Button>(dialog, "btnOK").PerformClick();
+                    Field<Button>(dialog, "btnOK").PerformClick();
                 });
                 Assert.Equal(new[] { "هذا السيريال مسجل من قبل", "تم إدخال العدد المطلوب من السيريالات" }, messages);
-                List<ModelProductSerial> serials = C<List<ModelProductSerial>>(form, "proSerials");
+                List<ModelProductSerial> serials = Field<List<ModelProductSerial>>(form, "proSerials");
                 Assert.Equal(new[] { first, second }, serials.Select(x => x.Serial).ToArray());
                 Assert.All(serials, x => Assert.Equal(Convert.ToInt32(ob.Rows[0].Cells["dgvObStockId"].Value), x.StoreId));
             }
