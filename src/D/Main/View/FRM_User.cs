@@ -155,7 +155,7 @@ namespace Advanced_JALDELIX.View
 
         private void dgvUsers_DoubleClick( object sender, EventArgs e )
         {
-            Position = userService.getUserIndex( Convert.ToInt32( dgvUsers.CurrentRow.Cells[0].Value ) );
+            Position = userService.getUserIndex( Convert.ToInt32( dgvUsers.CurrentRow.Cells["ID"].Value ) );
             RefreshFields( Position );
             Refresh_lblPosition();
         }
@@ -346,7 +346,7 @@ namespace Advanced_JALDELIX.View
         private void DataRefresh()
         {
             dgvUsers.DataSource = userService.getAllUsers_For_DataGridView();
-            dgvUsers.Columns[0].Visible = false;
+            dgvUsers.Columns["ID"].Visible = false;
         }
 
         private void updatecbRoleGrops()
