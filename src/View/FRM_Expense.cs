@@ -6,10 +6,9 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_Expense : BaseForm
+    public partial class FRM_Expense : BaseRecordForm
     {
         private ExpenseController expenseController = new ExpenseController();
-        private int Position = 0;
 
         #region Singleton Pattern
         private static FRM_Expense frmExpense;
@@ -41,94 +40,37 @@ namespace Advanced_JALDELIX.View
         }
 
         #region Events
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
+        // btnNew, btnFirst, btnPrevious, btnNext, btnLast: BaseRecordForm.
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(Validate_Fields()))
-            {
-                MessageBox.Show(Validate_Fields(), "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            if (!Fields_Valid())
                 return;
-            }
 
             int id = Convert.ToInt32(tbId.Text);
             int expenseTypeId = (int)cbExpenseType.SelectedValue;
             double money = double.Parse(tbMoney.Text);
             id = id == 0 ? expenseController.add(tbNumber.Text.Trim(), expenseTypeId, dtpDate.Value.Date, money, tbDescription.Text)
                          : expenseController.Update(id, tbNumber.Text.Trim(), expenseTypeId, dtpDate.Value.Date, money, tbDescription.Text);
-            Position = expenseController.getExpenseIndex(id);
-            RefreshFields(Position);
-            Refresh_lblPosition();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            Show_Saved(expenseController.getExpenseIndex(id));
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (tbId.Text == "0")
-                return;
-
-            if (ConfirmNotification("هل تريد حذف المصروف بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = expenseController.Delete(Convert.ToInt32(tbId.Text));
-            if (result == "Success")
-            {
-                SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                New_Fields();
-            }
-            else
-                ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Move_To(0);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            Move_To(Position - 1);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            Move_To(Position + 1);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Move_To(expenseController.ExpenseList.Count - 1);
+            Delete_Record(tbId.Text, "هل تريد حذف المصروف بالفعل ؟", () => expenseController.Delete(Convert.ToInt32(tbId.Text)));
         }
         #endregion
 
         #region Methods
-        private void Move_To(int index)
+        protected override int RecordCount => expenseController.ExpenseList.Count;
+
+        protected override Label PositionLabel => lblPosition;
+
+        protected override string Validate_Fields()
         {
-            if (index < 0 || index >= expenseController.ExpenseList.Count)
-                return;
-            RefreshFields(index);
-            Refresh_lblPosition();
+            return Check_Fields(tbNumber.Text, cbExpenseType, "اختر نوع المصروف !", tbMoney.Text);
         }
 
-        private string Validate_Fields()
-        {
-            string ErrorText = string.Empty;
-            double money;
-
-            if (string.IsNullOrEmpty(tbNumber.Text.Trim()))
-                ErrorText += "رقم السند لا يجب أن يكون فارغا !" + Environment.NewLine;
-            if (cbExpenseType.SelectedValue == null || (int)cbExpenseType.SelectedValue < 1)
-                ErrorText += "اختر نوع المصروف !" + Environment.NewLine;
-            if (!double.TryParse(tbMoney.Text, out money) || money <= 0)
-                ErrorText += "المبلغ يجب أن يكون رقما أكبر من الصفر !" + Environment.NewLine;
-
-            return ErrorText;
-        }
-
-        private void New_Fields()
+        protected override void New_Fields()
         {
             tbId.Text = "0";
             tbNumber.Text = tbMoney.Text = tbDescription.Text = lblPosition.Text = string.Empty;
@@ -136,7 +78,7 @@ namespace Advanced_JALDELIX.View
             LoadComboBox(cbExpenseType, expenseController.get_ComboBox_ExpenseTypes(), "اختر ...", true);
         }
 
-        public void RefreshFields(int index)
+        public override void RefreshFields(int index)
         {
             New_Fields();
             Position = index;
@@ -147,13 +89,6 @@ namespace Advanced_JALDELIX.View
             dtpDate.Value = expense.Date;
             tbMoney.Text = expense.Amount.ToString();
             tbDescription.Text = expense.Description;
-        }
-
-        public void Refresh_lblPosition()
-        {
-            lblPosition.Text = "0 / 0";
-            if (expenseController.ExpenseList.Count != 0)
-                lblPosition.Text = (Position + 1) + " / " + expenseController.ExpenseList.Count;
         }
         #endregion
     }

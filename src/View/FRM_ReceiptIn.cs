@@ -9,11 +9,10 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_ReceiptIn : BaseForm
+    public partial class FRM_ReceiptIn : BaseRecordForm
     {
         private ReceiptInController receiptInController = new ReceiptInController();
         private CustomerService customerService = new CustomerService();
-        private int Position = 0;
         private bool loading;
 
         #region Singleton Pattern
@@ -46,11 +45,7 @@ namespace Advanced_JALDELIX.View
         }
 
         #region Events
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
+        // btnNew, btnFirst, btnPrevious, btnNext, btnLast: BaseRecordForm.
         private void cbCustomer_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!loading)
@@ -73,11 +68,8 @@ namespace Advanced_JALDELIX.View
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(Validate_Fields()))
-            {
-                MessageBox.Show(Validate_Fields(), "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            if (!Fields_Valid())
                 return;
-            }
 
             ReceiptInHeader rh = new ReceiptInHeader
             {
@@ -106,75 +98,26 @@ namespace Advanced_JALDELIX.View
                 ErrorNotification("عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
                 return;
             }
-            Position = receiptInController.getReceiptInIndex(id);
-            RefreshFields(Position);
-            Refresh_lblPosition();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            Show_Saved(receiptInController.getReceiptInIndex(id));
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (tbId.Text == "0")
-                return;
-
-            if (ConfirmNotification("هل تريد حذف السند بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            if (receiptInController.Delete(Convert.ToInt64(tbId.Text)) == "Success")
-            {
-                SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                New_Fields();
-            }
-            else
-                ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Move_To(0);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            Move_To(Position - 1);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            Move_To(Position + 1);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Move_To(receiptInController.ReceiptInList.Count - 1);
+            Delete_Record(tbId.Text, "هل تريد حذف السند بالفعل ؟", () => receiptInController.Delete(Convert.ToInt64(tbId.Text)));
         }
         #endregion
 
         #region Methods
-        private void Move_To(int index)
+        protected override int RecordCount => receiptInController.ReceiptInList.Count;
+
+        protected override Label PositionLabel => lblPosition;
+
+        protected override string Validate_Fields()
         {
-            if (index < 0 || index >= receiptInController.ReceiptInList.Count)
-                return;
-            RefreshFields(index);
-            Refresh_lblPosition();
+            return Check_Fields(tbNumber.Text, cbCustomer, "اختر العميل !", tbTotalPaid.Text);
         }
 
-        private string Validate_Fields()
-        {
-            string ErrorText = string.Empty;
-            double money;
-
-            if (string.IsNullOrEmpty(tbNumber.Text.Trim()))
-                ErrorText += "رقم السند لا يجب أن يكون فارغا !" + Environment.NewLine;
-            if (cbCustomer.SelectedValue == null || (int)cbCustomer.SelectedValue < 1)
-                ErrorText += "اختر العميل !" + Environment.NewLine;
-            if (!double.TryParse(tbTotalPaid.Text, out money) || money <= 0)
-                ErrorText += "المبلغ يجب أن يكون رقما أكبر من الصفر !" + Environment.NewLine;
-
-            return ErrorText;
-        }
-
-        private void New_Fields()
+        protected override void New_Fields()
         {
             loading = true;
             tbId.Text = "0";
@@ -204,7 +147,7 @@ namespace Advanced_JALDELIX.View
             }
         }
 
-        public void RefreshFields(int index)
+        public override void RefreshFields(int index)
         {
             New_Fields();
             loading = true;
@@ -219,13 +162,6 @@ namespace Advanced_JALDELIX.View
             chIsWithoutInvoice.Checked = rh.IsWithoutInvoice;
             Load_Invoices(rh);
             loading = false;
-        }
-
-        public void Refresh_lblPosition()
-        {
-            lblPosition.Text = "0 / 0";
-            if (receiptInController.ReceiptInList.Count != 0)
-                lblPosition.Text = (Position + 1) + " / " + receiptInController.ReceiptInList.Count;
         }
         #endregion
     }
