@@ -56,14 +56,8 @@ namespace Advanced_JALDELIX.View
         {
             // The amount is spread over the unpaid invoices, oldest first; the user may change each share.
             double left;
-            if (loading || chIsWithoutInvoice.Checked || !double.TryParse(tbTotalPaid.Text, out left))
-                return;
-            foreach (DataGridViewRow row in dgvInvoices.Rows)
-            {
-                double paid = Math.Min(left, (double)row.Cells["colRemaining"].Value);
-                row.Cells["colPaid"].Value = paid;
-                left -= paid;
-            }
+            if (!loading && !chIsWithoutInvoice.Checked && double.TryParse(tbTotalPaid.Text, out left))
+                ReceiptInvoices.Spread(dgvInvoices, left);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -85,12 +79,8 @@ namespace Advanced_JALDELIX.View
             };
             List<ReceiptInDetail> rd = new List<ReceiptInDetail>();
             if (!rh.IsWithoutInvoice)
-                foreach (DataGridViewRow row in dgvInvoices.Rows)
-                {
-                    double paid = Convert.ToDouble(row.Cells["colPaid"].Value);
-                    if (paid > 0)
-                        rd.Add(new ReceiptInDetail { ReceiptInHeaderId = rh.Id, SalesInvoiceHeaderId = (long)row.Cells["colInvoiceId"].Value, Paid = paid });
-                }
+                foreach (var share in ReceiptInvoices.Paid(dgvInvoices))
+                    rd.Add(new ReceiptInDetail { ReceiptInHeaderId = rh.Id, SalesInvoiceHeaderId = share.Invoice, Paid = share.Paid });
 
             long id = rh.Id == 0 ? receiptInController.add(rh, rd) : receiptInController.Update(rh, rd);
             if (id == 0)

@@ -56,14 +56,8 @@ namespace Advanced_JALDELIX.View
         {
             // The amount is spread over the unpaid purchases, oldest first; the user may change each share.
             double left;
-            if (loading || chIsWithoutInvoice.Checked || !double.TryParse(tbTotalPaid.Text, out left))
-                return;
-            foreach (DataGridViewRow row in dgvInvoices.Rows)
-            {
-                double paid = Math.Min(left, (double)row.Cells["colRemaining"].Value);
-                row.Cells["colPaid"].Value = paid;
-                left -= paid;
-            }
+            if (!loading && !chIsWithoutInvoice.Checked && double.TryParse(tbTotalPaid.Text, out left))
+                ReceiptInvoices.Spread(dgvInvoices, left);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -85,12 +79,8 @@ namespace Advanced_JALDELIX.View
             };
             List<ReceiptOutDetail> rd = new List<ReceiptOutDetail>();
             if (!rh.IsWithoutInvoice)
-                foreach (DataGridViewRow row in dgvInvoices.Rows)
-                {
-                    double paid = Convert.ToDouble(row.Cells["colPaid"].Value);
-                    if (paid > 0)
-                        rd.Add(new ReceiptOutDetail { ReceiptOutHeaderId = rh.Id, PurchaseHeaderId = (long)row.Cells["colInvoiceId"].Value, Paid = paid });
-                }
+                foreach (var share in ReceiptInvoices.Paid(dgvInvoices))
+                    rd.Add(new ReceiptOutDetail { ReceiptOutHeaderId = rh.Id, PurchaseHeaderId = share.Invoice, Paid = share.Paid });
 
             long id = rh.Id == 0 ? receiptOutController.add(rh, rd) : receiptOutController.Update(rh, rd);
             if (id == 0)
