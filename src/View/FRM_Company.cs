@@ -7,11 +7,9 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_Company : BaseForm
+    public partial class FRM_Company : RecordForm
     {
         private CompanyController companyController = new CompanyController();
-        private int Position = 0;
-        private int Id = 0;
 
         #region Singleton Pattern
         private static FRM_Company frmCompany;
@@ -36,6 +34,8 @@ namespace Advanced_JALDELIX.View
         public FRM_Company()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
+            FilterBox = tbFilter;
             if (frmCompany == null || frmCompany.IsDisposed)
                 frmCompany = this;
             FormClosed += frmCompany_FormClosed;
@@ -48,97 +48,17 @@ namespace Advanced_JALDELIX.View
             DataRefresh();
         }
 
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void btnSaveAndNew_Click(object sender, EventArgs e)
-        {
-            if (Save() == "success")
-                New_Fields();
-        }
-
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Id != 0 && ConfirmNotification("هل تريد حذف الشركة بالفعل ؟", "تأكيد عمليه الحذف!") == DialogResult.Yes)
-            {
-                string result;
-                try
-                {
-                    result = companyController.Delete(Id);
-                }
-                catch (Exception)
-                {
-                    result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
-                }
-                if (result == "Success")
-                {
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                }
-                else
-                    ErrorNotification(result == "Failed" ? "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." : result, "خطأ");
-            }
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Position = 0;
-            RefreshFields(Position);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            if (Position != 0)
-                Position--;
-            RefreshFields(Position);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            if (Position < companyController.CompanyList.Count - 1)
-                Position++;
-            RefreshFields(Position);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Position = companyController.CompanyList.Count - 1;
-            RefreshFields(Position);
+            Delete("هل تريد حذف الشركة بالفعل ؟", () => Deleted(() => companyController.Delete(Id)));
         }
 
         private void dgvCompanies_DoubleClick(object sender, EventArgs e)
         {
-            if (dgvCompanies.CurrentRow == null)
-                return;
-            Position = companyController.getCompanyIndex(Convert.ToInt32(dgvCompanies.CurrentRow.Cells["ID"].Value));
-            RefreshFields(Position);
+            ShowRow(dgvCompanies);
         }
 
-        private void tbFilter_KeyUp(object sender, KeyEventArgs e)
-        {
-            DataRefresh();
-        }
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            tbFilter.Text = "";
-            DataRefresh();
-        }
-
-        private string Save()
+        protected override string Save()
         {
             if (string.IsNullOrEmpty(tbName.Text.Trim()) || Convert.ToInt32(cbCurrency.SelectedValue) < 1)
             {
@@ -153,14 +73,10 @@ namespace Advanced_JALDELIX.View
                 ErrorNotification("هذه الشركة غير موجودة .. قم بتحديث البيانات", "حفظ");
                 return "failed";
             }
-            Position = companyController.getCompanyIndex(Id);
-            DataRefresh();
-            Refresh_lblPosition();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
-            return "success";
+            return Saved();
         }
 
-        private void New_Fields()
+        protected override void New_Fields()
         {
             Id = 0;
             tbName.Text = tbAddress.Text = tbTel1.Text = tbTel2.Text = tbFax.Text = tbMail.Text = tbWebsite.Text = string.Empty;
@@ -170,10 +86,12 @@ namespace Advanced_JALDELIX.View
             lblPosition.Text = string.Empty;
         }
 
-        private void RefreshFields(int Index)
+        protected override int RecordCount => companyController.CompanyList.Count;
+
+        protected override int IndexOf(int id) => companyController.getCompanyIndex(id);
+
+        protected override void ShowRecord(int Index)
         {
-            if (Index < 0 || Index >= companyController.CompanyList.Count)
-                return;
             Company company = companyController.CompanyList[Index];
             Id = company.Id;
             tbName.Text = company.Name;
@@ -190,15 +108,9 @@ namespace Advanced_JALDELIX.View
             cbCurrency.SelectedValue = company.CurrencyId;
             tbCountry.Text = company.Country;
             dtpDate.Value = company.BeginDate;
-            Refresh_lblPosition();
         }
 
-        private void Refresh_lblPosition()
-        {
-            lblPosition.Text = companyController.CompanyList.Count == 0 ? "0 / 0" : (Position + 1) + " / " + companyController.CompanyList.Count;
-        }
-
-        private void DataRefresh()
+        protected override void DataRefresh()
         {
             dgvCompanies.DataSource = companyController.CompanyList.Where(x => x.Name.Contains(tbFilter.Text.Trim()))
                 .Select(x => new { ID = x.Id, الاسم = x.Name, العملة = x.Currency.Name }).ToList();
