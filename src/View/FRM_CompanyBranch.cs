@@ -8,11 +8,9 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_CompanyBranch : BaseForm
+    public partial class FRM_CompanyBranch : RecordForm
     {
         private CompanyBranchController companyBranchController = new CompanyBranchController();
-        private int Position = 0;
-        private int Id = 0;
 
         #region Singleton Pattern
         private static FRM_CompanyBranch frmCompanyBranch;
@@ -37,6 +35,8 @@ namespace Advanced_JALDELIX.View
         public FRM_CompanyBranch()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
+            FilterBox = tbFilter;
             if (frmCompanyBranch == null || frmCompanyBranch.IsDisposed)
                 frmCompanyBranch = this;
             FormClosed += frmCompanyBranch_FormClosed;
@@ -49,97 +49,17 @@ namespace Advanced_JALDELIX.View
             DataRefresh();
         }
 
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void btnSaveAndNew_Click(object sender, EventArgs e)
-        {
-            if (Save() == "success")
-                New_Fields();
-        }
-
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Id != 0 && ConfirmNotification("هل تريد حذف الفرع بالفعل ؟", "تأكيد عمليه الحذف!") == DialogResult.Yes)
-            {
-                string result;
-                try
-                {
-                    result = companyBranchController.Delete(Id);
-                }
-                catch (Exception)
-                {
-                    result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
-                }
-                if (result == "Success")
-                {
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                }
-                else
-                    ErrorNotification(result == "Failed" ? "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." : result, "خطأ");
-            }
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Position = 0;
-            RefreshFields(Position);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            if (Position != 0)
-                Position--;
-            RefreshFields(Position);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            if (Position < companyBranchController.CompanyBranchList.Count - 1)
-                Position++;
-            RefreshFields(Position);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Position = companyBranchController.CompanyBranchList.Count - 1;
-            RefreshFields(Position);
+            Delete("هل تريد حذف الفرع بالفعل ؟", () => Deleted(() => companyBranchController.Delete(Id)));
         }
 
         private void dgvCompanyBranches_DoubleClick(object sender, EventArgs e)
         {
-            if (dgvCompanyBranches.CurrentRow == null)
-                return;
-            Position = companyBranchController.getCompanyBranchIndex(Convert.ToInt32(dgvCompanyBranches.CurrentRow.Cells["ID"].Value));
-            RefreshFields(Position);
+            ShowRow(dgvCompanyBranches);
         }
 
-        private void tbFilter_KeyUp(object sender, KeyEventArgs e)
-        {
-            DataRefresh();
-        }
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            tbFilter.Text = "";
-            DataRefresh();
-        }
-
-        private string Save()
+        protected override string Save()
         {
             if (string.IsNullOrEmpty(tbName.Text.Trim()) || Convert.ToInt32(cbCompany.SelectedValue) < 1)
             {
@@ -151,14 +71,10 @@ namespace Advanced_JALDELIX.View
                 Id = companyBranchController.add(tbName.Text.Trim(), tbNumber.Text, tbAddress.Text, tbTel1.Text, tbTel2.Text, tbTel3.Text, companyId, chIsActive.Checked, dtpDate.Value.Date);
             else
                 companyBranchController.Update(Id, tbName.Text.Trim(), tbNumber.Text, tbAddress.Text, tbTel1.Text, tbTel2.Text, tbTel3.Text, companyId, chIsActive.Checked, dtpDate.Value.Date);
-            Position = companyBranchController.getCompanyBranchIndex(Id);
-            DataRefresh();
-            Refresh_lblPosition();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
-            return "success";
+            return Saved();
         }
 
-        private void New_Fields()
+        protected override void New_Fields()
         {
             Id = 0;
             tbName.Text = tbNumber.Text = tbAddress.Text = tbTel1.Text = tbTel2.Text = tbTel3.Text = string.Empty;
@@ -168,10 +84,12 @@ namespace Advanced_JALDELIX.View
             lblPosition.Text = string.Empty;
         }
 
-        private void RefreshFields(int Index)
+        protected override int RecordCount => companyBranchController.CompanyBranchList.Count;
+
+        protected override int IndexOf(int id) => companyBranchController.getCompanyBranchIndex(id);
+
+        protected override void ShowRecord(int Index)
         {
-            if (Index < 0 || Index >= companyBranchController.CompanyBranchList.Count)
-                return;
             Branch branch = companyBranchController.CompanyBranchList[Index];
             Id = branch.Id;
             tbName.Text = branch.Name;
@@ -183,15 +101,9 @@ namespace Advanced_JALDELIX.View
             cbCompany.SelectedValue = branch.CompanyId;
             chIsActive.Checked = branch.IsActive;
             dtpDate.Value = branch.DateEntered;
-            Refresh_lblPosition();
         }
 
-        private void Refresh_lblPosition()
-        {
-            lblPosition.Text = companyBranchController.CompanyBranchList.Count == 0 ? "0 / 0" : (Position + 1) + " / " + companyBranchController.CompanyBranchList.Count;
-        }
-
-        private void DataRefresh()
+        protected override void DataRefresh()
         {
             dgvCompanyBranches.DataSource = companyBranchController.CompanyBranchList.Where(x => x.Name.Contains(tbFilter.Text.Trim()))
                 .Select(x => new { ID = x.Id, الاسم = x.Name, الرقم = x.Number, الشركة = x.Company.Name }).ToList();

@@ -7,11 +7,9 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_Currency : BaseForm
+    public partial class FRM_Currency : RecordForm
     {
         private CurrencyController currencyController = new CurrencyController();
-        private int Position = 0;
-        private int Id = 0;
 
         #region Singleton Pattern
         private static FRM_Currency frmCurrency;
@@ -36,6 +34,8 @@ namespace Advanced_JALDELIX.View
         public FRM_Currency()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
+            FilterBox = tbFilter;
             if (frmCurrency == null || frmCurrency.IsDisposed)
                 frmCurrency = this;
             FormClosed += frmCurrency_FormClosed;
@@ -47,89 +47,17 @@ namespace Advanced_JALDELIX.View
             DataRefresh();
         }
 
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void btnSaveAndNew_Click(object sender, EventArgs e)
-        {
-            if (Save() == "success")
-                New_Fields();
-        }
-
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Id != 0 && ConfirmNotification("هل تريد حذف العملة بالفعل ؟", "تأكيد عمليه الحذف!") == DialogResult.Yes)
-            {
-                Tuple<bool, string> result = currencyController.Delete(Id);
-                if (result.Item1)
-                {
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                }
-                else
-                    ErrorNotification(result.Item2, "خطأ");
-            }
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Position = 0;
-            RefreshFields(Position);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            if (Position != 0)
-                Position--;
-            RefreshFields(Position);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            if (Position < currencyController.Currencies.Count - 1)
-                Position++;
-            RefreshFields(Position);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Position = currencyController.Currencies.Count - 1;
-            RefreshFields(Position);
+            Delete("هل تريد حذف العملة بالفعل ؟", () => currencyController.Delete(Id));
         }
 
         private void dgvCurrencies_DoubleClick(object sender, EventArgs e)
         {
-            if (dgvCurrencies.CurrentRow == null)
-                return;
-            Position = currencyController.Currencies.FindIndex(x => x.Id == Convert.ToInt32(dgvCurrencies.CurrentRow.Cells["ID"].Value));
-            RefreshFields(Position);
+            ShowRow(dgvCurrencies);
         }
 
-        private void tbFilter_KeyUp(object sender, KeyEventArgs e)
-        {
-            DataRefresh();
-        }
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            tbFilter.Text = "";
-            DataRefresh();
-        }
-
-        private string Save()
+        protected override string Save()
         {
             if (string.IsNullOrEmpty(tbName.Text.Trim()))
             {
@@ -144,14 +72,10 @@ namespace Advanced_JALDELIX.View
                 return "failed";
             }
             Id = currency.Id;
-            Position = currencyController.Currencies.FindIndex(x => x.Id == Id);
-            DataRefresh();
-            Refresh_lblPosition();
-            SuccessNotification(result.Item2, "حفظ");
-            return "success";
+            return Saved(result.Item2);
         }
 
-        private void New_Fields()
+        protected override void New_Fields()
         {
             Id = 0;
             tbName.Text = tbSymbol.Text = string.Empty;
@@ -159,24 +83,20 @@ namespace Advanced_JALDELIX.View
             lblPosition.Text = string.Empty;
         }
 
-        private void RefreshFields(int Index)
+        protected override int RecordCount => currencyController.Currencies.Count;
+
+        protected override int IndexOf(int id) => currencyController.Currencies.FindIndex(x => x.Id == id);
+
+        protected override void ShowRecord(int Index)
         {
-            if (Index < 0 || Index >= currencyController.Currencies.Count)
-                return;
             Currency currency = currencyController.Currencies[Index];
             Id = currency.Id;
             tbName.Text = currency.Name;
             tbSymbol.Text = currency.Symbol;
             chIsActive.Checked = currency.IsActive;
-            Refresh_lblPosition();
         }
 
-        private void Refresh_lblPosition()
-        {
-            lblPosition.Text = currencyController.Currencies.Count == 0 ? "0 / 0" : (Position + 1) + " / " + currencyController.Currencies.Count;
-        }
-
-        private void DataRefresh()
+        protected override void DataRefresh()
         {
             dgvCurrencies.DataSource = currencyController.Currencies.Where(x => x.Name.Contains(tbFilter.Text.Trim()))
                 .Select(x => new { ID = x.Id, الاسم = x.Name, الرمز = x.Symbol }).ToList();

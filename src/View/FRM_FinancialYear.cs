@@ -8,11 +8,9 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_FinancialYear : BaseForm
+    public partial class FRM_FinancialYear : RecordForm
     {
         private FinancialYearController financialYearController = new FinancialYearController();
-        private int Position = 0;
-        private int Id = 0;
 
         #region Singleton Pattern
         private static FRM_FinancialYear frmFinancialYear;
@@ -37,6 +35,8 @@ namespace Advanced_JALDELIX.View
         public FRM_FinancialYear()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
+            FilterBox = tbFilter;
             if (frmFinancialYear == null || frmFinancialYear.IsDisposed)
                 frmFinancialYear = this;
             FormClosed += frmFinancialYear_FormClosed;
@@ -48,89 +48,17 @@ namespace Advanced_JALDELIX.View
             DataRefresh();
         }
 
-        private void btnNew_Click(object sender, EventArgs e)
-        {
-            New_Fields();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void btnSaveAndNew_Click(object sender, EventArgs e)
-        {
-            if (Save() == "success")
-                New_Fields();
-        }
-
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Id != 0 && ConfirmNotification("هل تريد حذف السنة المالية بالفعل ؟", "تأكيد عمليه الحذف!") == DialogResult.Yes)
-            {
-                Tuple<bool, string> result = financialYearController.Delete(Id);
-                if (result.Item1)
-                {
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                }
-                else
-                    ErrorNotification(result.Item2, "خطأ");
-            }
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void btnFirst_Click(object sender, EventArgs e)
-        {
-            Position = 0;
-            RefreshFields(Position);
-        }
-
-        private void btnPrevious_Click(object sender, EventArgs e)
-        {
-            if (Position != 0)
-                Position--;
-            RefreshFields(Position);
-        }
-
-        private void btnNext_Click(object sender, EventArgs e)
-        {
-            if (Position < financialYearController.FinancialYears.Count - 1)
-                Position++;
-            RefreshFields(Position);
-        }
-
-        private void btnLast_Click(object sender, EventArgs e)
-        {
-            Position = financialYearController.FinancialYears.Count - 1;
-            RefreshFields(Position);
+            Delete("هل تريد حذف السنة المالية بالفعل ؟", () => financialYearController.Delete(Id));
         }
 
         private void dgvFinancialYears_DoubleClick(object sender, EventArgs e)
         {
-            if (dgvFinancialYears.CurrentRow == null)
-                return;
-            Position = financialYearController.getFinancialYearIndex(Convert.ToInt32(dgvFinancialYears.CurrentRow.Cells["ID"].Value));
-            RefreshFields(Position);
+            ShowRow(dgvFinancialYears);
         }
 
-        private void tbFilter_KeyUp(object sender, KeyEventArgs e)
-        {
-            DataRefresh();
-        }
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            tbFilter.Text = "";
-            DataRefresh();
-        }
-
-        private string Save()
+        protected override string Save()
         {
             FinancialYear year = new FinancialYear { Id = Id, StartDate = dtpStartDate.Value.Date, EndDate = dtpEndDate.Value.Date };
             Tuple<bool, string> result = financialYearController.Save(year);
@@ -140,10 +68,7 @@ namespace Advanced_JALDELIX.View
                 return "failed";
             }
             Id = year.Id;
-            Position = financialYearController.getFinancialYearIndex(Id);
-            DataRefresh();
-            Refresh_lblPosition();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            Saved();
             if (WorkContext.CurrentFinancialYear == null && WorkContext.CurrentUser != null)
             {
                 WorkContext.CurrentFinancialYear = financialYearController.getFinancialYearByDate(DateTime.Today);
@@ -153,7 +78,7 @@ namespace Advanced_JALDELIX.View
             return "success";
         }
 
-        private void New_Fields()
+        protected override void New_Fields()
         {
             Id = 0;
             dtpStartDate.Value = new DateTime(DateTime.Today.Year, 1, 1);
@@ -161,23 +86,19 @@ namespace Advanced_JALDELIX.View
             lblPosition.Text = string.Empty;
         }
 
-        private void RefreshFields(int Index)
+        protected override int RecordCount => financialYearController.FinancialYears.Count;
+
+        protected override int IndexOf(int id) => financialYearController.getFinancialYearIndex(id);
+
+        protected override void ShowRecord(int Index)
         {
-            if (Index < 0 || Index >= financialYearController.FinancialYears.Count)
-                return;
             FinancialYear year = financialYearController.FinancialYears[Index];
             Id = year.Id;
             dtpStartDate.Value = year.StartDate;
             dtpEndDate.Value = year.EndDate;
-            Refresh_lblPosition();
         }
 
-        private void Refresh_lblPosition()
-        {
-            lblPosition.Text = financialYearController.FinancialYears.Count == 0 ? "0 / 0" : (Position + 1) + " / " + financialYearController.FinancialYears.Count;
-        }
-
-        private void DataRefresh()
+        protected override void DataRefresh()
         {
             dgvFinancialYears.DataSource = financialYearController.FinancialYears
                 .Select(x => new { ID = x.Id, من = x.StartDate.ToString("yyyy/MM/dd"), إلى = x.EndDate.ToString("yyyy/MM/dd") })
