@@ -6,7 +6,7 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_Expense : BaseRecordForm
+    public partial class FRM_Expense : RecordForm
     {
         private ExpenseController expenseController = new ExpenseController();
 
@@ -33,6 +33,7 @@ namespace Advanced_JALDELIX.View
         public FRM_Expense()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
             if (frmExpense == null || frmExpense.IsDisposed)
                 frmExpense = this;
             FormClosed += frmExpense_FormClosed;
@@ -40,35 +41,34 @@ namespace Advanced_JALDELIX.View
         }
 
         #region Events
-        // btnNew, btnFirst, btnPrevious, btnNext, btnLast: BaseRecordForm.
-        private void btnSave_Click(object sender, EventArgs e)
+        // btnNew, btnSave, btnFirst, btnPrevious, btnNext, btnLast: RecordForm.
+        private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!Fields_Valid())
-                return;
+            Delete("هل تريد حذف المصروف بالفعل ؟", () => Deleted(() => expenseController.Delete(Convert.ToInt32(tbId.Text))));
+        }
+        #endregion
+
+        #region Methods
+        protected override string Save()
+        {
+            if (!Fields_Valid(tbNumber.Text, cbExpenseType, "اختر نوع المصروف !", tbMoney.Text))
+                return "failed";
 
             int id = Convert.ToInt32(tbId.Text);
             int expenseTypeId = (int)cbExpenseType.SelectedValue;
             double money = double.Parse(tbMoney.Text);
             id = id == 0 ? expenseController.add(tbNumber.Text.Trim(), expenseTypeId, dtpDate.Value.Date, money, tbDescription.Text)
                          : expenseController.Update(id, tbNumber.Text.Trim(), expenseTypeId, dtpDate.Value.Date, money, tbDescription.Text);
-            Show_Saved(expenseController.getExpenseIndex(id));
+            return Saved(IndexOf(id));
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            Delete_Record(tbId.Text, "هل تريد حذف المصروف بالفعل ؟", () => expenseController.Delete(Convert.ToInt32(tbId.Text)));
-        }
-        #endregion
-
-        #region Methods
         protected override int RecordCount => expenseController.ExpenseList.Count;
 
-        protected override Label PositionLabel => lblPosition;
+        protected override int IndexOf(int id) => expenseController.getExpenseIndex(id);
 
-        protected override string Validate_Fields()
-        {
-            return Check_Fields(tbNumber.Text, cbExpenseType, "اختر نوع المصروف !", tbMoney.Text);
-        }
+        protected override bool IsNew => tbId.Text == "0";
+
+        protected override bool StopsAtEnds => true;
 
         protected override void New_Fields()
         {
@@ -78,10 +78,9 @@ namespace Advanced_JALDELIX.View
             LoadComboBox(cbExpenseType, expenseController.get_ComboBox_ExpenseTypes(), "اختر ...", true);
         }
 
-        public override void RefreshFields(int index)
+        protected override void ShowRecord(int index)
         {
             New_Fields();
-            Position = index;
             Expense expense = expenseController.ExpenseList[index];
             tbId.Text = expense.Id.ToString();
             tbNumber.Text = expense.Number;

@@ -9,7 +9,7 @@ using Z.Data.Model;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_ReceiptIn : BaseRecordForm
+    public partial class FRM_ReceiptIn : RecordForm
     {
         private ReceiptInController receiptInController = new ReceiptInController();
         private CustomerService customerService = new CustomerService();
@@ -38,6 +38,7 @@ namespace Advanced_JALDELIX.View
         public FRM_ReceiptIn()
         {
             InitializeComponent();
+            PositionLabel = lblPosition;
             if (frmReceiptIn == null || frmReceiptIn.IsDisposed)
                 frmReceiptIn = this;
             FormClosed += frmReceiptIn_FormClosed;
@@ -45,7 +46,7 @@ namespace Advanced_JALDELIX.View
         }
 
         #region Events
-        // btnNew, btnFirst, btnPrevious, btnNext, btnLast: BaseRecordForm.
+        // btnNew, btnSave, btnFirst, btnPrevious, btnNext, btnLast: RecordForm.
         private void cbCustomer_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!loading)
@@ -60,10 +61,17 @@ namespace Advanced_JALDELIX.View
                 ReceiptInvoices.Spread(dgvInvoices, left);
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!Fields_Valid())
-                return;
+            Delete("هل تريد حذف السند بالفعل ؟", () => Deleted(() => receiptInController.Delete(Convert.ToInt64(tbId.Text))));
+        }
+        #endregion
+
+        #region Methods
+        protected override string Save()
+        {
+            if (!Fields_Valid(tbNumber.Text, cbCustomer, "اختر العميل !", tbTotalPaid.Text))
+                return "failed";
 
             ReceiptInHeader rh = new ReceiptInHeader
             {
@@ -86,26 +94,18 @@ namespace Advanced_JALDELIX.View
             if (id == 0)
             {
                 ErrorNotification("عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                return;
+                return "failed";
             }
-            Show_Saved(receiptInController.getReceiptInIndex(id));
+            return Saved(receiptInController.getReceiptInIndex(id));
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            Delete_Record(tbId.Text, "هل تريد حذف السند بالفعل ؟", () => receiptInController.Delete(Convert.ToInt64(tbId.Text)));
-        }
-        #endregion
-
-        #region Methods
         protected override int RecordCount => receiptInController.ReceiptInList.Count;
 
-        protected override Label PositionLabel => lblPosition;
+        protected override int IndexOf(int id) => receiptInController.getReceiptInIndex(id);
 
-        protected override string Validate_Fields()
-        {
-            return Check_Fields(tbNumber.Text, cbCustomer, "اختر العميل !", tbTotalPaid.Text);
-        }
+        protected override bool IsNew => tbId.Text == "0";
+
+        protected override bool StopsAtEnds => true;
 
         protected override void New_Fields()
         {
@@ -137,11 +137,10 @@ namespace Advanced_JALDELIX.View
             }
         }
 
-        public override void RefreshFields(int index)
+        protected override void ShowRecord(int index)
         {
             New_Fields();
             loading = true;
-            Position = index;
             ReceiptInHeader rh = receiptInController.ReceiptInList[index];
             tbId.Text = rh.Id.ToString();
             tbNumber.Text = rh.Number;

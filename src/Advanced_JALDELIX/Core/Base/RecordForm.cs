@@ -20,7 +20,15 @@ namespace Advanced_JALDELIX.Core.Base
         protected abstract void ShowRecord(int Index);
         protected abstract void New_Fields();
         protected abstract string Save();
-        protected abstract void DataRefresh();
+        /// <summary>Fills the screen's grid (none on the screens without one).</summary>
+        protected virtual void DataRefresh() { }
+
+        /// <summary>No record is shown (the screens that keep the id in tbId say so from it).</summary>
+        protected virtual bool IsNew => Id == 0;
+
+        /// <summary>Whether first/previous/next/last leave the screen as it is when there is no record to move to
+        /// (FRM_Expense, FRM_ReceiptIn, FRM_ReceiptOut) rather than showing the record at that end again.</summary>
+        protected virtual bool StopsAtEnds => false;
 
         protected void btnNew_Click(object sender, EventArgs e)
         {
@@ -45,28 +53,22 @@ namespace Advanced_JALDELIX.Core.Base
 
         protected void btnFirst_Click(object sender, EventArgs e)
         {
-            Position = 0;
-            RefreshFields(Position);
+            Move_To(0, 0);
         }
 
         protected void btnPrevious_Click(object sender, EventArgs e)
         {
-            if (Position != 0)
-                Position--;
-            RefreshFields(Position);
+            Move_To(Position - 1, Position != 0 ? Position - 1 : Position);
         }
 
         protected void btnNext_Click(object sender, EventArgs e)
         {
-            if (Position < RecordCount - 1)
-                Position++;
-            RefreshFields(Position);
+            Move_To(Position + 1, Position < RecordCount - 1 ? Position + 1 : Position);
         }
 
         protected void btnLast_Click(object sender, EventArgs e)
         {
-            Position = RecordCount - 1;
-            RefreshFields(Position);
+            Move_To(RecordCount - 1, RecordCount - 1);
         }
 
         protected void tbFilter_KeyUp(object sender, KeyEventArgs e)
@@ -92,7 +94,7 @@ namespace Advanced_JALDELIX.Core.Base
         /// <summary>Asks, then deletes the record shown: the result says whether it went, else the message to show.</summary>
         protected void Delete(string question, Func<Tuple<bool, string>> delete)
         {
-            if (Id != 0 && ConfirmNotification(question, "تأكيد عمليه الحذف!") == DialogResult.Yes)
+            if (!IsNew && ConfirmNotification(question, "تأكيد عمليه الحذف!") == DialogResult.Yes)
             {
                 Tuple<bool, string> result = delete();
                 if (result.Item1)
@@ -131,15 +133,53 @@ namespace Advanced_JALDELIX.Core.Base
             return "success";
         }
 
-        protected void RefreshFields(int Index)
+        /// <summary>Shows the record saved, at <paramref name="index"/> in the list, again and says so (the screens without a grid).</summary>
+        protected string Saved(int index)
+        {
+            RefreshFields(index);
+            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            return "success";
+        }
+
+        /// <summary>The checks of a receipt or an expense: a number, a choice in <paramref name="comboBox"/> (else
+        /// <paramref name="chooseMessage"/>), an amount above zero; shows what stops the save and says whether it may go on.</summary>
+        protected static bool Fields_Valid(string number, ComboBox comboBox, string chooseMessage, string amount)
+        {
+            string ErrorText = string.Empty;
+            double money;
+
+            if (string.IsNullOrEmpty(number.Trim()))
+                ErrorText += "رقم السند لا يجب أن يكون فارغا !" + Environment.NewLine;
+            if (comboBox.SelectedValue == null || (int)comboBox.SelectedValue < 1)
+                ErrorText += chooseMessage + Environment.NewLine;
+            if (!double.TryParse(amount, out money) || money <= 0)
+                ErrorText += "المبلغ يجب أن يكون رقما أكبر من الصفر !" + Environment.NewLine;
+
+            if (ErrorText == string.Empty)
+                return true;
+            MessageBox.Show(ErrorText, "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            return false;
+        }
+
+        /// <summary>Moves to <paramref name="index"/> when there is a record there; the set-up screens move to <paramref name="kept"/>
+        /// (the same, or where they stand at an end) and show it again.</summary>
+        private void Move_To(int index, int kept)
+        {
+            if (!StopsAtEnds)
+                Position = index = kept;
+            RefreshFields(index);
+        }
+
+        public void RefreshFields(int Index)
         {
             if (Index < 0 || Index >= RecordCount)
                 return;
+            Position = Index;
             ShowRecord(Index);
             Refresh_lblPosition();
         }
 
-        private void Refresh_lblPosition()
+        public void Refresh_lblPosition()
         {
             PositionLabel.Text = RecordCount == 0 ? "0 / 0" : (Position + 1) + " / " + RecordCount;
         }
