@@ -79,25 +79,8 @@ namespace Advanced_JALDELIX.View
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (ConfirmNotification("هل تريد حذف الحساب بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = accountChartService.Delete(account.Id);
-            switch (result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    Close();
-                    break;
-
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-
-                default:
-                    ErrorNotification(result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف الحساب بالفعل ؟", () => accountChartService.Delete(account.Id)))
+                Close();
         }
         #endregion
 

@@ -67,22 +67,10 @@ namespace Advanced_JALDELIX.View
         {
             if (string.IsNullOrEmpty(tbId.Text))
                 return;
-            if (ConfirmNotification("هل تريد حذف المجموعة بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-            string Result = category.Delete(int.Parse(tbId.Text));
-            switch (Result)
+            if (ConfirmDelete("هل تريد حذف المجموعة بالفعل ؟", () => category.Delete(int.Parse(tbId.Text))))
             {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                    break;
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-                default:
-                    ErrorNotification(Result, "خطأ");
-                    break;
+                DataRefresh();
+                New_Fields();
             }
         }
 

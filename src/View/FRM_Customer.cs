@@ -55,16 +55,8 @@ namespace Advanced_JALDELIX.View
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (tbId.Text == "0" || ConfirmNotification("هل تريد حذف العميل بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-            string result = customerService.Delete(int.Parse(tbId.Text));
-            if (result == "Success")
-            {
-                SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+            if (tbId.Text != "0" && ConfirmDelete("هل تريد حذف العميل بالفعل ؟", () => customerService.Delete(int.Parse(tbId.Text))))
                 New_Fields();
-            }
-            else
-                ErrorNotification(result == "Failed" ? "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." : result, "خطأ");
         }
 
         private void btnFirst_Click(object sender, EventArgs e)

@@ -71,25 +71,10 @@ namespace Advanced_JALDELIX.View
             if (tbId.Text == "0")
                 return;
 
-            if (ConfirmNotification("هل تريد حذف البند بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = incomeTypeController.Delete(Convert.ToInt32(tbId.Text));
-            switch (result)
+            if (ConfirmDelete("هل تريد حذف البند بالفعل ؟", () => incomeTypeController.Delete(Convert.ToInt32(tbId.Text))))
             {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                    break;
-
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-
-                default:
-                    ErrorNotification(result, "خطأ");
-                    break;
+                DataRefresh();
+                New_Fields();
             }
         }
 

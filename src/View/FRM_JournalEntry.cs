@@ -136,25 +136,8 @@ namespace Advanced_JALDELIX.View
             if (journalEntry == null)
                 return;
 
-            if (ConfirmNotification("هل تريد حذف القيد بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = new JournalEntryController().Delete((int)journalEntry.Id);
-            switch (result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    New_Fields();
-                    break;
-
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-
-                default:
-                    ErrorNotification(result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف القيد بالفعل ؟", () => new JournalEntryController().Delete((int)journalEntry.Id)))
+                New_Fields();
         }
         #endregion
 

@@ -64,25 +64,8 @@ namespace Advanced_JALDELIX.View
             if (dgvJournalEntries.CurrentRow == null)
                 return;
 
-            if (ConfirmNotification("هل تريد حذف القيد بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = new JournalEntryController().Delete(Convert.ToInt32(dgvJournalEntries.CurrentRow.Cells["JournalEntryHeaderID"].Value));
-            switch (result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    break;
-
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-
-                default:
-                    ErrorNotification(result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف القيد بالفعل ؟", () => new JournalEntryController().Delete(Convert.ToInt32(dgvJournalEntries.CurrentRow.Cells["JournalEntryHeaderID"].Value))))
+                DataRefresh();
         }
         #endregion
 

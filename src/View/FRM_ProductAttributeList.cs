@@ -56,22 +56,8 @@ namespace Advanced_JALDELIX.View
         {
             if (dgvAttributes.CurrentRow == null)
                 return;
-            if (ConfirmNotification("هل تريد حذف الخاصية بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-            string Result = new ProductAttributeService().Delete(Convert.ToInt32(dgvAttributes.CurrentRow.Cells["Id"].Value));
-            switch (Result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    break;
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-                default:
-                    ErrorNotification(Result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف الخاصية بالفعل ؟", () => new ProductAttributeService().Delete(Convert.ToInt32(dgvAttributes.CurrentRow.Cells["Id"].Value))))
+                DataRefresh();
         }
 
         private void DataRefresh()

@@ -69,22 +69,8 @@ namespace Advanced_JALDELIX.View
         {
             if (dgvProducts.CurrentRow == null)
                 return;
-            if (ConfirmNotification("هل تريد حذف المنتج بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-            string Result = product.Delete(Convert.ToInt32(dgvProducts.CurrentRow.Cells["ID"].Value));
-            switch (Result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    break;
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-                default:
-                    ErrorNotification(Result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف المنتج بالفعل ؟", () => product.Delete(Convert.ToInt32(dgvProducts.CurrentRow.Cells["ID"].Value))))
+                DataRefresh();
         }
 
         private void DataRefresh()

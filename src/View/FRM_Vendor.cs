@@ -59,23 +59,8 @@ namespace Advanced_JALDELIX.View
         {
             if (tbId.Text == "0")
                 return;
-            if (ConfirmNotification("هل تريد حذف المورد بالفعل ؟", "تأكيد عمليه الحذف!") != DialogResult.Yes)
-                return;
-
-            string result = vendorService.Delete(Convert.ToInt32(tbId.Text));
-            switch (result)
-            {
-                case "Success":
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    New_Fields();
-                    break;
-                case "Failed":
-                    ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
-                    break;
-                default:
-                    ErrorNotification(result, "خطأ");
-                    break;
-            }
+            if (ConfirmDelete("هل تريد حذف المورد بالفعل ؟", () => vendorService.Delete(Convert.ToInt32(tbId.Text))))
+                New_Fields();
         }
 
         private void btnPrevious_Click(object sender, EventArgs e)

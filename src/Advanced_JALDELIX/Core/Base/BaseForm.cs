@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -78,6 +79,24 @@ namespace Advanced_JALDELIX.Core.Base
         public DialogResult ConfirmNotification(string message, string caption)
         {
             return MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, ArabicOptions);
+        }
+
+        /// <summary>
+        /// Asks <paramref name="question"/>; on Yes runs the service's Delete and says how it went: "Success",
+        /// "Failed", or the service's own reason. True when the record is deleted.
+        /// </summary>
+        public bool ConfirmDelete(string question, Func<string> delete)
+        {
+            if (ConfirmNotification(question, "تأكيد عمليه الحذف!") != DialogResult.Yes)
+                return false;
+            string result = delete();
+            if (result == "Success")
+            {
+                SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
+                return true;
+            }
+            ErrorNotification(result == "Failed" ? "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." : result, "خطأ");
+            return false;
         }
 
         /// <summary>
