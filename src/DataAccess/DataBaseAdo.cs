@@ -20,8 +20,6 @@ namespace Advanced_JALDELIX.DataBaseAccess
 {
     static class DataBaseAdo
     {
-        static string _DatabaseName => new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AdvancedJALDELIX_WinForms_SqlClient"].ConnectionString).Database;
-        static string SqlQuote(string value) => value?.Replace("'", "''");
         // Runs Debian's pg_dump / pg_restore on the program's database; a failure throws with what the tool printed.
         static void RunPgTool(string tool, string arguments)
         {
@@ -47,8 +45,6 @@ namespace Advanced_JALDELIX.DataBaseAccess
         {
             try
             {
-                string UserPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-
                 // The database's objects are dropped and made again from the file, so the rows saved after it are gone.
                 RunPgTool("pg_restore", "--clean --if-exists --single-transaction \"" + FilePath + "\"");
             }

@@ -122,20 +122,14 @@ namespace Advanced_JALDELIX.View
         #endregion
 
         #region Methods
-        private static double Number(object value)
-        {
-            double.TryParse(Convert.ToString(value), out double number);
-            return number;
-        }
-
         private IEnumerable<DataGridViewRow> Lines => dgvPurchase.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["ProductId"].Value != null);
 
         public void CalculateOverAllTotals()
         {
             foreach (DataGridViewRow row in Lines)
-                row.Cells["Total"].Value = Number(row.Cells["Quantity"].Value) * (Number(row.Cells["Price"].Value) - Number(row.Cells["Discount"].Value));
-            double totalBefore = Lines.Sum(r => Number(r.Cells["Total"].Value));
-            double totalDiscount = Number(tbDiscountFixed.Text) + totalBefore * Number(tbDiscountPercent.Text) / 100;
+                row.Cells["Total"].Value = HelperController.ToNumber(row.Cells["Quantity"].Value) * (HelperController.ToNumber(row.Cells["Price"].Value) - HelperController.ToNumber(row.Cells["Discount"].Value));
+            double totalBefore = Lines.Sum(r => HelperController.ToNumber(r.Cells["Total"].Value));
+            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + totalBefore * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
             tbTotalBefore.Text = totalBefore.ToString();
             tbTotalDiscount.Text = totalDiscount.ToString();
             tbTotalAfter.Text = (totalBefore - totalDiscount).ToString();
@@ -174,11 +168,11 @@ namespace Advanced_JALDELIX.View
                 Number = tbNumber.Text,
                 Date = dtpDate.Value.Date,
                 Note = tbNote.Text,
-                TotalBefore = Number(tbTotalBefore.Text),
-                DiscountFixed = Number(tbDiscountFixed.Text),
-                DiscountPercent = Number(tbDiscountPercent.Text),
-                TotalDiscount = Number(tbTotalDiscount.Text),
-                TotalAfter = Number(tbTotalAfter.Text),
+                TotalBefore = HelperController.ToNumber(tbTotalBefore.Text),
+                DiscountFixed = HelperController.ToNumber(tbDiscountFixed.Text),
+                DiscountPercent = HelperController.ToNumber(tbDiscountPercent.Text),
+                TotalDiscount = HelperController.ToNumber(tbTotalDiscount.Text),
+                TotalAfter = HelperController.ToNumber(tbTotalAfter.Text),
                 UserId = WorkContext.CurrentUser.UserID,
                 BranchId = WorkContext.CurrentBranch.Id,
                 CompanyId = WorkContext.CurrentCompany.Id
@@ -188,9 +182,9 @@ namespace Advanced_JALDELIX.View
                 ProductId = Convert.ToInt64(r.Cells["ProductId"].Value),
                 UnitId = ProductService.get_ComboBox_UnitsForProduct(Convert.ToInt64(r.Cells["ProductId"].Value)).Select(x => x.Value).FirstOrDefault(),
                 StoreId = Convert.ToInt32(r.Cells["StoreId"].Value ?? cbCompanyStore.SelectedValue),
-                Count = Number(r.Cells["Quantity"].Value),
-                Price = Number(r.Cells["Price"].Value),
-                Discount = Number(r.Cells["Discount"].Value)
+                Count = HelperController.ToNumber(r.Cells["Quantity"].Value),
+                Price = HelperController.ToNumber(r.Cells["Price"].Value),
+                Discount = HelperController.ToNumber(r.Cells["Discount"].Value)
             }).ToList();
 
             int id = ph.Id == 0 ? purchaseOrderController.add(ph, pd) : purchaseOrderController.Update(ph, pd);

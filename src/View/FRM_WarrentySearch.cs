@@ -76,7 +76,6 @@ namespace Advanced_JALDELIX.View
             }
             SalesInvoiceDetail detail = salesInvoiceDetails[dgvSalesInvoiceDetails.CurrentRow.Index];
             DateTime expireDate = detail.SalesInvoiceHeader.Date.AddDays(detail.Product.WarrentyperiodInDays);
-            double.TryParse(tbShippingCost.Text, out double shippingCost);
             long id = warrentyController.add(new Warrenty
             {
                 CustomerId = detail.SalesInvoiceHeader.CustomerId,
@@ -86,7 +85,7 @@ namespace Advanced_JALDELIX.View
                 AvaliableDurationInWarrentyForCustomer = (expireDate - DateTime.Today).Days + " يوم",
                 ExpectedDeliveryDateForCustomer = dtpExpectedDelivery.Value.Date,
                 WarrentyExpireDateForCustomer = expireDate,
-                ShippingCostForCustomer = shippingCost
+                ShippingCostForCustomer = HelperController.ToNumber(tbShippingCost.Text)
             });
             MessageBox.Show("تم تسجيل الضمان بنجاح - رقم السجل : " + id, "رسالة", MessageBoxButtons.OK, MessageBoxIcon.None);
         }

@@ -56,12 +56,6 @@ namespace Advanced_JALDELIX.View
             return 0;
         }
 
-        private static double Number(TextBox tb)
-        {
-            double.TryParse(tb.Text, out double value);
-            return value;
-        }
-
         /// <summary>Moves the claim chosen in the grid on to its next step, and saves it.</summary>
         private void MoveOn(DataGridView dgv, Action<Warrenty> change)
         {
@@ -104,7 +98,7 @@ namespace Advanced_JALDELIX.View
                 wy.IsSendToVendor = true;
                 wy.WarrentySendDateToVendor = dtpSendDate.Value.Date;
                 wy.ExpectedReciptDateFromVendor = dtpExpectedRecipt.Value.Date;
-                wy.WarrentySendCostToVendor = Number(tbSendCost);
+                wy.WarrentySendCostToVendor = HelperController.ToNumber(tbSendCost.Text);
             });
         }
 
@@ -114,8 +108,8 @@ namespace Advanced_JALDELIX.View
             {
                 wy.IsReciptFromVendor = true;
                 wy.WarrentyReciptDateFromVendor = dtpReciptFromVendor.Value.Date;
-                wy.WarrentySendCostsFromVendorToCompany = Number(tbCostsFromVendor);
-                wy.AdditinalMaintenanceCostsToVendor = Number(tbAdditionalCostsToVendor);
+                wy.WarrentySendCostsFromVendorToCompany = HelperController.ToNumber(tbCostsFromVendor.Text);
+                wy.AdditinalMaintenanceCostsToVendor = HelperController.ToNumber(tbAdditionalCostsToVendor.Text);
                 wy.WarrentyDetailsToVendor = tbDetails.Text;
             });
         }
@@ -126,7 +120,7 @@ namespace Advanced_JALDELIX.View
             {
                 wy.IsReciptToCustomer = true;
                 wy.WarrentyReciptDateToCustomer = dtpDeliveryDate.Value.Date;
-                wy.AdditionalMaintenanceCostFromCustomer = Number(tbCostFromCustomer);
+                wy.AdditionalMaintenanceCostFromCustomer = HelperController.ToNumber(tbCostFromCustomer.Text);
             });
         }
 

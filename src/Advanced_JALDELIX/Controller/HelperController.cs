@@ -15,6 +15,13 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
+        // الرقم المكتوب فى خانة أو خلية ، وصفر لما ليس برقم
+        public static double ToNumber(object value)
+        {
+            double.TryParse(Convert.ToString(value), out double number);
+            return number;
+        }
+
         // ضبط الأرقام العشرية
         public static void OnKeyPress_Validate_Decimal(object sender, KeyPressEventArgs e)
         {

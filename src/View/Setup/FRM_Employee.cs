@@ -209,27 +209,27 @@ namespace Advanced_JALDELIX.View
                 CycleId = cbSalaryDurationPayment.SelectedValue as int?,
                 WorkStartTime = dtpStartWorkingHour.Value,
                 WorkEndTime = dtpEndWorkingHour.Value,
-                NoWorkDaysPerWeek = (int)Number(tbNoOfWorkDays.Text),
-                NoWorkHoursPerDays = tbNumberDailyWorkHours.Text.Contains(":") ? TimeSpan.Parse(tbNumberDailyWorkHours.Text).TotalHours : Number(tbNumberDailyWorkHours.Text),
+                NoWorkDaysPerWeek = (int)HelperController.ToNumber(tbNoOfWorkDays.Text),
+                NoWorkHoursPerDays = tbNumberDailyWorkHours.Text.Contains(":") ? TimeSpan.Parse(tbNumberDailyWorkHours.Text).TotalHours : HelperController.ToNumber(tbNumberDailyWorkHours.Text),
                 IsPartner = chIsPartner.Checked,
-                FixedSalary = Number(tbFixedSalaryAmount.Text),
-                BasicSalary = Number(tbBasicSalary.Text),
+                FixedSalary = HelperController.ToNumber(tbFixedSalaryAmount.Text),
+                BasicSalary = HelperController.ToNumber(tbBasicSalary.Text),
                 IsHasPercentSalary = chHasPercent.Checked,
                 SalaryPercentWorkId = chHasPercent.Checked ? cbPercentForWork.SelectedValue as int? : null,
-                PercentSalary = Number(tbPercentAmount.Text),
-                MaxSolfa = Number(tbMaxSolfa.Text),
+                PercentSalary = HelperController.ToNumber(tbPercentAmount.Text),
+                MaxSolfa = HelperController.ToNumber(tbMaxSolfa.Text),
                 IsHasInsurance = chHasInsurance.Checked,
-                InsuranceAmount = Number(tbInsuranceAmount.Text),
+                InsuranceAmount = HelperController.ToNumber(tbInsuranceAmount.Text),
                 IsInsuranceCompanyClaimPercent = chIsHasCompanyClaim.Checked,
-                InsuranceCompanyClaim = Number(tbInsuranceCompanyClaim.Text),
+                InsuranceCompanyClaim = HelperController.ToNumber(tbInsuranceCompanyClaim.Text),
                 IsHasSickDays = chSick.Checked,
-                SickDaysCountInHours = (int)Number(tbSickVacationHour.Text),
-                SickDaysMonths = (int)Number(tbSickVacationMonths.Text),
-                SickDaysMaxInHours = (int)Number(tbMaxSickAbsent.Text),
+                SickDaysCountInHours = (int)HelperController.ToNumber(tbSickVacationHour.Text),
+                SickDaysMonths = (int)HelperController.ToNumber(tbSickVacationMonths.Text),
+                SickDaysMaxInHours = (int)HelperController.ToNumber(tbMaxSickAbsent.Text),
                 IsHasHolidays = chVacation.Checked,
-                HolidaysCountInHours = (int)Number(tbVacationHours.Text),
-                HolidaysMonths = (int)Number(tbVacationMonths.Text),
-                HolidaysMaxInHours = (int)Number(tbMaxVacationHours.Text),
+                HolidaysCountInHours = (int)HelperController.ToNumber(tbVacationHours.Text),
+                HolidaysMonths = (int)HelperController.ToNumber(tbVacationMonths.Text),
+                HolidaysMaxInHours = (int)HelperController.ToNumber(tbMaxVacationHours.Text),
             };
             var degrees = Employee.get_ComboBox_Degrees();
             foreach (DataGridViewRow row in dgvSkills.Rows)
@@ -254,7 +254,7 @@ namespace Advanced_JALDELIX.View
                 employee.EmployeeDeductions.Add(new EmployeeDeduction
                 {
                     DeductionId = int.Parse(row.Cells["ColID"].Value.ToString()),
-                    Amount = Number(row.Cells["ColCost"].Value.ToString()),
+                    Amount = HelperController.ToNumber(row.Cells["ColCost"].Value.ToString()),
                 });
 
             if (employee.Id == 0 ? Employee.IsEmployeePresent_For_New(employee.Name) : Employee.IsEmployeePresent_For_Update(employee.Id, employee.Name))
@@ -273,12 +273,6 @@ namespace Advanced_JALDELIX.View
                 m_result = "success";
             }
             return m_result;
-        }
-
-        static double Number(string text)
-        {
-            double value;
-            return double.TryParse(text, out value) ? value : 0;
         }
 
         static byte[] ImageBytes(System.Drawing.Image image)
