@@ -91,36 +91,37 @@ namespace Advanced_JALDELIX.Core.Base
             RefreshFields(Position);
         }
 
-        /// <summary>Asks, then deletes the record shown: the result says whether it went, else the message to show.</summary>
-        protected void Delete(string question, Func<Tuple<bool, string>> delete)
+        /// <summary>Asks, then deletes the record shown through <see cref="BaseForm.ConfirmDelete"/>, and shows the list without it.</summary>
+        protected void Delete(string question, Func<string> delete)
         {
-            if (!IsNew && ConfirmNotification(question, "تأكيد عمليه الحذف!") == DialogResult.Yes)
+            if (!IsNew && ConfirmDelete(question, delete))
             {
-                Tuple<bool, string> result = delete();
-                if (result.Item1)
-                {
-                    SuccessNotification("تمت عملية الحذف بنجاح .", "رسالة");
-                    DataRefresh();
-                    New_Fields();
-                }
-                else
-                    ErrorNotification(result.Item2, "خطأ");
+                DataRefresh();
+                New_Fields();
             }
         }
 
-        /// <summary>The result of a service's Delete that answers "Success" or "Failed" (or throws while the record is in use).</summary>
-        protected static Tuple<bool, string> Deleted(Func<string> delete)
+        /// <summary>The same for a service whose Delete says whether it went, else the message to show.</summary>
+        protected void Delete(string question, Func<Tuple<bool, string>> delete)
         {
-            string result;
+            Delete(question, () =>
+            {
+                Tuple<bool, string> result = delete();
+                return result.Item1 ? "Success" : result.Item2;
+            });
+        }
+
+        /// <summary>The answer of a service's Delete, or, when it throws while the record is in use, the message saying so.</summary>
+        protected static string Deleted(Func<string> delete)
+        {
             try
             {
-                result = delete();
+                return delete();
             }
             catch (Exception)
             {
-                result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+                return "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
             }
-            return Tuple.Create(result == "Success", result == "Failed" ? "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." : result);
         }
 
         /// <summary>Shows the record saved (Id) in its place and says so.</summary>
