@@ -175,9 +175,7 @@ namespace Advanced_JALDELIX.View
         private void CalculateTotals()
         {
             double totalBefore = dgvPurchase.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells["Total"].Value));
-            double.TryParse(tbDiscountFixed.Text, out double discountFixed);
-            double.TryParse(tbDiscountPercent.Text, out double discountPercent);
-            double totalDiscount = discountFixed + totalBefore * discountPercent / 100;
+            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + totalBefore * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
             tbTotalBefore.Text = totalBefore.ToString();
             tbTotalDiscount.Text = totalDiscount.ToString();
             tbTotalAfter.Text = (totalBefore - totalDiscount).ToString();

@@ -271,11 +271,8 @@ namespace Advanced_JALDELIX.View
 
         private void Calculate_Totals()
         {
-            double fixedDiscount, percent;
-            double.TryParse(tbDiscountFixed.Text, out fixedDiscount);
-            double.TryParse(tbDiscountPercent.Text, out percent);
             double before = lines.Sum(x => x.Total);
-            double totalDiscount = fixedDiscount + before * percent / 100;
+            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + before * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
             lblTotalBefore.Text = before.ToString();
             lblTotalDiscount.Text = totalDiscount.ToString();
             lblTotalAfter.Text = (before - totalDiscount).ToString();
