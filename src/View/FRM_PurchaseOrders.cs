@@ -48,6 +48,7 @@ namespace Advanced_JALDELIX.View
             ProductId.DataSource = new ProductService().get_ComboBox_Products(false);
             StoreId.DataSource = stores;
             dgvPurchase.CellFormatting += FRM_Purchase.dgvPurchase_CellFormatting;
+            Shown += Totals_Changed;
             New_Fields();
             DataRefresh();
         }

@@ -191,6 +191,7 @@ namespace Advanced_JALDELIX.View
             ribbonPageالاعدادات.Visible = false;
             ribbonPageالضمانات.Visible = false;
             ribbonPageالموظفين.Visible = false;
+            ribbonPageالمخازن.Visible = false;
             rpgReports.Visible = false;
             BVCbtnBackup.Enabled = false;
             BVCbtnRestore.Enabled = false;

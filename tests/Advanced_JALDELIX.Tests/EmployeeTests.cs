@@ -44,7 +44,8 @@ namespace Advanced_JALDELIX.Tests
             Set(form, "cbSalaryDurationPayment", 2);
             Set(form, "tbFixedSalaryAmount", "6000");
             Set(form, "tbBasicSalary", "5000");
-            Set(form, "tbPercentAmount", "0");
+            if (Field<TextBox>(form, "tbPercentAmount").Enabled)
+                Set(form, "tbPercentAmount", "0");
             Set(form, "tbNoOfWorkDays", "6");
             Field<TabControl>(form, "tabEmployee").SelectedTab = Field<TabPage>(form, "tabSalary");
             Set(form, "dtpStartWorkingHour", DateTime.Today.AddHours(8));
@@ -104,7 +105,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Contains(Field<DataGridView>(form, "dgvEmployees").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Name"].Value == name);
 
                 Handle(form, "btnNew_ItemClick");
-                Assert.Equal("", Field<TextBox>(form, "tbName").Text);
+                Assert.Equal(("", "0"), (Field<TextBox>(form, "tbName").Text, Field<TextBox>(form, "tbPercentAmount").Text));
                 form.refreshFields(new EmployeeController().getEmployeeIndex(saved.Id));
                 Assert.Equal(name, Field<TextBox>(form, "tbName").Text);
                 Assert.Equal(jobId, Field<ComboBox>(form, "cbJob").SelectedValue);

@@ -283,10 +283,10 @@ namespace Advanced_JALDELIX.Tests
             Run(() => Handle(form, "dgvPurchaseOrderPrepare_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[cheap.ToString()].Index, submit)), f =>
             {
                 FRM_PurchaseOrders order = (FRM_PurchaseOrders)f;
-                line = new[] { order.cbVendor.SelectedValue, order.dgvPurchase.Rows[0].Cells["ProductId"].Value, Convert.ToDouble(order.dgvPurchase.Rows[0].Cells["Price"].Value) };
+                line = new[] { order.cbVendor.SelectedValue, order.dgvPurchase.Rows[0].Cells["ProductId"].Value, Convert.ToDouble(order.dgvPurchase.Rows[0].Cells["Price"].Value), Field<TextBox>(order, "tbTotalBefore").Text };
                 order.Close();
             });
-            Assert.Equal(new object[] { cheap, product.Id, 6.0 }, line);
+            Assert.Equal(new object[] { cheap, product.Id, 6.0, "6" }, line);
             form.Close();
         }
 

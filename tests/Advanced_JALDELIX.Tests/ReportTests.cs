@@ -18,7 +18,7 @@ namespace Advanced_JALDELIX.Tests
     [Collection("db")]
     public class ReportTests
     {
-        /// <summary>A store, a category, two products (one never sold), a customer and a vendor made through their
+        /// <summary>A store, a category, two products (one never sold, and not active as the product screen saves it by default), a customer and a vendor made through their
         /// services (the vendor through the instance whose list the report screen reads); a purchase of 10 × 5 fully
         /// paid (PurchaseService); a sale of 4 × 8 with 20 paid, written with EF as SalesInvoiceService's slow path
         /// writes it (that path fails here for want of a StockTotal row).</summary>
@@ -36,7 +36,7 @@ namespace Advanced_JALDELIX.Tests
             w.CategoryId = new CategoryController().add(new ProductCategory { Name = SignedIn.Unique("أجهزة"), IsActive = true });
             long AddProduct(string name) => new ProductService().add(new ModelPrepareProduct
             {
-                Product = new Product { Name = name, Code = SignedIn.Unique("P"), ProductCategoryId = w.CategoryId, ProductOptionId = 1, PricingMethod = 1, IsActive = true, EnterDate = DateTime.Today, Level1CalculationTypeId = 1, Level1Value = 8 },
+                Product = new Product { Name = name, Code = SignedIn.Unique("P"), ProductCategoryId = w.CategoryId, ProductOptionId = 1, PricingMethod = 1, IsActive = name == w.Product, EnterDate = DateTime.Today, Level1CalculationTypeId = 1, Level1Value = 8 },
                 Units = new List<ModelProductUnit> { new ModelProductUnit { UnitId = 2, IsMaster = true, Value = 1, IsMasterBuy = true, IsMasterSale = true } },
                 ProductStoreOpeningBalance = new List<ModelProductOpeningBalance>(),
                 ProductSerials = new List<ModelProductSerial>()

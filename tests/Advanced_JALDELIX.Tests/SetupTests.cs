@@ -170,7 +170,8 @@ namespace Advanced_JALDELIX.Tests
             {
                 DoubleClickRow(f, "dgvUsers", name);
                 Assert.Equal(name, Field<TextBox>(f, "tbName").Text);
-                Set(f, "CustomerView", true);
+                foreach (string role in new[] { "CustomerView", "MenuStock", "MenuEmployee" })
+                    Set(f, role, true);
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(f, "btnSave_ItemClick")));
 
                 Set(f, "tbName", "admin");
@@ -181,7 +182,7 @@ namespace Advanced_JALDELIX.Tests
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                Assert.Equal(new[] { "CustomerView" }, db.UserRoles.Include("Role").Where(x => x.UserId == userId).Select(x => x.Role.Name).ToArray());
+                Assert.Equal(new[] { "CustomerView", "MenuEmployee", "MenuStock" }, db.UserRoles.Include("Role").Where(x => x.UserId == userId).Select(x => x.Role.Name).OrderBy(x => x).ToArray());
                 Assert.Equal(name, db.Users.Find(userId).UserName);
                 Assert.True(db.RoleGroups.Any(x => x.Name == group));
             }

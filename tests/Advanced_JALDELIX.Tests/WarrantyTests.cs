@@ -118,6 +118,8 @@ namespace Advanced_JALDELIX.Tests
                     Assert.False(Shows(grids[i], id));
                     Assert.True(Shows(grids[i + 1], id));
                 }
+                DataGridViewRow delivered = Row(grids[3], id).OwningRow;
+                Assert.Equal(new[] { sold.Serial, sold.SalesInvoiceHeader.Customer.Name }, new[] { "Serial", "CustomerName" }.Select(p => (string)delivered.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == p).Value));
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Warrenty claim = db.Warrenties.Find((int)id);

@@ -134,6 +134,8 @@ namespace Advanced_JALDELIX.View
             this.MenuAccounts = new System.Windows.Forms.CheckBox();
             this.MenuPurchaseSale = new System.Windows.Forms.CheckBox();
             this.MenuMain = new System.Windows.Forms.CheckBox();
+            this.MenuStock = new System.Windows.Forms.CheckBox();
+            this.MenuEmployee = new System.Windows.Forms.CheckBox();
             this.gbServices = new System.Windows.Forms.GroupBox();
             this.dbRestore = new System.Windows.Forms.CheckBox();
             this.dbBackUp = new System.Windows.Forms.CheckBox();
@@ -1215,9 +1217,11 @@ namespace Advanced_JALDELIX.View
             this.gbMenu.Controls.Add( this.MenuAccounts );
             this.gbMenu.Controls.Add( this.MenuPurchaseSale );
             this.gbMenu.Controls.Add( this.MenuMain );
+            this.gbMenu.Controls.Add( this.MenuStock );
+            this.gbMenu.Controls.Add( this.MenuEmployee );
             this.gbMenu.Location = new System.Drawing.Point( 289, 6 );
             this.gbMenu.Name = "gbMenu";
-            this.gbMenu.Size = new System.Drawing.Size( 241, 115 );
+            this.gbMenu.Size = new System.Drawing.Size( 241, 138 );
             this.gbMenu.TabIndex = 13;
             this.gbMenu.TabStop = false;
             this.gbMenu.Text = " القوائم ";
@@ -1291,6 +1295,20 @@ namespace Advanced_JALDELIX.View
             this.MenuMain.TabIndex = 0;
             this.MenuMain.Text = "الرئيسية";
             this.MenuMain.UseVisualStyleBackColor = true;
+            // 
+            // MenuStock
+            // 
+            this.MenuStock.AutoSize = true;
+            this.MenuStock.Location = new System.Drawing.Point( 23, 88 );
+            this.MenuStock.Name = "MenuStock";
+            this.MenuStock.Text = "المخازن";
+            // 
+            // MenuEmployee
+            // 
+            this.MenuEmployee.AutoSize = true;
+            this.MenuEmployee.Location = new System.Drawing.Point( 154, 111 );
+            this.MenuEmployee.Name = "MenuEmployee";
+            this.MenuEmployee.Text = "الموظفين";
             // 
             // gbServices
             // 
@@ -1536,6 +1554,8 @@ namespace Advanced_JALDELIX.View
         private System.Windows.Forms.CheckBox MenuAccounts;
         private System.Windows.Forms.CheckBox MenuPurchaseSale;
         private System.Windows.Forms.CheckBox MenuMain;
+        private System.Windows.Forms.CheckBox MenuStock;
+        private System.Windows.Forms.CheckBox MenuEmployee;
         private System.Windows.Forms.GroupBox gbServices;
         private System.Windows.Forms.CheckBox dbRestore;
         private System.Windows.Forms.CheckBox dbBackUp;

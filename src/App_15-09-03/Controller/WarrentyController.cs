@@ -72,6 +72,8 @@ namespace Advanced_JALDELIX.Controller
                     {
                         ID = x.Id,
                         ProductName = x.Product.Name,
+                        Serial = x.Serial,
+                        CustomerName = x.Customer.Name,
                         Date = x.WarrentyReciptDateToCustomer,
                         AdditionalMaintenanceCostFromCustomer = x.AdditionalMaintenanceCostFromCustomer
                     })

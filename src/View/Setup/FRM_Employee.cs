@@ -147,6 +147,7 @@ namespace Advanced_JALDELIX.View
             chVacation_CheckedChanged(chVacation, EventArgs.Empty);
             chSick_CheckedChanged(chSick, EventArgs.Empty);
             chHasPercent_CheckedChanged(chHasPercent, EventArgs.Empty);
+            tbPercentAmount.Text = "0";
             dtpStartWorkingHour_ValueChanged(dtpStartWorkingHour, EventArgs.Empty);
         }
 

@@ -24,7 +24,7 @@ namespace Advanced_JALDELIX.Core.Base
         /// Mono names a column that a DataGridView generates from its DataSource after the property's DisplayName
         /// (Windows Forms after the property): the screens look these columns up by the property's name. Mono also
         /// generates the columns again when the form is shown: a column generated again keeps what the screen set
-        /// on the one it replaces (hidden, read-only).
+        /// on the one it replaces (hidden, read-only, header).
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -54,6 +54,7 @@ namespace Advanced_JALDELIX.Core.Base
                     {
                         column.Visible = old.Visible;
                         column.ReadOnly = old.ReadOnly;
+                        column.HeaderText = old.HeaderText;
                     }
                 };
             }

@@ -121,7 +121,7 @@ namespace Z.Data.Migrations
                                         WHERE d."ProductId" = p."Id" AND h."CompanyId" = company_id
                                           AND (branch_id IS NULL OR h."BranchId" = branch_id)
                                           AND (store_id IS NULL OR d."StoreId" = store_id)) last_sale
-                    WHERE p."IsActive" AND (category_id IS NULL OR p."ProductCategoryId" = category_id)
+                    WHERE (category_id IS NULL OR p."ProductCategoryId" = category_id)
                       AND (last_sale.date IS NULL OR (period IS NOT NULL AND last_sale.date < CURRENT_DATE - period))
                     ORDER BY last_sale.date NULLS FIRST, p."Name"
                 $$
