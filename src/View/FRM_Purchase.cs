@@ -174,11 +174,7 @@ namespace Advanced_JALDELIX.View
         #region Methods
         private void CalculateTotals()
         {
-            double totalBefore = dgvPurchase.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells["Total"].Value));
-            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + totalBefore * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
-            tbTotalBefore.Text = totalBefore.ToString();
-            tbTotalDiscount.Text = totalDiscount.ToString();
-            tbTotalAfter.Text = (totalBefore - totalDiscount).ToString();
+            HelperController.ShowTotals(dgvPurchase.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells["Total"].Value)), tbDiscountFixed, tbDiscountPercent, tbTotalBefore, tbTotalDiscount, tbTotalAfter);
         }
 
         private string Validate_Fields()

@@ -129,11 +129,7 @@ namespace Advanced_JALDELIX.View
         {
             foreach (DataGridViewRow row in Lines)
                 row.Cells["Total"].Value = HelperController.ToNumber(row.Cells["Quantity"].Value) * (HelperController.ToNumber(row.Cells["Price"].Value) - HelperController.ToNumber(row.Cells["Discount"].Value));
-            double totalBefore = Lines.Sum(r => HelperController.ToNumber(r.Cells["Total"].Value));
-            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + totalBefore * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
-            tbTotalBefore.Text = totalBefore.ToString();
-            tbTotalDiscount.Text = totalDiscount.ToString();
-            tbTotalAfter.Text = (totalBefore - totalDiscount).ToString();
+            HelperController.ShowTotals(Lines.Sum(r => HelperController.ToNumber(r.Cells["Total"].Value)), tbDiscountFixed, tbDiscountPercent, tbTotalBefore, tbTotalDiscount, tbTotalAfter);
         }
 
         private void New_Fields()

@@ -155,11 +155,7 @@ namespace Advanced_JALDELIX.View
 
         private void Calculate_Totals()
         {
-            double before = lines.Sum(x => x.ReturnCount * x.Price);
-            double totalDiscount = HelperController.ToNumber(tbDiscountFixed.Text) + before * HelperController.ToNumber(tbDiscountPercent.Text) / 100;
-            lblTotalBefore.Text = before.ToString();
-            lblTotalDiscount.Text = totalDiscount.ToString();
-            lblTotalAfter.Text = (before - totalDiscount).ToString();
+            HelperController.ShowTotals(lines.Sum(x => x.ReturnCount * x.Price), tbDiscountFixed, tbDiscountPercent, lblTotalBefore, lblTotalDiscount, lblTotalAfter);
         }
 
         private void New_Fields()

@@ -22,6 +22,15 @@ namespace Advanced_JALDELIX.Controller
             return number;
         }
 
+        // إجمالى الأصناف ، والخصم (الثابت والنسبة من الإجمالى) ، والصافى فى خانات إجماليات الفاتورة
+        public static void ShowTotals(double before, Control discountFixed, Control discountPercent, Control totalBefore, Control totalDiscount, Control totalAfter)
+        {
+            double discount = ToNumber(discountFixed.Text) + before * ToNumber(discountPercent.Text) / 100;
+            totalBefore.Text = before.ToString();
+            totalDiscount.Text = discount.ToString();
+            totalAfter.Text = (before - discount).ToString();
+        }
+
         // ضبط الأرقام العشرية
         public static void OnKeyPress_Validate_Decimal(object sender, KeyPressEventArgs e)
         {
