@@ -88,6 +88,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.True(main.BVCbtnLogout.Enabled);
                 Assert.False(main.BVCbtnLogin.Enabled);
                 Assert.True(main.ribbonPageالاعدادات.Visible);
+                Assert.True(main.ribbonPageالضمانات.Visible);
                 Assert.False(f.Visible);
 
                 Handle(main, "BVCbtnLogout_ItemClick");
@@ -95,6 +96,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Null(WorkContext.CurrentCompany);
                 Assert.True(main.BVCbtnLogin.Enabled);
                 Assert.False(main.ribbonPageالاعدادات.Visible);
+                Assert.False(main.ribbonPageالضمانات.Visible);
             })));
         }
 

@@ -43,6 +43,8 @@ namespace Z.Data.Core
                     WorkContext.CurrentUser.checkPermission(Advanced_JALDELIX.Tables.EnumUserRoles.MenuReports);
                 Advanced_JALDELIX.View.FRM_Main.getMainForm.ribbonPageالموظفين.Visible =
                     WorkContext.CurrentUser.checkPermission(Advanced_JALDELIX.Tables.EnumUserRoles.MenuEmployee);
+                Advanced_JALDELIX.View.FRM_Main.getMainForm.ribbonPageالضمانات.Visible =
+                    WorkContext.CurrentUser.checkPermission(Advanced_JALDELIX.Tables.EnumUserRoles.MenuWarrenty);
 
                 Advanced_JALDELIX.View.FRM_Main.getMainForm.BVCbtnBackup.Enabled = WorkContext.CurrentUser.checkPermission(Advanced_JALDELIX.Tables.EnumUserRoles.dbBackUp);
                 Advanced_JALDELIX.View.FRM_Main.getMainForm.BVCbtnRestore.Enabled = WorkContext.CurrentUser.checkPermission(Advanced_JALDELIX.Tables.EnumUserRoles.dbRestore);
