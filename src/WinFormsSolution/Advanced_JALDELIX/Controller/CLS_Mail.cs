@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Net;
 using System.Net.Mail;
 
@@ -10,10 +11,10 @@ namespace Advanced_JALDELIX.Controller
         public static void SendMail(string Subject, string mailTo, string content, bool IsHtml)
         {
 
-            MailMessage mail = new MailMessage("notifications@mailer.example", mailTo, Subject, content);
+            using MailMessage mail = new MailMessage("notifications@mailer.example", mailTo, Subject, content);
             mail.IsBodyHtml = IsHtml;
-            NetworkCredential SmtpUserInfo = new NetworkCredential("notifications@mailer.example", "SMTP_PASSWORD_PLACEHOLDER");
-            SmtpClient smtpclient = new SmtpClient("smtp.gmail.com", 587);
+            NetworkCredential SmtpUserInfo = new NetworkCredential("notifications@mailer.example", ConfigurationManager.AppSettings["SmtpPassword"]);
+            using SmtpClient smtpclient = new SmtpClient("smtp.gmail.com", 587);
             smtpclient.EnableSsl = true;
             smtpclient.Credentials = SmtpUserInfo;
             smtpclient.Send(mail);

@@ -16,40 +16,40 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
         {
             switch (id)
             {
-                case BarString.AddOrRemove: return "&Добавить или удалить кнопку";
-                case BarString.BarAllItems: return "(Все позиции)";
-                case BarString.BarUnassignedItems: return "(Неопределённые позиции)";
-                case BarString.CustomizeButton: return "&Пользовательские...";
-                case BarString.CustomizeWindowCaption: return "Пользовательские";
-                case BarString.MenuAnimationFade: return "Полиняйте";
-                case BarString.MenuAnimationNone: return "Нет";
-                case BarString.MenuAnimationRandom: return "Произвольный";
-                case BarString.MenuAnimationSlide: return "Слайд";
-                case BarString.MenuAnimationSystem: return "(Системные по умолчанию)";
-                case BarString.MenuAnimationUnfold: return "Откройтесь";
-                case BarString.NewMenuName: return "Главное меню";
-                case BarString.NewStatusBarName: return "Панель статуса";
-                case BarString.NewToolbarCaption: return "Новая панель инструментов";
-                case BarString.NewToolbarCustomNameFormat: return "Пользовательский {0}";
-                case BarString.NewToolbarName: return "Инструменты";
+                case BarString.AddOrRemove: return "&إضافة أو إزالة أزرار";
+                case BarString.BarAllItems: return "(كل العناصر)";
+                case BarString.BarUnassignedItems: return "(عناصر غير محددة)";
+                case BarString.CustomizeButton: return "&تخصيص...";
+                case BarString.CustomizeWindowCaption: return "تخصيص";
+                case BarString.MenuAnimationFade: return "تلاشى";
+                case BarString.MenuAnimationNone: return "بدون";
+                case BarString.MenuAnimationRandom: return "عشوائى";
+                case BarString.MenuAnimationSlide: return "انزلاق";
+                case BarString.MenuAnimationSystem: return "(الافتراضى للنظام)";
+                case BarString.MenuAnimationUnfold: return "انفتاح";
+                case BarString.NewMenuName: return "القائمة الرئيسية";
+                case BarString.NewStatusBarName: return "شريط الحالة";
+                case BarString.NewToolbarCaption: return "شريط أدوات جديد";
+                case BarString.NewToolbarCustomNameFormat: return "مخصص {0}";
+                case BarString.NewToolbarName: return "الأدوات";
                 case BarString.None: return "";
-                case BarString.PopupMenuEditor: return "Редактор меню";
-                case BarString.RenameToolbarCaption: return "Переименовать панель инструментов";
-                case BarString.ResetBar: return "- Вы действительно хотите восстановить изменения сделанные на '{0}' панели?";
-                case BarString.ResetBarCaption: return "Пользовательские";
-                case BarString.ResetButton: return "&Восстановление панели инструментов";
-                case BarString.RibbonAllPages: return "(Все страницы)";
-                case BarString.RibbonGalleryFilter: return "Все группы";
-                case BarString.RibbonGalleryFilterNone: return "Все группы";
-                case BarString.RibbonToolbarAbove: return "&Показать панель быстрого доступа над контролом";
-                case BarString.RibbonToolbarAdd: return "&Добавить в панель быстрого доступа";
-                case BarString.RibbonToolbarBelow: return "&Показать панель быстрого доступа под контролом";
-                case BarString.RibbonToolbarMinimizeRibbon: return "М&инимизировать панель";
-                case BarString.RibbonToolbarRemove: return "&Удалить из панели быстрого доступа";
-                case BarString.RibbonToolbarCaption: return BarString.RibbonToolbarCaption + "";
-                case BarString.RibbonUnassignedPages: return "(Неопределённые страницы)";
-                case BarString.ToolbarNameCaption: return "&Имя панели инструментов:";
-                default: return id + "";
+                case BarString.PopupMenuEditor: return "محرر القائمة";
+                case BarString.RenameToolbarCaption: return "إعادة تسمية شريط الأدوات";
+                case BarString.ResetBar: return "- هل تريد حقا إلغاء التغييرات التى تمت على الشريط '{0}' ؟";
+                case BarString.ResetBarCaption: return "تخصيص";
+                case BarString.ResetButton: return "&إعادة تعيين شريط الأدوات";
+                case BarString.RibbonAllPages: return "(كل الصفحات)";
+                case BarString.RibbonGalleryFilter: return "كل المجموعات";
+                case BarString.RibbonGalleryFilterNone: return "كل المجموعات";
+                case BarString.RibbonToolbarAbove: return "&إظهار شريط الوصول السريع أعلى الشريط";
+                case BarString.RibbonToolbarAdd: return "&إضافة إلى شريط الوصول السريع";
+                case BarString.RibbonToolbarBelow: return "&إظهار شريط الوصول السريع أسفل الشريط";
+                case BarString.RibbonToolbarMinimizeRibbon: return "ت&صغير الشريط";
+                case BarString.RibbonToolbarRemove: return "&إزالة من شريط الوصول السريع";
+                case BarString.RibbonToolbarCaption: return base.GetLocalizedString(id);
+                case BarString.RibbonUnassignedPages: return "(صفحات غير محددة)";
+                case BarString.ToolbarNameCaption: return "&اسم شريط الأدوات:";
+                default: return base.GetLocalizedString(id);
                 
             }
         }

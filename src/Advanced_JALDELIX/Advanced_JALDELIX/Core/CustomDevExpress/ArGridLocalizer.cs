@@ -105,7 +105,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                 case GridStringId.CustomFilterDialogEmptyValue: return "أدخل قيمة معيار التصفية";
                 case GridStringId.CustomFilterDialogEmptyOperator: return "اختار معيار التصفية";
             }
-            return id.ToString();
+            return base.GetLocalizedString(id);
         }
     }
 }

@@ -14,31 +14,31 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
         {
             switch (id)
             {
-                case TreeListStringId.MenuFooterSum: return "Сумма";
-                case TreeListStringId.MenuFooterMin: return "Минимум";
-                case TreeListStringId.MenuFooterMax: return "Максимум";
-                case TreeListStringId.MenuFooterCount: return "Количество";
-                case TreeListStringId.MenuFooterAverage: return "Среднее";
-                case TreeListStringId.MenuFooterNone: return "Нет";
-                case TreeListStringId.MenuFooterAllNodes: return "все узлы";
-                case TreeListStringId.MenuFooterSumFormat: return "Сумма={0:#.##}";
-                case TreeListStringId.MenuFooterMinFormat: return "Минимум={0}";
-                case TreeListStringId.MenuFooterMaxFormat: return "Максимум={0}";
-                case TreeListStringId.MenuFooterCountFormat: return "Кол-во={0}";
-                case TreeListStringId.MenuFooterAverageFormat: return "Среднее={0:#.##}";
+                case TreeListStringId.MenuFooterSum: return "المجموع";
+                case TreeListStringId.MenuFooterMin: return "الحد الأدنى";
+                case TreeListStringId.MenuFooterMax: return "الحد الأقصى";
+                case TreeListStringId.MenuFooterCount: return "العدد";
+                case TreeListStringId.MenuFooterAverage: return "المتوسط";
+                case TreeListStringId.MenuFooterNone: return "بدون";
+                case TreeListStringId.MenuFooterAllNodes: return "كل العناصر";
+                case TreeListStringId.MenuFooterSumFormat: return "المجموع={0:#.##}";
+                case TreeListStringId.MenuFooterMinFormat: return "الحد الأدنى={0}";
+                case TreeListStringId.MenuFooterMaxFormat: return "الحد الأقصى={0}";
+                case TreeListStringId.MenuFooterCountFormat: return "العدد={0}";
+                case TreeListStringId.MenuFooterAverageFormat: return "المتوسط={0:#.##}";
                 case TreeListStringId.MenuColumnSortAscending: return "ترتيب تصاعدى";
                 case TreeListStringId.MenuColumnSortDescending: return "ترتيب تنازلى";
-                case TreeListStringId.MenuColumnColumnCustomization: return "Выбор колонок";
-                case TreeListStringId.MenuColumnBestFit: return "Подбор ширины";
-                case TreeListStringId.MenuColumnBestFitAllColumns: return "Подбор ширины (все колонки)";
-                case TreeListStringId.ColumnCustomizationText: return "Настройка";
-                case TreeListStringId.ColumnNamePrefix: return "кол";
-                case TreeListStringId.PrintDesignerHeader: return "Настройка печати";
-                case TreeListStringId.PrintDesignerDescription: return "Настроить опции печати для текущего списка.";
-                case TreeListStringId.InvalidNodeExceptionText: return "Хотите исправить значение?";
-                case TreeListStringId.MultiSelectMethodNotSupported: return "Указанный метод не будет работать, когда OptionsBehavior.MultiSelect выключена.";
+                case TreeListStringId.MenuColumnColumnCustomization: return "اختيار الأعمدة";
+                case TreeListStringId.MenuColumnBestFit: return "أفضل عرض";
+                case TreeListStringId.MenuColumnBestFitAllColumns: return "أفضل عرض (كل الأعمدة)";
+                case TreeListStringId.ColumnCustomizationText: return "تخصيص";
+                case TreeListStringId.ColumnNamePrefix: return "عمود";
+                case TreeListStringId.PrintDesignerHeader: return "إعدادات الطباعة";
+                case TreeListStringId.PrintDesignerDescription: return "تخصيص خيارات الطباعة للقائمة الحالية.";
+                case TreeListStringId.InvalidNodeExceptionText: return "هل تريد تصحيح القيمة ؟";
+                case TreeListStringId.MultiSelectMethodNotSupported: return "لا تعمل هذه الطريقة عندما يكون OptionsBehavior.MultiSelect غير مفعل.";
             }
-            return id.ToString();
+            return base.GetLocalizedString(id);
         }
 
     }

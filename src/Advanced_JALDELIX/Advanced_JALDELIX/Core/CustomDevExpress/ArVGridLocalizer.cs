@@ -15,17 +15,17 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
         {
             switch (id)
             {
-                case VGridStringId.RowCustomizationText: return "Настроить";
-                case VGridStringId.RowCustomizationNewCategoryFormText: return "Новая категория";
-                case VGridStringId.RowCustomizationNewCategoryFormLabelText: return "Название:";
-                case VGridStringId.RowCustomizationNewCategoryText: return "&Новая...";
-                case VGridStringId.RowCustomizationDeleteCustomCategoryText: return "&Удалить";
-                case VGridStringId.InvalidRecordExceptionText: return "Хотите исправить значение?";
-                case VGridStringId.RowCustomizationTabPageCategoriesText: return "Категории";
-                case VGridStringId.RowCustomizationTabPageRowsText: return "Ряды";
-                case VGridStringId.StyleCreatingMessageErrorText: return "Создание пользовательского стиля";
+                case VGridStringId.RowCustomizationText: return "تخصيص";
+                case VGridStringId.RowCustomizationNewCategoryFormText: return "مجموعة جديدة";
+                case VGridStringId.RowCustomizationNewCategoryFormLabelText: return "الاسم:";
+                case VGridStringId.RowCustomizationNewCategoryText: return "&جديدة...";
+                case VGridStringId.RowCustomizationDeleteCustomCategoryText: return "&حذف";
+                case VGridStringId.InvalidRecordExceptionText: return "هل تريد تصحيح القيمة ؟";
+                case VGridStringId.RowCustomizationTabPageCategoriesText: return "المجموعات";
+                case VGridStringId.RowCustomizationTabPageRowsText: return "الصفوف";
+                case VGridStringId.StyleCreatingMessageErrorText: return "إنشاء نمط مخصص";
             }
-         return id.ToString();
+         return base.GetLocalizedString(id);
         }
 
     }

@@ -59,7 +59,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                     GridControl gc = (GridControl)c;
                     foreach (DevExpress.XtraGrid.Views.Base.BaseView view in gc.ViewCollection)
                     {
-                        view.SaveLayoutToXml(file);
+                        view.SaveLayoutToXml(getLayoutFile(c, _name + "_" + view.Name));
                     }
                 }
                 else if (c.GetType() == typeof(TreeList))
@@ -83,13 +83,8 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                     r.SaveLayoutToXml(file);
                 }
 
-                foreach (Control cc in c.Controls)
-                {
-                    if (cc.GetType().BaseType == typeof(Form))
-                    {
-                    }
-                    else SaveLayout(cc, _name);
-                }
+                if (c.GetType() != typeof(Panel) && c.GetType().BaseType != typeof(Form))
+                    SaveLayout(c, _name);
 
             }
         }
@@ -119,7 +114,8 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                     GridControl gc = (GridControl)c;
                     foreach (DevExpress.XtraGrid.Views.Base.BaseView view in gc.ViewCollection)
                     {
-                        if (File.Exists(file)) view.RestoreLayoutFromXml(file);
+                        string viewFile = getLayoutFile(c, _name + "_" + view.Name);
+                        if (File.Exists(viewFile)) view.RestoreLayoutFromXml(viewFile);
                         if (view is DevExpress.XtraGrid.Views.Grid.GridView)
                         {
                             (view as DevExpress.XtraGrid.Views.Grid.GridView).OptionsView.EnableAppearanceEvenRow = true;
@@ -151,8 +147,8 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                     RibbonControl r = (RibbonControl)c;
                     if (File.Exists(file)) r.Toolbar.RestoreLayoutFromXml(file);
                 }
-                foreach (Control i in c.Controls)
-                    restoreLayout(i, _name);
+                if (c.GetType() != typeof(Panel))
+                    restoreLayout(c, _name);
             }
 
         }

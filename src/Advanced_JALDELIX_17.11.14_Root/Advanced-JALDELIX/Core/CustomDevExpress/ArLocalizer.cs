@@ -219,7 +219,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                 case StringId.FilterClauseDoesNotContain:
                     return "لا يحتوى على";
                 case StringId.FilterClauseDoesNotEqual:
-                    return "تحديد الكل";
+                    return "لا يساوى";
                 case StringId.FilterClauseEndsWith:
                     return "ينتهى بـ";
                 case StringId.FilterClauseEquals:
@@ -243,7 +243,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                 case StringId.FilterClauseLike:
                     return "مثل ( صيغة )";
                 case StringId.FilterClauseNoneOf:
-                    return "لا يحتوى على";
+                    return "ليس أى من";
                 case StringId.FilterClauseNotBetween:
                     return "ليس بين";
                 case StringId.FilterClauseNotLike:
@@ -311,7 +311,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                 case StringId.FilterCriteriaToStringUnaryOperatorNot:
                     return "لا";
                 default:
-                    return id.ToString();
+                    return base.GetLocalizedString(id);
             }
         }
     }
