@@ -181,6 +181,12 @@ namespace Advanced_JALDELIX.Tests
 
                 Set(f, "tbRoleGroupName", group);
                 Assert.Equal(new[] { "تمت عملية الحفظ بنجاح" }, Click(f, "btnAddRoleGroup"));
+
+                // a new user has no password that anyone knows until one is set for it (btnUserLogin)
+                Handle(f, "btnNew_ItemClick");
+                Set(f, "tbName", name + " 2");
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(f, "btnSave_ItemClick")));
+                Assert.Null(new LoginController().Login(name + " 2", "123456"));
             });
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -238,6 +244,9 @@ namespace Advanced_JALDELIX.Tests
                 Set(f, "tbName", name);
                 Set(f, "tbNumber", "5");
                 Assert.Equal(new[] { Saved }, Click(f, "btnSave"));
+                int branchId = Field<int>(f, "Id");
+                using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                    Assert.True(db.ProductDefaults.Any(x => x.BranchId == branchId));
                 Assert.Contains(name, Grid(f, "dgvCompanyBranches", 1));
                 Set(f, "tbAddress", "طنطا");
                 Assert.Equal(new[] { Saved }, Click(f, "btnSave"));

@@ -30,6 +30,7 @@ namespace Advanced_JALDELIX.Controller
             {
                 Branch tblBranch = new Branch() { Name = Name, Number = Number, Address = Address, Telephone1 = Tel1, Telephone2 = Tel2, Telephone3 = Tel3, CompanyId = CompanyId, IsActive = isactive, DateEntered = dtpDate };
                 dbe.Branches.Add(tblBranch);
+                dbe.SaveChanges();
 
 
 
@@ -91,7 +92,7 @@ namespace Advanced_JALDELIX.Controller
                     dbe.SaveChanges();
                     UpdateCompanyBranchListProperty();
                 }
-                return ListItem.Id;
+                return ListItem?.Id ?? 0;
             }
         }
 

@@ -200,7 +200,7 @@ namespace Advanced_JALDELIX.View
                         }
                     }
                 }
-                if ( Group.RoleGroupDetails.Count == 0 )
+                if ( !Group.RoleGroupDetails.Any( x => x.Value == bool.TrueString ) )
                     ErrorNotification( " عفوا .. قم باختيار صلاحيات لهذه المجموعة", "تنبيه" );
                 else {
                     Tuple<bool,string> Result = roleService.SaveGroup( Group );
@@ -265,7 +265,7 @@ namespace Advanced_JALDELIX.View
                     Id = string.IsNullOrEmpty( tbId.Text.Trim() )? 0 : int.Parse( tbId.Text ),
                     EnterDate = DateTime.Now,
                     IsActive = chIsActive.Checked,
-                    Password = "123456",
+                    Password = Guid.NewGuid().ToString(), // none that anyone knows, till btnUserLogin sets one
                     UserType = "admin",
                     UserName = tbName.Text,
                 };
