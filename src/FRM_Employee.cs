@@ -287,7 +287,10 @@ namespace Advanced_JALDELIX.View
 
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                pbCapabilityPhoto.Image = Image.FromFile(open.FileName);
+                Image old = pbCapabilityPhoto.Image;
+                using (Image image = Image.FromFile(open.FileName))
+                    pbCapabilityPhoto.Image = new Bitmap(image);
+                old?.Dispose();
             }
         }
 
@@ -298,7 +301,10 @@ namespace Advanced_JALDELIX.View
 
             if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                pbPersonalPicture.Image = Image.FromFile(open.FileName);
+                Image old = pbPersonalPicture.Image;
+                using (Image image = Image.FromFile(open.FileName))
+                    pbPersonalPicture.Image = new Bitmap(image);
+                old?.Dispose();
             }
 
         }

@@ -64,7 +64,10 @@ namespace Advanced_JALDELIX.View
             {
                 Id = Id == 0 ? departments.add(name, tbNumber.Text, chIsActive.Checked) : departments.Update(Id, name, tbNumber.Text, chIsActive.Checked);
                 Bind_dgvDepartments();
-                SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+                if (Id == 0)
+                    ErrorNotification("عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "حفظ ... خطأ!");
+                else
+                    SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
             }
         }
 

@@ -63,7 +63,10 @@ namespace Advanced_JALDELIX.View
             {
                 Id = Id == 0 ? jobs.add(name, tbDescription.Text) : jobs.Update(Id, name, tbDescription.Text);
                 Bind_dgvJobs();
-                SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+                if (Id == 0)
+                    ErrorNotification("عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "حفظ ... خطأ!");
+                else
+                    SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
             }
         }
 

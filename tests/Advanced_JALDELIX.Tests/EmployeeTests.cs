@@ -72,6 +72,7 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, name, jobId, departmentId);
+                Field<DateEdit>(form, "dtpHiringDate").EditValue = DateTime.Now; // a day picked keeps the picker's time of day
                 Field<CheckEdit>(form, "chVacation").Checked = true;
                 Set(form, "tbVacationHours", "21");
                 Set(form, "tbVacationMonths", "12");
@@ -123,6 +124,7 @@ namespace Advanced_JALDELIX.Tests
                 {
                     Employee updated = db.Employees.Include("EmployeeDeductions").Include("EmployeeCapabilities").Single(x => x.Id == saved.Id);
                     Assert.Equal(name + " م", updated.Name);
+                    Assert.Equal((saved.BirthDate, saved.HiringDate), (updated.BirthDate, updated.HiringDate));
                     Assert.Empty(updated.EmployeeDeductions);
                     Assert.Single(updated.EmployeeCapabilities);
                 }
@@ -144,12 +146,15 @@ namespace Advanced_JALDELIX.Tests
                 Fill(form, name, jobId, departmentId);
                 Set(form, "tbMobile1", "");
                 Set(form, "tbMail2", "ليس بريدا");
+                Set(form, "tbDependants", "٣");
                 List<string> texts = Run(() => Handle(form, "btnSave_ItemClick"));
                 Assert.Contains("الموبيل لا يجب أن يكون فارغا !", texts.Single());
                 Assert.Contains("أدخل الايميل بصورة صحيحة !", texts.Single());
+                Assert.Contains("عدد المعالين يجب أن يكون رقما صحيحا !", texts.Single());
 
                 Set(form, "tbMobile1", "01000000003");
                 Set(form, "tbMail2", "");
+                Set(form, "tbDependants", "3");
                 Run(() => Handle(form, "btnSave_ItemClick"));
                 Handle(form, "btnNew_ItemClick");
                 Fill(form, name, jobId, departmentId);
@@ -244,6 +249,30 @@ namespace Advanced_JALDELIX.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void A_department_or_an_event_deleted_elsewhere_is_reported_not_saved()
+        {
+            string name = SignedIn.Unique("قسم");
+            int id = new DepartmentController().add(name, "3", true);
+            FRM_Department screen = FRM_Department.getDepartments;
+            try
+            {
+                DataGridView grid = Field<DataGridView>(screen, "dgvDepartments");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == name).Cells[1];
+                Handle(screen, "dgvDepartments_DoubleClick");
+                new DepartmentController().Delete(id);
+                Assert.Equal(new[] { "عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى ." }, Run(() => Handle(screen, "btnSave_Click")));
+            }
+            finally
+            {
+                screen.Close();
+            }
+            EventController events = new EventController();
+            int eventId = (int)events.add(1, "موظف", 1, "سامى", "اجازة", DateTime.Today, "");
+            new EventController().Delete(eventId);
+            Assert.Equal(0L, events.Update(eventId, 1, "موظف", 1, "سامى", "اجازة", DateTime.Today, ""));
         }
 
         [Fact]

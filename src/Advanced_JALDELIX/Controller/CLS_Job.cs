@@ -55,7 +55,7 @@ namespace Advanced_JALDELIX.Controller
                     UpdateJobsProperty();
                 }
 
-                return entitiyjob.Id;
+                return entitiyjob != null ? entitiyjob.Id : 0;
             }
         }
         public string Delete(int Id)

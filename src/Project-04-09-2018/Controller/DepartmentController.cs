@@ -63,7 +63,7 @@ namespace Advanced_JALDELIX.Controller
                     db.SaveChanges();
                     UpdateDepartmentsProperty();
                 }
-                return department.Id;
+                return department != null ? department.Id : 0;
             }
         }
 

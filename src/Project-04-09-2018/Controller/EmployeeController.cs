@@ -82,13 +82,15 @@ namespace Advanced_JALDELIX.Controller
         }
         internal List<ComboBoxItem<int>> get_ComboBox_EmployeePercentForWork()
         {
-            var db = new AdvancedJALDELIX_WinFormsEntities();
-            var Data = db.Works;
-            return Data.Select(x => new ComboBoxItem<int>
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                Display = x.Name,
-                Value = x.Id
-            }).ToList();
+                var Data = db.Works;
+                return Data.Select(x => new ComboBoxItem<int>
+                {
+                    Display = x.Name,
+                    Value = x.Id
+                }).ToList();
+            }
         }
 
         internal List<Advanced_JALDELIX.Model.dgvEmployee> getAllEmployees_For_DataGridView()
@@ -102,22 +104,26 @@ namespace Advanced_JALDELIX.Controller
 
         internal List<EmployeeCapability> getEmployeeCapabilities_By_EmpId(int EmployeeID)
         {
-            var db = new AdvancedJALDELIX_WinFormsEntities();
-            var capabilities =
-                    (from s in db.EmployeeCapabilities
-                     where s.EmployeeId == EmployeeID
-                     select s).ToList();
-            return capabilities;
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                var capabilities =
+                        (from s in db.EmployeeCapabilities
+                         where s.EmployeeId == EmployeeID
+                         select s).ToList();
+                return capabilities;
+            }
 
         }
         internal List<EmployeeExperience> getEmployeeExperiences_By_EmpId(int EmployeeID)
         {
-            var db = new AdvancedJALDELIX_WinFormsEntities();
-            var experiences =
-                    (from s in db.EmployeeExperiences
-                     where s.EmployeeId == EmployeeID
-                     select s).ToList();
-            return experiences;
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                var experiences =
+                        (from s in db.EmployeeExperiences
+                         where s.EmployeeId == EmployeeID
+                         select s).ToList();
+                return experiences;
+            }
 
         }
         public string Delete(int Id)

@@ -91,7 +91,7 @@ namespace Advanced_JALDELIX.Controller
                     db.SaveChanges();
                 }
                 UpdateEventsProperty();
-                return tblevent.Id;
+                return tblevent != null ? tblevent.Id : 0;
             }
         }
 
@@ -122,8 +122,10 @@ namespace Advanced_JALDELIX.Controller
 
         private void UpdateEventsProperty()
         {
-            var db = new AdvancedJALDELIX_WinFormsEntities();
-            Events = db.Events.OrderBy(x => x.Id).ToList();
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Events = db.Events.OrderBy(x => x.Id).ToList();
+            }
         }
         public int getEventIndex(long EventId)
         {

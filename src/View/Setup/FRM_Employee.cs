@@ -33,6 +33,9 @@ namespace Advanced_JALDELIX.View
             if (cbSocialStatus.SelectedIndex == -1)
                 m_message += "الحاله الاجتماعيه لا يجب أن يكون فارغا !" + Environment.NewLine;
 
+            if (!string.IsNullOrEmpty(tbDependants.Text) && !int.TryParse(tbDependants.Text, out _))
+                m_message += "عدد المعالين يجب أن يكون رقما صحيحا !" + Environment.NewLine;
+
             if (cbGender.SelectedIndex == -1)
                 m_message += "النوع(الجنس ) لا يجب أن يكون فارغا !" + Environment.NewLine;
 
@@ -282,7 +285,8 @@ namespace Advanced_JALDELIX.View
                 return null;
             using (MemoryStream ms = new MemoryStream())
             {
-                new System.Drawing.Bitmap(image).Save(ms, ImageFormat.Png);
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image))
+                    bitmap.Save(ms, ImageFormat.Png);
                 return ms.ToArray();
             }
         }
@@ -325,8 +329,8 @@ namespace Advanced_JALDELIX.View
             chIsActive.Checked = Employee.Employees[Index].IsActive;
             tbId.Text = Employee.Employees[Index].Id.ToString();
             tbName.Text = Employee.Employees[Index].Name;
-            dtpBirthDate.EditValue = Employee.Employees[Index].BirthDate.ToString();
-            dtpHiringDate.EditValue = Employee.Employees[Index].HiringDate.ToString();
+            dtpBirthDate.EditValue = Employee.Employees[Index].BirthDate;
+            dtpHiringDate.EditValue = Employee.Employees[Index].HiringDate;
             tbNationalId.Text = Employee.Employees[Index].NationalNumber;
             tbEducationalQualification.Text = Employee.Employees[Index].EducationalQualification;
             cbSocialStatus.SelectedValue = Employee.Employees[Index].SocialStateId;
@@ -347,7 +351,7 @@ namespace Advanced_JALDELIX.View
             tbTelephone2.Text = Employee.Employees[Index].Telephone2;
             tbTwitter.Text = Employee.Employees[Index].Twitter;
             tbFaceBook.Text = Employee.Employees[Index].Facebook;
-            dtpDismissalDate.EditValue = Employee.Employees[Index].DismissDate.ToString();
+            dtpDismissalDate.EditValue = Employee.Employees[Index].DismissDate;
             tbDismissalReason.Text = Employee.Employees[Index].DismissCause;
             byte[] StrmPicyur = Employee.Employees[Index].PersonalPicture;
             pbPersonalPicture.Image = null;
