@@ -82,15 +82,13 @@ namespace Advanced_JALDELIX.Controller
         }
         internal List<ComboBoxItem<int>> get_ComboBox_EmployeePercentForWork()
         {
-            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            using var db = new AdvancedJALDELIX_WinFormsEntities();
+            var Data = db.Works;
+            return Data.Select(x => new ComboBoxItem<int>
             {
-                var Data = db.Works;
-                return Data.Select(x => new ComboBoxItem<int>
-                {
-                    Display = x.Name,
-                    Value = x.Id
-                }).ToList();
-            }
+                Display = x.Name,
+                Value = x.Id
+            }).ToList();
         }
 
         internal List<Advanced_JALDELIX.Model.dgvEmployee> getAllEmployees_For_DataGridView()
@@ -104,26 +102,22 @@ namespace Advanced_JALDELIX.Controller
 
         internal List<EmployeeCapability> getEmployeeCapabilities_By_EmpId(int EmployeeID)
         {
-            using (var db = new AdvancedJALDELIX_WinFormsEntities())
-            {
-                var capabilities =
-                        (from s in db.EmployeeCapabilities
-                         where s.EmployeeId == EmployeeID
-                         select s).ToList();
-                return capabilities;
-            }
+            using var db = new AdvancedJALDELIX_WinFormsEntities();
+            var capabilities =
+                    (from s in db.EmployeeCapabilities
+                     where s.EmployeeId == EmployeeID
+                     select s).ToList();
+            return capabilities;
 
         }
         internal List<EmployeeExperience> getEmployeeExperiences_By_EmpId(int EmployeeID)
         {
-            using (var db = new AdvancedJALDELIX_WinFormsEntities())
-            {
-                var experiences =
-                        (from s in db.EmployeeExperiences
-                         where s.EmployeeId == EmployeeID
-                         select s).ToList();
-                return experiences;
-            }
+            using var db = new AdvancedJALDELIX_WinFormsEntities();
+            var experiences =
+                    (from s in db.EmployeeExperiences
+                     where s.EmployeeId == EmployeeID
+                     select s).ToList();
+            return experiences;
 
         }
         public string Delete(int Id)

@@ -122,10 +122,8 @@ namespace Advanced_JALDELIX.Controller
 
         private void UpdateEventsProperty()
         {
-            using (var db = new AdvancedJALDELIX_WinFormsEntities())
-            {
-                Events = db.Events.OrderBy(x => x.Id).ToList();
-            }
+            using var db = new AdvancedJALDELIX_WinFormsEntities();
+            Events = db.Events.OrderBy(x => x.Id).ToList();
         }
         public int getEventIndex(long EventId)
         {
