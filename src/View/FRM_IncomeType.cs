@@ -63,7 +63,10 @@ namespace Advanced_JALDELIX.View
 
             tbId.Text = (id == 0 ? incomeTypeController.add(name) : incomeTypeController.Update(id, name)).ToString();
             DataRefresh();
-            SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
+            if (tbId.Text == "0")
+                ErrorNotification("عفوا ... لم تكتمل عملية الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
+            else
+                SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

@@ -89,6 +89,31 @@ namespace Advanced_JALDELIX.Tests
             finally { screen.Close(); }
         }
 
+        [Fact]
+        public void Saving_an_income_type_deleted_meanwhile_says_it_was_not_saved()
+        {
+            FRM_IncomeType screen = Shown(FRM_IncomeType.getFRM_IncomeType);
+            try
+            {
+                Set(screen, "tbName", SignedIn.Unique("ايراد خدمات"));
+                Click(screen, "btnSave");
+                new IncomeTypeController().Delete(int.Parse(Field<TextBox>(screen, "tbId").Text));
+                Assert.Equal(new[] { "عفوا ... لم تكتمل عملية الحفظ ، يرجى إعادة المحاولة مرة أخرى ." }, Click(screen, "btnSave"));
+                Assert.Equal("0", Field<TextBox>(screen, "tbId").Text);
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void An_expense_type_added_is_listed_under_expenses_and_offered_by_the_expense_screen()
+        {
+            string name = SignedIn.Unique("مصروف ايجار");
+            ExpenseTypeController expenseTypes = new ExpenseTypeController();
+            int id = expenseTypes.add(name);
+            Assert.Contains(expenseTypes.getAllExpenseTypes_For_DataGridView(), x => x.ID == id && x.Name == name);
+            Assert.Contains(new ExpenseController().get_ComboBox_ExpenseTypes(), x => x.Value == id);
+        }
+
         static int ExpenseType()
         {
             return new AccountChartService().Save(new AccountChart { Name = SignedIn.Unique("مصروف كهرباء"), Level = 2, AccountChartId = JournalEntryController.getIntegrationAccounts().Expenses, IsDebit = true, IsActive = true, CreatedOn = DateTime.Now });

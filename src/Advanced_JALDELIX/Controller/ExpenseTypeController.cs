@@ -32,6 +32,7 @@ namespace Advanced_JALDELIX.Controller
                 {
                     Name = name,
                     Level = 3,
+                    AccountChartId = JournalEntryController.getIntegrationAccounts().Expenses,
                     IsParent = false
                 };
 
@@ -59,7 +60,7 @@ namespace Advanced_JALDELIX.Controller
                     UpdateExpenseTypesProperty();
                 }
 
-                return tblExpenseType.Id;
+                return tblExpenseType?.Id ?? 0;
             }
         }
 
@@ -122,7 +123,7 @@ namespace Advanced_JALDELIX.Controller
             using (var context = new AdvancedJALDELIX_WinFormsEntities())
             {
                 IntegrationModel integrationAccounts = JournalEntryController.getIntegrationAccounts();
-                ExpenseTypes = context.AccountCharts.Where(x => x.AccountChartId == null && x.AccountChartId == integrationAccounts.Expenses).OrderBy(x => x.Name).ToList();
+                ExpenseTypes = context.AccountCharts.Where(x => x.AccountChartId == integrationAccounts.Expenses).OrderBy(x => x.Name).ToList();
             }
         }
 

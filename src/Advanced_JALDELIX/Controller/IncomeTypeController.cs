@@ -63,7 +63,7 @@ namespace Advanced_JALDELIX.Controller
                     UpdateIncomeTypesProperty();
                 }
 
-                return tblIncomeType.Id;
+                return tblIncomeType?.Id ?? 0;
             }
         }
 
