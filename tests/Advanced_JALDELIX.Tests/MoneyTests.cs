@@ -344,9 +344,10 @@ namespace Advanced_JALDELIX.Tests
             {
                 Set(screen, "cbCustomer", customerId);
                 Set(screen, "tbNumber", "R-2");
-                Set(screen, "tbTotalPaid", "400");
+                Set(screen, "tbTotalPaid", "800");
                 Click(screen, "btnSave");
                 long id = long.Parse(Field<TextBox>(screen, "tbId").Text);
+                Assert.True(Invoice(newer).IsFullPaid);
 
                 Set(screen, "tbTotalPaid", "200");
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
@@ -354,6 +355,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { older }, receipt.ReceiptInDetails.Select(x => x.SalesInvoiceHeaderId));
                 Assert.Equal(200, receipt.ReceiptInDetails.Single().Paid);
                 Assert.False(Invoice(older).IsFullPaid);
+                Assert.False(Invoice(newer).IsFullPaid);
                 Assert.Equal(new[] { 0d, 200 }, Posted("Rei", id).Select(x => x.Debit));
 
                 Set(screen, "tbTotalPaid", "300");
@@ -372,15 +374,17 @@ namespace Advanced_JALDELIX.Tests
         public void Lowering_or_deleting_a_receipt_out_leaves_its_purchases_unpaid_again()
         {
             int vendorId = Vendor();
-            long purchase = Purchase(vendorId, 300);
+            long purchase = Purchase(vendorId, 300), other = Purchase(vendorId, 200);
             ReceiptOutController receipts = new ReceiptOutController();
-            ReceiptOutHeader receipt = new ReceiptOutHeader { Number = "P-2", VendorId = vendorId, Date = new DateTime(2026, 3, 1), TotalPaid = 300, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id };
-            long id = receipts.add(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { PurchaseHeaderId = purchase, Paid = 300 } });
+            ReceiptOutHeader receipt = new ReceiptOutHeader { Number = "P-2", VendorId = vendorId, Date = new DateTime(2026, 3, 1), TotalPaid = 500, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id };
+            long id = receipts.add(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { PurchaseHeaderId = purchase, Paid = 300 }, new ReceiptOutDetail { PurchaseHeaderId = other, Paid = 200 } });
             Assert.True(PurchaseOf(purchase).IsFullPaid);
+            Assert.True(PurchaseOf(other).IsFullPaid);
 
             receipt.TotalPaid = 250;
             Assert.Equal(id, receipts.Update(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { ReceiptOutHeaderId = id, PurchaseHeaderId = purchase, Paid = 250 } }));
             Assert.False(PurchaseOf(purchase).IsFullPaid);
+            Assert.False(PurchaseOf(other).IsFullPaid);
             Assert.Equal(250, receipts.getReceiptOutById((int)id).ReceiptOutDetails.Single().Paid);
 
             receipt.TotalPaid = 300;

@@ -127,6 +127,7 @@ namespace Advanced_JALDELIX.Controller
                                     {
                                         //Delete
                                         dbe.ReceiptInDetails.Remove(item);
+                                        InvoiceIds.Add(item.SalesInvoiceHeaderId);
                                     }
                                 }
                             }

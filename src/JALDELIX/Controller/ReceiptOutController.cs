@@ -127,6 +127,7 @@ namespace Advanced_JALDELIX.Controller
                                 {
                                     //Delete
                                     UnitOfWork.ReceiptOutDetails.Remove(item);
+                                    InvoiceIds.Add(item.PurchaseHeaderId);
                                 }
                             }
                         }
