@@ -101,7 +101,7 @@ namespace Advanced_JALDELIX.Controller
                 }
             }
             UnitOfWork.SaveChanges();
-            return db_JEH.Id;
+            return db_JEH?.Id ?? 0;
         }
 
         internal static void PrepareJournalEntry_ReceiptOut(AdvancedJALDELIX_WinFormsEntities unitOfWork, Transaction tbltransaction, ReceiptOutHeader rh, Vendor vendor)

@@ -68,8 +68,8 @@ namespace Advanced_JALDELIX.View
                 return;
             }
 
-            NpgsqlConnection con = DbClass.InitNewCon();
-            NpgsqlTransaction trans = con.BeginTransaction();
+            using (NpgsqlConnection con = DbClass.InitNewCon())
+            using (NpgsqlTransaction trans = con.BeginTransaction())
             try
             {
                 JournalEntryController.PrepareJournalEntry_OpeningBalanceAccounts(con, trans, (int)cbAccount.SelectedValue, debit, credit);
