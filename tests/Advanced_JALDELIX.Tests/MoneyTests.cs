@@ -89,6 +89,31 @@ namespace Advanced_JALDELIX.Tests
             finally { screen.Close(); }
         }
 
+        [Fact]
+        public void Saving_an_income_type_deleted_meanwhile_says_it_was_not_saved()
+        {
+            FRM_IncomeType screen = Shown(FRM_IncomeType.getFRM_IncomeType);
+            try
+            {
+                Set(screen, "tbName", SignedIn.Unique("ايراد خدمات"));
+                Click(screen, "btnSave");
+                new IncomeTypeController().Delete(int.Parse(Field<TextBox>(screen, "tbId").Text));
+                Assert.Equal(new[] { "عفوا ... لم تكتمل عملية الحفظ ، يرجى إعادة المحاولة مرة أخرى ." }, Click(screen, "btnSave"));
+                Assert.Equal("0", Field<TextBox>(screen, "tbId").Text);
+            }
+            finally { screen.Close(); }
+        }
+
+        [Fact]
+        public void An_expense_type_added_is_listed_under_expenses_and_offered_by_the_expense_screen()
+        {
+            string name = SignedIn.Unique("مصروف ايجار");
+            ExpenseTypeController expenseTypes = new ExpenseTypeController();
+            int id = expenseTypes.add(name);
+            Assert.Contains(expenseTypes.getAllExpenseTypes_For_DataGridView(), x => x.ID == id && x.Name == name);
+            Assert.Contains(new ExpenseController().get_ComboBox_ExpenseTypes(), x => x.Value == id);
+        }
+
         static int ExpenseType()
         {
             return new AccountChartService().Save(new AccountChart { Name = SignedIn.Unique("مصروف كهرباء"), Level = 2, AccountChartId = JournalEntryController.getIntegrationAccounts().Expenses, IsDebit = true, IsActive = true, CreatedOn = DateTime.Now });
@@ -319,9 +344,10 @@ namespace Advanced_JALDELIX.Tests
             {
                 Set(screen, "cbCustomer", customerId);
                 Set(screen, "tbNumber", "R-2");
-                Set(screen, "tbTotalPaid", "400");
+                Set(screen, "tbTotalPaid", "800");
                 Click(screen, "btnSave");
                 long id = long.Parse(Field<TextBox>(screen, "tbId").Text);
+                Assert.True(Invoice(newer).IsFullPaid);
 
                 Set(screen, "tbTotalPaid", "200");
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(screen, "btnSave"));
@@ -329,6 +355,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(new[] { older }, receipt.ReceiptInDetails.Select(x => x.SalesInvoiceHeaderId));
                 Assert.Equal(200, receipt.ReceiptInDetails.Single().Paid);
                 Assert.False(Invoice(older).IsFullPaid);
+                Assert.False(Invoice(newer).IsFullPaid);
                 Assert.Equal(new[] { 0d, 200 }, Posted("Rei", id).Select(x => x.Debit));
 
                 Set(screen, "tbTotalPaid", "300");
@@ -347,15 +374,17 @@ namespace Advanced_JALDELIX.Tests
         public void Lowering_or_deleting_a_receipt_out_leaves_its_purchases_unpaid_again()
         {
             int vendorId = Vendor();
-            long purchase = Purchase(vendorId, 300);
+            long purchase = Purchase(vendorId, 300), other = Purchase(vendorId, 200);
             ReceiptOutController receipts = new ReceiptOutController();
-            ReceiptOutHeader receipt = new ReceiptOutHeader { Number = "P-2", VendorId = vendorId, Date = new DateTime(2026, 3, 1), TotalPaid = 300, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id };
-            long id = receipts.add(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { PurchaseHeaderId = purchase, Paid = 300 } });
+            ReceiptOutHeader receipt = new ReceiptOutHeader { Number = "P-2", VendorId = vendorId, Date = new DateTime(2026, 3, 1), TotalPaid = 500, BranchId = WorkContext.CurrentBranch.Id, CompanyId = WorkContext.CurrentCompany.Id };
+            long id = receipts.add(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { PurchaseHeaderId = purchase, Paid = 300 }, new ReceiptOutDetail { PurchaseHeaderId = other, Paid = 200 } });
             Assert.True(PurchaseOf(purchase).IsFullPaid);
+            Assert.True(PurchaseOf(other).IsFullPaid);
 
             receipt.TotalPaid = 250;
             Assert.Equal(id, receipts.Update(receipt, new List<ReceiptOutDetail> { new ReceiptOutDetail { ReceiptOutHeaderId = id, PurchaseHeaderId = purchase, Paid = 250 } }));
             Assert.False(PurchaseOf(purchase).IsFullPaid);
+            Assert.False(PurchaseOf(other).IsFullPaid);
             Assert.Equal(250, receipts.getReceiptOutById((int)id).ReceiptOutDetails.Single().Paid);
 
             receipt.TotalPaid = 300;
