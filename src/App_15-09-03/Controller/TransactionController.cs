@@ -23,7 +23,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal void OpenForm(int TransactionId)
         {
-            AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
+            using AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
             Transaction transactionn = new Transaction();
             transactionn = context.Transactions.Find((long)TransactionId);
             if (transactionn != null)
