@@ -85,6 +85,15 @@ namespace Advanced_JALDELIX.Tests
             return shown;
         }
 
+        /// <summary>Picks the value in the list as a user does: into the list, choose, and Tab on to the next field.</summary>
+        static void Pick(FRM_ReportParameter f, string combo, object value)
+        {
+            ComboBox cb = Control<ComboBox>(f, combo);
+            cb.Focus();
+            cb.SelectedValue = value;
+            f.SelectNextControl(cb, true, true, true, true);
+        }
+
         static IEnumerable<DataGridView> Grids(Control c) => c.Controls.Cast<Control>().SelectMany(x => x is DataGridView g ? new[] { g } : Grids(x));
 
         static DataTable Rows(XtraReport report) => ((DataSet)report.DataSource).Tables[0];
@@ -109,6 +118,8 @@ namespace Advanced_JALDELIX.Tests
             XtraReport movement = Show("ProductMovement", "Product,Store,Branch,Date", f => Control<ComboBox>(f, "cbProduct").SelectedValue = w.ProductId);
             Assert.Equal(new[] { (10.0, 0.0, 10.0), (0.0, 4.0, 6.0) }, Rows(movement).Rows.Cast<DataRow>().Select(r => ((double)r["In"], (double)r["Out"], (double)r["Balance"])));
             Assert.Equal((w.Product, "كل المخازن", "كل الفروع"), (movement.Parameters["ProductName"].Value, movement.Parameters["StoreName"].Value, movement.Parameters["BranchName"].Value));
+            movement = Show("ProductMovement", "Product,Store,Branch,Date", f => { Pick(f, "cbProduct", w.ProductId); Pick(f, "cbStore", w.StoreId); Pick(f, "cbBranch", WorkContext.CurrentBranch.Id); });
+            Assert.Equal((w.Product, w.Store, WorkContext.CurrentBranch.Name), (movement.Parameters["ProductName"].Value, movement.Parameters["StoreName"].Value, movement.Parameters["BranchName"].Value));
 
             XtraReport prices = Show("ProductPriceList", "Product,Store,ProductCategory", f => Control<ComboBox>(f, "cbProductCategory").SelectedValue = w.CategoryId);
             Assert.Equal(new[] { (w.LazyProduct, 0.0, 8.0), (w.Product, 6.0, 8.0) }, Rows(prices).Rows.Cast<DataRow>().Select(r => ((string)r["ProductName"], (double)r["Quantity"], (double)r["Level1Price"])).OrderBy(x => x.Item2));
@@ -130,6 +141,8 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal((12.0, 0.0), ((double)Row(trial, "Name", w.Customer)["BalanceDebit"], (double)Row(trial, "Name", w.Customer)["BalanceCredit"]));
             Assert.Equal(Rows(trial).Rows.Cast<DataRow>().Sum(r => (double)r["Debit"]), Rows(trial).Rows.Cast<DataRow>().Sum(r => (double)r["Credit"]), 6);
             Assert.Equal("كل الفروع", trial.Parameters["BranchName"].Value);
+            trial = Show("TrialBalance", "FinancialYear,Branch,Date", f => { Pick(f, "cbFinancialYear", WorkContext.CurrentFinancialYear.Id); Pick(f, "cbBranch", WorkContext.CurrentBranch.Id); });
+            Assert.Equal(($"{WorkContext.CurrentFinancialYear.StartDate:yyyy/MM/dd} - {WorkContext.CurrentFinancialYear.EndDate:yyyy/MM/dd}", WorkContext.CurrentBranch.Name), (trial.Parameters["FinancialYearName"].Value, trial.Parameters["BranchName"].Value));
 
             XtraReport income = Show("IncomeStatement", "Branch,Date");
             DataTable Section(string band) => ((DataSet)((DetailReportBand)income.FindControl(band, false)).DataSource).Tables[0];
@@ -145,12 +158,13 @@ namespace Advanced_JALDELIX.Tests
             World w = Make();
             foreach (string name in new[] { "CustomerBalance", "CustomerMovements" })
             {
-                XtraReport statement = Show(name, "Customer", f => Control<ComboBox>(f, "cbCustomer").SelectedValue = w.CustomerId);
+                XtraReport statement = Show(name, "Customer", f => Pick(f, "cbCustomer", w.CustomerId));
                 Assert.Equal(new[] { 0.0, 32.0, 12.0 }, Rows(statement).Rows.Cast<DataRow>().Select(r => (double)r["Balance"]));
                 Assert.Equal(w.Customer, statement.Parameters["CustomerName"].Value);
             }
-            XtraReport vendorStatement = Show("VendorMovements", "Vendor", f => Control<ComboBox>(f, "cbVendor").SelectedValue = w.VendorId);
+            XtraReport vendorStatement = Show("VendorMovements", "Vendor", f => Pick(f, "cbVendor", w.VendorId));
             Assert.Equal(new[] { (0.0, 0.0, 0.0), (50.0, 50.0, 0.0) }, Rows(vendorStatement).Rows.Cast<DataRow>().Select(r => ((double)r["Debit"], (double)r["Credit"], (double)r["Balance"])));
+            Assert.Equal(w.Vendor, vendorStatement.Parameters["VendorName"].Value);
 
             XtraReport bought = Show("CustomerProducts", "Customer", f => Control<ComboBox>(f, "cbCustomer").SelectedValue = w.CustomerId);
             Assert.Equal((w.Product, 4.0, 32.0), ((string)Row(bought, "ProductName", w.Product)["ProductName"], (double)Row(bought, "ProductName", w.Product)["Count"], (double)Row(bought, "ProductName", w.Product)["Total"]));
@@ -186,7 +200,7 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal(0.0, (double)Row(purchases, "Name", w.Vendor)["Remaining"]);
             Assert.Empty(Rows(Show("Sales", "Date", f => { Control<DateTimePicker>(f, "dpDateFrom").Value = DateTime.Today.AddDays(1); Control<DateTimePicker>(f, "dpDateTo").Value = DateTime.Today.AddDays(2); })).Rows);
 
-            XtraReport cash = Show("ReceiptCash", "Branch,Date", f => Control<ComboBox>(f, "cbBranch").SelectedValue = WorkContext.CurrentBranch.Id);
+            XtraReport cash = Show("ReceiptCash", "Branch,Date", f => Pick(f, "cbBranch", WorkContext.CurrentBranch.Id));
             DataRow[] lines = Rows(cash).Rows.Cast<DataRow>().ToArray();
             Assert.Contains(lines, r => (double)r["In"] == 20);
             Assert.Contains(lines, r => (double)r["Out"] == 50);

@@ -196,9 +196,9 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_ProductMovement();
                         var PELVEVOProductMovementAdapter = new Reports.Dataset.DS_ProductMovementTableAdapters.SP_RPT_ProductMovementTableAdapter();
                         PELVEVOProductMovementAdapter.Fill(ds.SP_RPT_ProductMovement, ProductID, _BranchID, StoreID, DateFrom, DateTo);
-                        _Report.Parameters["ProductName"].Value = cbProduct.SelectedText;
-                        _Report.Parameters["StoreName"].Value = StoreID == null ? "كل المخازن" : cbStore.SelectedText;
-                        _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.SelectedText;
+                        _Report.Parameters["ProductName"].Value = cbProduct.Text;
+                        _Report.Parameters["StoreName"].Value = StoreID == null ? "كل المخازن" : cbStore.Text;
+                        _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.Text;
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo.Value.ToString("dd/MM/yyyy");
                         _Report.DataSource = ds;
@@ -249,7 +249,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_CustomerBalance();
                         var PELVEVOCustomerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
                         PELVEVOCustomerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
-                        _Report.Parameters["CustomerName"].Value = cbCustomer.SelectedText;
+                        _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
 
@@ -267,7 +267,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_VendorBalance();
                         var PELVEVOVendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
                         PELVEVOVendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
-                        _Report.Parameters["VendorName"].Value = cbVendor.SelectedText;
+                        _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
 
@@ -287,7 +287,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_CustomerBalance();
                         var PELVEVOCustomerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
                         PELVEVOCustomerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
-                        _Report.Parameters["CustomerName"].Value = cbCustomer.SelectedText;
+                        _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -304,7 +304,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_VendorBalance();
                         var PELVEVOVendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
                         PELVEVOVendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
-                        _Report.Parameters["VendorName"].Value = cbVendor.SelectedText;
+                        _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
 
@@ -321,7 +321,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_CustomerProducts();
                         var PELVEVOCustomerProductsAdapter = new Reports.Dataset.DS_CustomerProductsTableAdapters.SP_RPT_CustomerProductsTableAdapter();
                         PELVEVOCustomerProductsAdapter.Fill(ds.SP_RPT_CustomerProducts, CustomerID);
-                        _Report.Parameters["CustomerName"].Value = cbCustomer.SelectedText;
+                        _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
 
@@ -339,7 +339,7 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_VendorProducts();
                         var PELVEVOVendorProductsAdapter = new Reports.Dataset.DS_VendorProductsTableAdapters.SP_RPT_VendorProductsTableAdapter();
                         PELVEVOVendorProductsAdapter.Fill(ds.SP_RPT_VendorProducts, VendorID);
-                        _Report.Parameters["VendorName"].Value = cbVendor.SelectedText;
+                        _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -413,8 +413,8 @@ namespace Advanced_JALDELIX.View
                         var ds = new Reports.Dataset.DS_ReceiptCash();
                         var PELVEVOReceiptCashAdapter = new Reports.Dataset.DS_ReceiptCashTableAdapters.SP_RPT_ReceiptCashTableAdapter();
                         PELVEVOReceiptCashAdapter.Fill(ds.SP_RPT_ReceiptCash, WorkContext.CurrentCompany.Id, FieldID, _BranchID, DateFrom, DateTo);
-                        _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.SelectedText;
-                        _Report.Parameters["FieldName"].Value = FieldID == null ? "كل النشاطات" : cbField.SelectedText;
+                        _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.Text;
+                        _Report.Parameters["FieldName"].Value = FieldID == null ? "كل النشاطات" : cbField.Text;
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo.Value.ToString("dd/MM/yyyy");
                         _Report.DataSource = ds;
@@ -470,8 +470,8 @@ namespace Advanced_JALDELIX.View
                         var PELVEVOTrialBalanceAdapter = new Reports.Dataset.DS_TrialBalanceTableAdapters.SP_RPT_TrialBalanceTableAdapter();
                         PELVEVOTrialBalanceAdapter.Fill(ds.SP_RPT_TrialBalance, FinancialYearID, WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
 
-                        _Report.Parameters["BranchName"].Value = (_BranchID == null) ? "كل الفروع" : cbBranch.SelectedText;
-                        _Report.Parameters["FinancialYearName"].Value = cbFinancialYear.SelectedText;
+                        _Report.Parameters["BranchName"].Value = (_BranchID == null) ? "كل الفروع" : cbBranch.Text;
+                        _Report.Parameters["FinancialYearName"].Value = cbFinancialYear.Text;
                         _Report.Parameters["DateFrom"].Value = DateFrom == null ? financialYear.StartDate.ToString("dd/MM/yyyy") : DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo == null ? (financialYear.EndDate <= DateTime.Now ? financialYear.EndDate.ToString("dd/MM/yyyy") : DateTime.Now.ToString("dd/MM/yyyy")) :
                                                              (financialYear.EndDate <= DateTo ? financialYear.EndDate.ToString("dd/MM/yyyy") : DateTo.Value.ToString("dd/MM/yyyy"));
