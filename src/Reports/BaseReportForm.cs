@@ -44,10 +44,10 @@ namespace Advanced_JALDELIX.View
                         break;
                     case "PrintPreview":
                         FRM_Report frm = new FRM_Report();
-                        frm.dv.DocumentSource = ReportGenerator.GenerateReport(View);
-                        frm.dv.RightToLeft = RightToLeft.Yes;
                         ReportGenerationOptions r = new ReportGenerationOptions();
                         r.PrintGroupSummaryFooter = DefaultBoolean.True;
+                        frm.dv.DocumentSource = ReportGenerator.GenerateReport(View, r);
+                        frm.dv.RightToLeft = RightToLeft.Yes;
                         frm.Show();
                         break;
                 }

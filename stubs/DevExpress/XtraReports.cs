@@ -126,8 +126,9 @@ namespace DevExpress.XtraReports.ReportGeneration
 
     public static class ReportGenerator
     {
-        /// <summary>A report holding the view's shown rows and columns, in their order, as a DataTable.</summary>
-        public static XtraReport GenerateReport(GridView view)
+        /// <summary>A report holding the view's shown rows and columns, in their order, as a DataTable. The stand-in's
+        /// grid groups no rows, so the options' group summary footers have nothing to print.</summary>
+        public static XtraReport GenerateReport(GridView view, ReportGenerationOptions options)
         {
             DataTable table = new DataTable(view.Name ?? "GridView") { Locale = CultureInfo.CurrentCulture };
             GridControl gc = view.GridControl;
