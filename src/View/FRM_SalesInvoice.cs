@@ -201,8 +201,11 @@ namespace Advanced_JALDELIX.View
             else if (!double.TryParse(tbQuantity.Text, out count) || !double.TryParse(tbPrice.Text, out price) || !double.TryParse(tbDiscount.Text, out discount) || count <= 0)
                 ErrorNotification("قم بإدخال أرقام صحيحة !", "تنبيه");
             else if (currentProduct.ProductOptionId != (int)Z.Data.Domains.ProductOption.Service
-                     && (count + lines.Where(x => x.Detail.ProductId == currentProduct.ProductId && x.Detail.StoreId == currentProduct.StoreId && x.Detail.Id == 0).Sum(x => x.Count)) * currentProduct.Unit_ValueOfSmallest > currentProduct.StoreAvailableQuantity_SmallestUnit)
+                     && count * currentProduct.Unit_ValueOfSmallest + lines.Where(x => x.Detail.ProductId == currentProduct.ProductId && x.Detail.StoreId == currentProduct.StoreId && x.Detail.Id == 0)
+                        .Sum(x => x.Count * salesInvoiceService.getViewProductById_ForSalesInvoice(x.Detail.ProductId, x.Detail.StoreId, x.Detail.UnitId).Unit_ValueOfSmallest) > currentProduct.StoreAvailableQuantity_SmallestUnit)
                 ErrorNotification("الكمية المتاحة فى المخزن لا تكفى", "تنبيه");
+            else if (!string.IsNullOrEmpty(currentSerial) && (count > 1 || lines.Any(x => x.Serial.Split(',').Contains(currentSerial))))
+                ErrorNotification("الرقم التسلسلى يضاف للفاتورة مرة واحدة وبكمية 1 فقط", "تنبيه");
             else
             {
                 AddLine(new SalesInvoiceDetail

@@ -149,6 +149,7 @@ namespace Advanced_JALDELIX.View
             else
             {
                 tbId.Text = id.ToString();
+                cbSalesInvoice_SelectedIndexChanged(null, null);
                 SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");
             }
         }

@@ -80,7 +80,7 @@ namespace Advanced_JALDELIX.View
             {
                 CustomerId = detail.SalesInvoiceHeader.CustomerId,
                 ProductId = detail.ProductId,
-                Serial = tbSerial.Text.Trim() != "" ? tbSerial.Text.Trim() : detail.Serial,
+                Serial = detail.Serial.Split(',').Contains(tbSerial.Text.Trim()) ? tbSerial.Text.Trim() : detail.Serial,
                 WarrentyReciptDateFromCustomer = DateTime.Today,
                 AvaliableDurationInWarrentyForCustomer = (expireDate - DateTime.Today).Days + " يوم",
                 ExpectedDeliveryDateForCustomer = dtpExpectedDelivery.Value.Date,

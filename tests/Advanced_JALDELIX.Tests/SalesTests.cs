@@ -286,6 +286,45 @@ namespace Advanced_JALDELIX.Tests
         }
 
         [Fact]
+        public void A_line_is_held_to_the_stock_counted_in_each_lines_unit_and_a_serial_to_one_line_of_one_piece()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 15, 8, "B1", "B2");
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                db.ProductUnits.Add(new ProductUnit { ProductId = product.Id, UnitId = 4, ValueOfSmallest = 10 });
+                db.SaveChanges();
+            }
+            FRM_SalesInvoice form = new FRM_SalesInvoice();
+            try
+            {
+                Set(form, "cbStore", storeId);
+                Set(form, "cbProduct", product.Id);
+                Run(() => Handle(form, "cbProduct_SelectionChangeCommitted"));
+                Set(form, "cbUnit", 4);
+                Run(() => Handle(form, "cbUnit_SelectionChangeCommitted"));
+                Assert.Empty(Run(() => Handle(form, "btnAddLine_Click")));
+                Set(form, "cbProduct", product.Id);
+                Run(() => Handle(form, "cbProduct_SelectionChangeCommitted"));
+                Set(form, "tbQuantity", "6");
+                Assert.Equal(new[] { "الكمية المتاحة فى المخزن لا تكفى" }, Run(() => Handle(form, "btnAddLine_Click")));
+
+                foreach (var (serial, quantity) in new[] { ("B1", "1"), ("B1", "1"), ("B2", "2") })
+                {
+                    Set(form, "tbSerial", serial);
+                    Run(() => Handle(form, "tbSerial_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+                    Set(form, "tbQuantity", quantity);
+                    Run(() => Handle(form, "btnAddLine_Click"));
+                }
+                Assert.Equal(new[] { "", "B1" }, Control<DataGridView>(form, "dgvDetails").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Serial"].Value));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void An_invoice_opened_from_the_list_and_changed_swaps_its_serials_and_when_deleted_gives_its_stock_and_serials_back()
         {
             int storeId = MakeStore();
@@ -366,6 +405,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal("30", Control<Label>(form, "lblTotalAfter").Text);
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_Click")));
                 long id = long.Parse(Control<TextBox>(form, "tbId").Text);
+                Assert.Equal(new[] { "قم بإدخال الكميات المرتجعة !\n" }, Run(() => Handle(form, "btnSave_Click")).Select(x => x.Replace("\r", "")));
 
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
@@ -395,6 +435,25 @@ namespace Advanced_JALDELIX.Tests
             {
                 form.Dispose();
             }
+        }
+
+        [Fact]
+        public void A_return_whose_serials_are_spaced_after_the_commas_or_missing_is_saved_and_frees_its_serials()
+        {
+            int storeId = MakeStore();
+            Product product = MakeProduct(storeId, 5, 8, "T1", "T2"), other = MakeProduct(storeId, 5, 8);
+            Customer customer = MakeCustomer(1);
+            long invoiceId = new SalesInvoiceService().add(new SalesInvoiceHeader { CustomerId = customer.Id, CustomerName = customer.Name, BranchId = Z.Data.Core.WorkContext.CurrentBranch.Id, CompanyId = Z.Data.Core.WorkContext.CurrentCompany.Id,
+                Number = "1", Date = new DateTime(2026, 3, 1), Note = "", TotalBefore = 45, TotalAfter = 45, Paid = 0 },
+                new List<SalesInvoiceDetail> { new SalesInvoiceDetail { ProductId = product.Id, StoreId = storeId, UnitId = 2, Count = 2, Price = 15, Total = 30, Serial = "T1,T2" },
+                                               new SalesInvoiceDetail { ProductId = other.Id, StoreId = storeId, UnitId = 2, Count = 1, Price = 15, Total = 15, Serial = "" } });
+
+            long id = new SalesInvoiceReturnService().add(new SalesInvoiceReturnHeader { SalesInvoiceHeaderId = invoiceId, CustomerId = customer.Id, CustomerName = customer.Name, Number = "1", Date = new DateTime(2026, 3, 2), Note = "", TotalBefore = 45, TotalAfter = 45 },
+                new List<SalesInvoiceReturnDetail> { new SalesInvoiceReturnDetail { ProductId = product.Id, StoreId = storeId, UnitId = 2, Count = 2, Serial = "T1, T2" },
+                                                     new SalesInvoiceReturnDetail { ProductId = other.Id, StoreId = storeId, UnitId = 2, Count = 1 } });
+            Assert.NotEqual(0, id);
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(2, db.ProductSerials.Count(x => x.ProductId == product.Id && x.ProductStateId == 1));
         }
         #endregion
     }

@@ -88,6 +88,27 @@ namespace Advanced_JALDELIX.Tests
         }
 
         [Fact]
+        public void A_claim_chosen_from_a_search_by_name_keeps_the_sold_serial_and_not_the_text_left_in_the_serial_box()
+        {
+            SalesInvoiceDetail sold = SoldWithWarranty();
+            FRM_WarrentySearch search = new FRM_WarrentySearch();
+            search.Show();
+            try
+            {
+                Screens.Control<TextBox>(search, "tbSerial").Text = "SN";
+                Screens.Control<TextBox>(search, "tbProductName").Text = sold.Product.Name;
+                Screens.Control<Button>(search, "btnSearch").PerformClick();
+                Screens.Run(() => Screens.Control<Button>(search, "btnAdd").PerformClick());
+            }
+            finally
+            {
+                search.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(sold.Serial, db.Warrenties.Single(x => x.ProductId == sold.ProductId).Serial);
+        }
+
+        [Fact]
         public void A_claim_goes_to_the_vendor_comes_back_to_the_customer_and_can_be_taken_back_a_step()
         {
             SalesInvoiceDetail sold = SoldWithWarranty();

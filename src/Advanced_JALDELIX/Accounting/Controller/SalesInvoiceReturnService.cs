@@ -136,7 +136,7 @@ namespace Advanced_JALDELIX.Controller
                                 break;
                         }
 
-                        var items = item.Serial.Split(',').ToList();
+                        var items = (item.Serial ?? string.Empty).Split(',').Select(x => x.Trim()).ToList();
 
                         foreach (var itemserial in items)
                         {
