@@ -87,6 +87,7 @@ namespace Advanced_JALDELIX.View
                                              SalesInvoiceReturnService.GetQuantityReturnedBefore(db, item.ProductId, invoice.Id), item));
                 discountFixedLeft = invoice.DiscountFixed - SalesInvoiceReturnService.GetDiscountFixedReturnedBefore(db, invoice.Id);
                 discountPercentLeft = invoice.DiscountPercent - SalesInvoiceReturnService.GetDiscountPercentReturnedBefore(invoice.Id, db);
+                db.Dispose();
             }
             Calculate_Totals();
         }

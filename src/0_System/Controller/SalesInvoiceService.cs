@@ -73,8 +73,8 @@ namespace Advanced_JALDELIX.Controller
         {
             long ProductId = 0;
 
-            if (SalesInvoices.Where(x => x.SalesInvoiceDetails.Any(d => d.Serial.Contains(serial))).Count() > 0)
-                ProductId = SalesInvoices.SelectMany(x => x.SalesInvoiceDetails).FirstOrDefault(d => d.Serial.Contains(serial)).ProductId;
+            if (SalesInvoices.Where(x => x.SalesInvoiceDetails.Any(d => d.Serial.Split(',').Contains(serial))).Count() > 0)
+                ProductId = SalesInvoices.SelectMany(x => x.SalesInvoiceDetails).FirstOrDefault(d => d.Serial.Split(',').Contains(serial)).ProductId;
 
             return ProductId;
         }
@@ -410,7 +410,7 @@ namespace Advanced_JALDELIX.Controller
                             }
                             else if (ViewProducts.FirstOrDefault(x => x.ProductId == item.ProductId).ProductOptionId == (int)ProductOption.Service)
                             {
-                                prodIds.Remove(item.Id);
+                                prodIds.Remove(item.ProductId);
                                 salesTransaction.Stocks.Add(new Z.Data.Model.Stock
                                                         {
                                                             StockParentId = null,
@@ -692,7 +692,7 @@ namespace Advanced_JALDELIX.Controller
                             }
                             else if (ViewProducts.FirstOrDefault(x => x.ProductId == item.ProductId).ProductOptionId == (int)ProductOption.Service)
                             {
-                                oldProductIds.Remove(item.Id);
+                                oldProductIds.Remove(item.ProductId);
                                 transactionInvoice.ForEach(stock => { stock.Credit = item.Count; stock.Credit_SmallestUnit = item.Count; });
                             }
                             #endregion

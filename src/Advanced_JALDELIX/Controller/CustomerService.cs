@@ -312,7 +312,7 @@ namespace Advanced_JALDELIX.Controller
                         transaction.Description = "رصيد افتتاحى - عميل - " + customer.Name;
                         transaction.OtherDescription = string.Empty;
 
-                        TransactionRepository.Update(transaction);
+                        TransactionRepository.Update(transaction, con, trans);
                     }
 
                     JournalEntryController.PrepareJournalEntry_OpeningBalanceCustomer(con, trans, customer);
