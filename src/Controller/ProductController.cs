@@ -405,7 +405,7 @@ namespace Advanced_JALDELIX.Controller {
 						var StockTotals = StockTotalRepository.Search(new sStockTotal { ProductId = product.Id }, proConect, Transaction);
 						foreach(StockTotal s in StockTotals) {
 							if(OldRec.Where(x => x.StoreId == s.StoreId && x.UnitId == s.UnitId).Count() == 0)
-								StockTotalRepository.Delete(s.Id);
+								StockTotalRepository.Delete(s.Id, proConect, Transaction);
 						}
 						//OpeningBalance :
 						List<ItemStock> ModelOfOpeningBalance = new List<ItemStock>();
@@ -515,10 +515,10 @@ namespace Advanced_JALDELIX.Controller {
 							}, proConect, Transaction);
 						}
 					}
-					var ps = ProductUnitRepository.Search(new sProductUnit { ProductId = ProductModel.Product.Id });
+					var ps = ProductUnitRepository.Search(new sProductUnit { ProductId = ProductModel.Product.Id }, proConect, Transaction);
 					foreach(ProductUnit x in ps) {
 						if(CurIds.Contains(x.UnitId) == false)
-							ProductUnitRepository.Delete(x.Id);
+							ProductUnitRepository.Delete(x.Id, proConect, Transaction);
 					}
 
 					//Save Product Professional Accounting Entry :
@@ -610,6 +610,7 @@ namespace Advanced_JALDELIX.Controller {
 					Z.Data.Model.ProductUnit proUnit = ProductUnits.Single(c => c.UnitId == data[i].UnitId && c.ProductId == data[i].ProductId);
 					OpeningBalanceProduct open_balance = OpenBalanceProducts.FirstOrDefault(c => c.ProductId == data[i].ProductId && c.StoreId == data[i].StoreId && c.UnitId == data[i].UnitId);
 					StockTotal stocktotal = StockTotals.FirstOrDefault(c => c.ProductId == data[i].ProductId && c.UnitId == data[i].UnitId && c.StoreId == data[i].StoreId);
+					double oldDebit = stock == null ? 0 : stock.Debit, oldDebit_SmallestUnit = stock == null ? 0 : stock.Debit_SmallestUnit;
 
 					if(stock == null) {
 						StockRepository.Insert(new Stock {
@@ -647,8 +648,8 @@ namespace Advanced_JALDELIX.Controller {
 							LastInDate = DateTime.Now
 						}, Con, Transaction);
 					} else {
-						stocktotal.AvailableQuantity = stocktotal.AvailableQuantity + (data[i].Quantity - stock.Debit);
-						stocktotal.AvailableQuantity_SmallestUnit = stocktotal.AvailableQuantity_SmallestUnit + ((data[i].Quantity * proUnit.ValueOfSmallest) - stock.Debit_SmallestUnit);
+						stocktotal.AvailableQuantity = stocktotal.AvailableQuantity + (data[i].Quantity - oldDebit);
+						stocktotal.AvailableQuantity_SmallestUnit = stocktotal.AvailableQuantity_SmallestUnit + ((data[i].Quantity * proUnit.ValueOfSmallest) - oldDebit_SmallestUnit);
 						StockTotalRepository.Update(stocktotal, Con, Transaction);
 					}
 					if(open_balance != null) {
@@ -668,7 +669,7 @@ namespace Advanced_JALDELIX.Controller {
 							Total = data[i].Cost * data[i].Quantity,
 						}, Con, Transaction);
 					}
-					trans.Amount = OpenBalanceProducts.Where(c => c.ProductId == data[i].ProductId).Sum(c => c.Total);
+					trans.Amount = OpeningBalanceProductRepository.Search(new sOpeningBalanceProduct { ProductId = data[i].ProductId }, Con, Transaction).Sum(c => c.Total);
 					TransactionRepository.Update(trans, Con, Transaction);
 					JournalEntryController.PrepareJournalEntry_OpeningBalanceProduct(Con, Transaction);
 				}
