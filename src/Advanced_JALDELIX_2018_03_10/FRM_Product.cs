@@ -18,6 +18,7 @@ namespace Advanced_JALDELIX.View
         public void refreshFields(int Index)
         {
             Product p = product.Products[Index];
+            Position = Index;
 
             tbProductId.Text = p.Id.ToString();
             tbProductName.Text = p.Name;
@@ -76,7 +77,7 @@ namespace Advanced_JALDELIX.View
             tbLastInDate.Text = p.LastInDate.ToString();
             tbLastInQuantity.Text = p.LastInQuantity.ToString();
             tbLastInPrice.Text = p.LastInPrice.ToString();
-            tbLastOutDate.Text = p.LastInDate.ToString();
+            tbLastOutDate.Text = p.LastOutDate.ToString();
             tbLastOutQuantity.Text = p.LastOutQuantity.ToString();
             tbLastOutPrice.Text = p.LastOutPrice.ToString();
 
@@ -404,12 +405,12 @@ namespace Advanced_JALDELIX.View
                     if (product.Products[Position].IsDiscountPercent)
                     {
                         rbDiscountPercent.Checked = true;
-                        rbDiscountPercent.Checked = false;
+                        rbDiscountAmount.Checked = false;
                     }
                     else
                     {
                         rbDiscountPercent.Checked = false;
-                        rbDiscountPercent.Checked = true;
+                        rbDiscountAmount.Checked = true;
                     }
                     tbDiscountAmount.Text = product.Products[Position].DiscountSale.ToString();
                 }
@@ -432,12 +433,12 @@ namespace Advanced_JALDELIX.View
                     if (product.Products[Position].IsTaxPercent)
                     {
                         rbTaxPercent.Checked = true;
-                        rbTaxPercent.Checked = false;
+                        rbTaxAmount.Checked = false;
                     }
                     else
                     {
                         rbTaxPercent.Checked = false;
-                        rbTaxPercent.Checked = true;
+                        rbTaxAmount.Checked = true;
                     }
                     tbTaxAmount.Text = product.Products[Position].TaxSale.ToString();
                 }

@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Advanced_JALDELIX.View;
+using DevExpress.XtraBars;
 using Xunit;
 using static Advanced_JALDELIX.Tests.Screens;
+using Z.Data.Core;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Tests
@@ -60,6 +62,8 @@ namespace Advanced_JALDELIX.Tests
                 List<string> messages = Run(() => Handle(form, "btnSave_ItemClick"));
 
                 Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, messages);
+                // never sold: no last-out date
+                Assert.Equal("", Field<TextBox>(form, "tbLastOutDate").Text);
                 using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 {
                     Product p = db.Products.Single(x => x.Name == name);
@@ -111,8 +115,11 @@ namespace Advanced_JALDELIX.Tests
             try
             {
                 Fill(form, "", categoryId, "10");
+                Field<ComboBox>(form, "cbProductOption").SelectedIndex = -1;
                 List<string> messages = Run(() => Handle(form, "btnSave_ItemClick"));
                 Assert.Contains("اسم المنتج لا يجب أن يكون فارغا !", messages.Single());
+                Assert.Contains("يجب اختيار نوع المنتج !", messages.Single());
+                Field<ComboBox>(form, "cbProductOption").SelectedValue = 1;
 
                 Fill(form, SignedIn.Unique("ماوس"), categoryId, "10");
                 Field<TextBox>(form, "tbCode").Text = code;
@@ -190,6 +197,13 @@ namespace Advanced_JALDELIX.Tests
             FRM_Product form = OpenProduct();
             try
             {
+                // a filter that matches nothing leaves the grid empty: double-clicking it opens nothing
+                Field<TextBox>(form, "tbFilter").Text = SignedIn.Unique("لا يوجد");
+                Handle(form, "tbFilter_KeyUp");
+                Handle(form, "dgvProducts_DoubleClick");
+                Assert.Equal("", Field<TextBox>(form, "tbProductId").Text);
+                Handle(form, "btnClear_Click");
+
                 DataGridView list = Field<DataGridView>(form, "dgvProducts");
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
                 Handle(form, "dgvProducts_DoubleClick");
@@ -207,6 +221,88 @@ namespace Advanced_JALDELIX.Tests
                 Store store = db.Stores.First();
                 double stock = db.OpeningBalanceProductDetails.Where(x => x.StoreId == store.Id).ToList().Sum(x => x.Price * x.Quantity);
                 Assert.Equal(stock, db.JournalEntryDetails.Single(x => x.AccountChartId == store.AccountChartId && x.JournalEntryHeader.JournalEntryCategoryId == 8).Debit);
+            }
+        }
+
+        [Fact]
+        public void A_saved_product_stays_on_refresh_and_shows_its_percent_discount_and_tax_when_they_are_checked_again()
+        {
+            int categoryId = NewCategory();
+            // another product comes before it in the list
+            SaveProduct(SignedIn.Unique("أرز"), categoryId);
+            string name = SignedIn.Unique("يانسون");
+            FRM_Product form = OpenProduct();
+            try
+            {
+                Fill(form, name, categoryId, "50");
+                // discount and tax are licence features: their boxes are set as a licensed user sets them
+                Field<CheckBox>(form, "chIsDiscountable").Checked = Field<RadioButton>(form, "rbDiscountPercent").Checked = true;
+                Field<TextBox>(form, "tbDiscountAmount").Text = "5";
+                Field<CheckBox>(form, "chIsTaxable").Checked = Field<RadioButton>(form, "rbTaxPercent").Checked = true;
+                Field<TextBox>(form, "tbTaxAmount").Text = "14";
+                Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
+
+                Handle(form, "btnRefresh_ItemClick");
+                Assert.Equal(name, Field<TextBox>(form, "tbProductName").Text);
+                foreach (string box in new[] { "chIsDiscountable", "chIsTaxable" })
+                {
+                    Field<CheckBox>(form, box).Checked = false;
+                    Field<CheckBox>(form, box).Checked = true;
+                }
+                Assert.True(Field<RadioButton>(form, "rbDiscountPercent").Checked);
+                Assert.True(Field<RadioButton>(form, "rbTaxPercent").Checked);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void An_edit_signed_in_outside_every_financial_year_is_reported_as_failed_and_not_saved()
+        {
+            string name = SignedIn.Unique("مسطرة");
+            long id = SaveProduct(name, NewCategory());
+            FinancialYear year = WorkContext.CurrentFinancialYear;
+            FRM_Product form = OpenProduct();
+            try
+            {
+                DataGridView list = Field<DataGridView>(form, "dgvProducts");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+                Handle(form, "dgvProducts_DoubleClick");
+                Field<TextBox>(form, "tbLevel1Value").Text = "12";
+                // the login leaves no financial year when none holds today
+                WorkContext.CurrentFinancialYear = null;
+                Assert.Equal(new[] { "حدث خطأ أثناء الحفظ" }, Run(() => Handle(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                WorkContext.CurrentFinancialYear = year;
+                form.Close();
+            }
+            Assert.Equal(10, new ProductService().GetProductById(id).Level1Value);
+        }
+
+        [Fact]
+        public void A_user_without_product_create_edit_and_delete_rights_cannot_save_or_delete_on_the_product_screen()
+        {
+            ModelUser admin = WorkContext.CurrentUser;
+            string[] rights = { Tables.EnumUserRoles.ProductNew, Tables.EnumUserRoles.ProductEdit, Tables.EnumUserRoles.ProductDelete };
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                WorkContext.CurrentUser = new ModelUser { UserID = admin.UserID, UserName = admin.UserName };
+                WorkContext.CurrentUser.fillUserRoles(db.UserRoles.Include("Role").Where(x => x.UserId == admin.UserID && !rights.Contains(x.Role.Name)).ToList());
+            }
+            FRM_Product form = null;
+            try
+            {
+                form = OpenProduct();
+                Assert.All(new[] { "btnSave", "btnSaveAndNew", "btnDelete" }, b => Assert.False(Field<BarItem>(form, b).Enabled));
+            }
+            finally
+            {
+                form?.Close();
+                WorkContext.CurrentUser = admin;
             }
         }
 
@@ -383,6 +479,28 @@ namespace Advanced_JALDELIX.Tests
             form.Close();
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 Assert.False(db.Attributes.Any(x => x.Id == id));
+        }
+
+        [Fact]
+        public void An_attribute_loaded_after_another_shows_and_saves_only_its_own_categories()
+        {
+            int first = NewCategory(), second = NewCategory();
+            int earlier = NewAttribute(SignedIn.Unique("الخامة"), first, "قطن");
+            int later = NewAttribute(SignedIn.Unique("الطراز"), second, "كلاسيك");
+            FRM_ProductAttribute form = FRM_ProductAttribute.getFRM_ProductAttribute;
+            form.Show();
+            try
+            {
+                form.refreshFields(earlier);
+                form.refreshFields(later);
+                Assert.Equal(new[] { "لقد تم التعديل بنجاح" }, Run(() => Handle(form, "btnSave_ItemClick")));
+            }
+            finally
+            {
+                form.Close();
+            }
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { second }, db.AttributeProductCategories.Where(x => x.AttributeId == later).Select(x => x.ProductCategoryId).ToArray());
         }
 
         [Fact]

@@ -224,6 +224,7 @@ namespace Advanced_JALDELIX.View
                 }
                 DataRefresh();
             }
+            FRM_ProductCopyByAttribute.Dispose();
         }
 
         private List<KeyValueSelect> getMixedProductAttributes()

@@ -145,7 +145,7 @@ namespace Advanced_JALDELIX.View
 
             #region Opening Serial validation
 
-            int proId = int.Parse(cbProductOption.SelectedValue.ToString());
+            int proId = Convert.ToInt32(cbProductOption.SelectedValue);
             if (proId == 3 || proId == 4)
             {
                 foreach (DataGridViewRow row in dgvOpeningBalance.Rows)
@@ -283,6 +283,7 @@ namespace Advanced_JALDELIX.View
                         else
                         {
                             long Pid = product.Update(_ProductModel);
+                            if (Pid == 0) { ErrorNotification("حدث خطأ أثناء الحفظ", "خطأ"); return Result; }
                             DataRefresh();
                             refreshFields(product.getProductIndex(Pid));
 

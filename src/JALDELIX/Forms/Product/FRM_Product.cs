@@ -319,10 +319,10 @@ namespace Advanced_JALDELIX.View
             dgvProducts.DataSource = product.getAllProducts_For_DataGridView(true);
             dgvProducts.Columns["ID"].Visible = false;
 
-            if (!WorkContext.CurrentUser.checkPermission(EnumUserRoles.CustomerNew) && WorkContext.CurrentUser.checkPermission(EnumUserRoles.CustomerEdit))
+            if (!WorkContext.CurrentUser.checkPermission(EnumUserRoles.ProductNew) && !WorkContext.CurrentUser.checkPermission(EnumUserRoles.ProductEdit))
                 btnSave.Enabled = btnSaveAndNew.Enabled = false;
 
-            btnDelete.Enabled = WorkContext.CurrentUser.checkPermission(EnumUserRoles.CustomerDelete);
+            btnDelete.Enabled = WorkContext.CurrentUser.checkPermission(EnumUserRoles.ProductDelete);
             prepareZConfiguration();
         }
 
@@ -456,6 +456,8 @@ namespace Advanced_JALDELIX.View
 
         private void dgvProducts_DoubleClick(object sender, EventArgs e)
         {
+            if (dgvProducts.CurrentRow == null)
+                return;
             Position = product.getProductIndex(int.Parse(dgvProducts.CurrentRow.Cells["ID"].Value.ToString()));
             refreshFields(Position);
             Refresh_lblPosition();

@@ -188,6 +188,10 @@ namespace Advanced_JALDELIX.View
                 = this.chIsRequired.Checked = this.chIsActive.Checked = this.chIsUseInSearch.Checked = false;
             this.cbControlType.SelectedValue = -1;
             this.cbControlType.SelectedText = "اختر ...";
+            for (int i = 0; i < gvProductOption.Rows.Count; i++)
+                gvProductOption.Rows[i].Cells["colPO_Choose"].Value = false;
+            for (int i = 0; i < gvProductCategory.Rows.Count; i++)
+                gvProductCategory.Rows[i].Cells["colPC_Choose"].Value = false;
         }
 
         private string Save()
