@@ -191,11 +191,11 @@ namespace Advanced_JALDELIX.Tests
             int vendorId = NewVendor();
             FRM_Purchase form = Shown(new FRM_Purchase());
             Set(form, "cbVendor", vendorId);
-            AddLine(form, product, storeId, 2, 10, 1);
+            AddLine(form, product, storeId, 2, 10, 1, "A1,A2");
             Click(form, "btnSave");
             long id = long.Parse(Field<TextBox>(form, "tbId").Text);
 
-            AddLine(form, product, otherStore, 1, 20);
+            AddLine(form, product, otherStore, 1, 20, 0, "B1");
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -203,6 +203,10 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(38, db.PurchaseHeaders.Find(id).TotalAfter);
                 Assert.Equal(3, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
             }
+            Field<DataGridView>(form, "dgvPurchase").Rows.RemoveAt(1);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "A1", "A2" }, db.ProductSerials.Where(x => x.ProductId == product.Id).OrderBy(x => x.Serial).Select(x => x.Serial).ToArray());
 
             Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -211,6 +215,7 @@ namespace Advanced_JALDELIX.Tests
                 Assert.False(db.Stocks.Any(x => x.ProductId == product.Id));
                 Assert.False(db.Transactions.Any(x => x.ActionType == "Pu" && x.ActionId == id));
                 Assert.Equal(0, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+                Assert.False(db.ProductSerials.Any(x => x.ProductId == product.Id));
             }
             form.Close();
         }

@@ -148,6 +148,7 @@ namespace Advanced_JALDELIX.Controller
                 catch (Exception)
                 {
                     context.Rollback();
+                    UnitOfWork.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
                     return 0;
                 }
             }
@@ -326,6 +327,8 @@ namespace Advanced_JALDELIX.Controller
                         {
                             Stock stock = tbltransaction.Stocks.FirstOrDefault(x => x.ProductId == oldItem.ProductId && x.StoreId == oldItem.StoreId && x.UnitId == oldItem.UnitId);
                             UnitOfWork.Stocks.Remove(stock);
+                            foreach (string sn in oldItem.Serial.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                                UnitOfWork.ProductSerials.RemoveRange(UnitOfWork.ProductSerials.Where(x => x.Serial == sn && x.ProductId == oldItem.ProductId && x.StoreId == oldItem.StoreId && x.UnitId == oldItem.UnitId).Take(1));
                             UnitOfWork.PurchaseDetails.Remove(oldItem);
                         }
                     }
@@ -342,6 +345,7 @@ namespace Advanced_JALDELIX.Controller
                 catch
                 {
                     context.Rollback();
+                    UnitOfWork.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
                     return 0;
                 }
             }
@@ -384,6 +388,8 @@ namespace Advanced_JALDELIX.Controller
                         .Where(x => x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.UnitId == item.UnitId && x.TransactionId == tbltransaction.Id)
                         .FirstOrDefault();
                     dbe.Stocks.Remove(stocks);
+                    foreach (string sn in item.Serial.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                        dbe.ProductSerials.RemoveRange(dbe.ProductSerials.Where(x => x.Serial == sn && x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.UnitId == item.UnitId).Take(1));
                     dbe.PurchaseDetails.Remove(item);
                 }
 
