@@ -221,6 +221,26 @@ namespace Advanced_JALDELIX.Tests
         }
 
         [Fact]
+        public void A_purchase_return_of_one_product_from_two_stores_is_deleted_with_its_stock()
+        {
+            int storeA = NewStore(), storeB = NewStore();
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            long purchaseId = new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 20, TotalAfter = 20 },
+                new[] { storeA, storeB }.Select(s => new PurchaseDetail { ProductId = product.Id, StoreId = s, UnitId = 2, Count = 2, Price = 5, Total = 10, Serial = "" }).ToList());
+            PurchaseReturnService service = new PurchaseReturnService();
+            long id = service.add(new PurchaseReturnHeader { PurchaseHeaderId = purchaseId, VendorId = vendorId, Date = DateTime.Today, TotalBefore = 10, TotalAfter = 10 },
+                new[] { storeA, storeB }.Select(s => new PurchaseReturnDetail { ProductId = product.Id, StoreId = s, UnitId = 2, Count = 1, Price = 5, Total = 5 }).ToList());
+
+            Assert.Equal("Success", service.Delete((int)id));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.False(db.Transactions.Any(x => x.ActionType == "Pur" && x.ActionId == id));
+                Assert.Equal(4, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+            }
+        }
+
+        [Fact]
         public void A_purchase_order_is_saved_edited_finished_and_deleted_through_its_screen()
         {
             int storeId = NewStore();

@@ -35,9 +35,10 @@ namespace Advanced_JALDELIX.Controller
         /// </summary>
         internal List<ComboBoxItem<long>> get_ComboBox_Products_For_Return(int VendorId)
         {
-            var db = new AdvancedJALDELIX_WinFormsEntities();
-
-            return db.PurchaseDetails.Where(x=>x.PurchaseHeader.VendorId == VendorId).Select(x => new ComboBoxItem<long>() { Display = x.Product.Name.ToString(), Value = x.Product.Id }).ToList();
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                return db.PurchaseDetails.Where(x=>x.PurchaseHeader.VendorId == VendorId).Select(x => new ComboBoxItem<long>() { Display = x.Product.Name.ToString(), Value = x.Product.Id }).Distinct().ToList();
+            }
         }
         #endregion
 
@@ -176,27 +177,29 @@ namespace Advanced_JALDELIX.Controller
 
                 var JEH = db.JournalEntryHeaders.SingleOrDefault(x => x.TransactionId == transaction.Id);
                 //قيد اصول المخزن في الحساب المقابل
-                var entryDetailInventory = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Inventory).FirstOrDefault();
+                var storeAccounts = db.Stores.Select(x => x.AccountChartId).ToList();
+                var entryDetailInventory = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && storeAccounts.Contains(x.AccountChartId)).ToList();
                 //قيد الصندوق
                 var entryDetailCash = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Cash).FirstOrDefault();
                 //قيد الذمم الدائنة
                 var accountPayable = db.AccountsPayableDetails.Where(x => x.TransactionId == transaction.Id && x.VendorId == PurchaseReturnHeader.VendorId).FirstOrDefault();
                 //قيد الموردين
-                var entryDetailVendor = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Vendors).FirstOrDefault();
+                var entryDetailVendor = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == PurchaseReturnHeader.Vendor.AccountChartId).FirstOrDefault();
                 //قيد خصم مكتسب من المورد
                 var entryDetailVendorAcquired = db.JournalEntryDetails.Where(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.VendorAcquiredDiscount).FirstOrDefault();
 
                 //حذف جميع الحركات و تفاصيل المنتجات و تفاصيل الفاتورة
                 foreach (var item in PurchaseReturnDetails)
                 {
-                    var stock = db.Stocks.Where(x => x.ProductId == item.ProductId && x.TransactionId == transaction.Id).FirstOrDefault();
+                    var stock = db.Stocks.Where(x => x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.UnitId == item.UnitId && x.TransactionId == transaction.Id).FirstOrDefault();
                     db.Stocks.Remove(stock);
                     db.PurchaseReturnDetails.Remove(item);
                 }
 
                 //حذف من جدول القيود
-                db.JournalEntryDetails.Remove(entryDetailInventory);
-                db.AccountsPayableDetails.Remove(accountPayable);//حذف من جدول الحسابات الواجبة الدفع
+                db.JournalEntryDetails.RemoveRange(entryDetailInventory);
+                if (accountPayable != null)
+                    db.AccountsPayableDetails.Remove(accountPayable);//حذف من جدول الحسابات الواجبة الدفع
                 db.JournalEntryDetails.Remove(entryDetailVendor);
 
                 if (entryDetailCash != null)
