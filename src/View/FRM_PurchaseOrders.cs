@@ -76,6 +76,8 @@ namespace Advanced_JALDELIX.View
                 New_Fields();
                 DataRefresh();
             }
+            else
+                ErrorNotification("عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى .", "خطأ");
         }
 
         private void btnFinish_Click(object sender, EventArgs e)
@@ -185,6 +187,11 @@ namespace Advanced_JALDELIX.View
             }).ToList();
 
             int id = ph.Id == 0 ? purchaseOrderController.add(ph, pd) : purchaseOrderController.Update(ph, pd);
+            if (id == 0)
+            {
+                ErrorNotification("عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى .", "حفظ");
+                return "error";
+            }
             DataRefresh();
             RefreshFields(purchaseOrderController.getPurchaseIndex(id));
             SuccessNotification("لقد تم الحفظ بنجاح", "حفظ");

@@ -285,6 +285,31 @@ namespace Advanced_JALDELIX.Tests
         }
 
         [Fact]
+        public void An_order_line_takes_its_new_unit_and_an_order_deleted_elsewhere_is_neither_saved_nor_deleted()
+        {
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            FRM_PurchaseOrders form = Shown(new FRM_PurchaseOrders());
+            Set(form, "cbVendor", vendorId);
+            form.dgvPurchase.Rows[form.dgvPurchase.Rows.Add()].Cells["ProductId"].Value = product.Id;
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            int id = int.Parse(Field<TextBox>(form, "tbId").Text);
+
+            PurchaseOrderController other = new PurchaseOrderController();
+            PurchaseOrderHeader order = other.Purchases.Single(x => x.Id == id);
+            PurchaseOrderDetail line = order.PurchaseOrderDetails.Single();
+            line.UnitId = 1;
+            Assert.Equal(id, other.Update(order, new List<PurchaseOrderDetail> { line }));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.PurchaseOrderDetails.Single(x => x.PurchaseOrderHeaderId == id).UnitId);
+
+            Assert.Equal("Success", other.Delete(id));
+            Assert.Equal(new[] { "عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى ." }, Click(form, "btnSave"));
+            Assert.Equal(new[] { "هل تريد حذف طلب الشراء بالفعل ؟", "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." }, Click(form, "btnDelete"));
+            form.Close();
+        }
+
+        [Fact]
         public void Preparing_an_order_offers_each_re_order_product_at_each_vendors_lowest_price()
         {
             int storeId = NewStore();

@@ -120,6 +120,7 @@ namespace Advanced_JALDELIX.Controller
                                 entitiyPd.Discount = item.Discount;
                                 entitiyPd.Price = item.Price;
                                 entitiyPd.StoreId = item.StoreId;
+                                entitiyPd.UnitId = item.UnitId;
                             }
                             else
                             {
@@ -151,7 +152,7 @@ namespace Advanced_JALDELIX.Controller
                     entity.SaveChanges();
                     UpdatePurchaseOrdersProperty();
                 }
-                return entitiPh.Id;
+                return entitiPh != null ? entitiPh.Id : 0;
             }
         }
 
@@ -163,11 +164,14 @@ namespace Advanced_JALDELIX.Controller
                 PurchaseOrderHeader ph = entity.PurchaseOrderHeaders.Where(c => c.Id == Id).FirstOrDefault();
                 IQueryable<PurchaseOrderDetail> pd = entity.PurchaseOrderDetails.Where(c => c.PurchaseOrderHeaderId == Id);
                 Transaction transaction = entity.Transactions.Where(x => x.ActionId == Id && x.ActionType == "PuO").FirstOrDefault();
+                if (ph == null)
+                    return flag;
                 foreach (PurchaseOrderDetail item in pd)
                 {
                     entity.PurchaseOrderDetails.Remove(item);
                 }
-                entity.Transactions.Remove(transaction);
+                if (transaction != null)
+                    entity.Transactions.Remove(transaction);
                 entity.PurchaseOrderHeaders.Remove(ph);
                 entity.SaveChanges();
                 UpdatePurchaseOrdersProperty();

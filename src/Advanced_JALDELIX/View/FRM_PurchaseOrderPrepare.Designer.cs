@@ -44,7 +44,7 @@ namespace Advanced_JALDELIX.View
             rowHeadersStyle.Font = new System.Drawing.Font("Tahoma", 8.25F);
             rowHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             rowHeadersStyle.Format = "N0";
-            rowHeadersStyle.NullValue = "row.Index + 1";
+            rowHeadersStyle.NullValue = "";
             rowHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             rowHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             rowHeadersStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;

@@ -123,6 +123,7 @@ namespace Advanced_JALDELIX.View
                             }
                             getFRMP.CalculateOverAllTotals();
                             getFRMP.ShowDialog();
+                            getFRMP.Dispose();
                             Cursor = Cursors.Default;
                             break;
                     }
