@@ -167,6 +167,7 @@ namespace Advanced_JALDELIX.Tests
             Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
             Set(form, "tbName", form.vendorService.getVendorBalance(vendorId).Name);
             Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
+            Assert.Equal(0, form.vendorService.GetVendorIDbyVendorName(SignedIn.Unique("مورد")));
 
             form.refreshFields(form.vendorService.getVendorIndex(vendorId));
             Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));

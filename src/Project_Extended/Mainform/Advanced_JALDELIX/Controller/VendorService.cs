@@ -90,7 +90,7 @@ namespace Advanced_JALDELIX.Controller
         }
         internal int GetVendorIDbyVendorName(string vendorname)
         {
-            return Vendors.Where(x => x.Name == vendorname).FirstOrDefault().Id;
+            return Vendors.Where(x => x.Name == vendorname).FirstOrDefault()?.Id ?? 0;
         }
         internal bool IsVendorPresent_For_Update(int Id, string name)
         {
