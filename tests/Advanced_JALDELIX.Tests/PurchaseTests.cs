@@ -167,6 +167,7 @@ namespace Advanced_JALDELIX.Tests
             Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
             Set(form, "tbName", form.vendorService.getVendorBalance(vendorId).Name);
             Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
+            Assert.Equal(0, form.vendorService.GetVendorIDbyVendorName(SignedIn.Unique("مورد")));
 
             form.refreshFields(form.vendorService.getVendorIndex(vendorId));
             Assert.Equal(new[] { "هل تريد حذف المورد بالفعل ؟", "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  ." }, Click(form, "btnDelete"));
@@ -191,11 +192,11 @@ namespace Advanced_JALDELIX.Tests
             int vendorId = NewVendor();
             FRM_Purchase form = Shown(new FRM_Purchase());
             Set(form, "cbVendor", vendorId);
-            AddLine(form, product, storeId, 2, 10, 1);
+            AddLine(form, product, storeId, 2, 10, 1, "A1,A2");
             Click(form, "btnSave");
             long id = long.Parse(Field<TextBox>(form, "tbId").Text);
 
-            AddLine(form, product, otherStore, 1, 20);
+            AddLine(form, product, otherStore, 1, 20, 0, "B1");
             Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -203,6 +204,10 @@ namespace Advanced_JALDELIX.Tests
                 Assert.Equal(38, db.PurchaseHeaders.Find(id).TotalAfter);
                 Assert.Equal(3, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
             }
+            Field<DataGridView>(form, "dgvPurchase").Rows.RemoveAt(1);
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(new[] { "A1", "A2" }, db.ProductSerials.Where(x => x.ProductId == product.Id).OrderBy(x => x.Serial).Select(x => x.Serial).ToArray());
 
             Assert.Equal(new[] { "هل تريد حذف الفاتورة بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
@@ -211,8 +216,29 @@ namespace Advanced_JALDELIX.Tests
                 Assert.False(db.Stocks.Any(x => x.ProductId == product.Id));
                 Assert.False(db.Transactions.Any(x => x.ActionType == "Pu" && x.ActionId == id));
                 Assert.Equal(0, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+                Assert.False(db.ProductSerials.Any(x => x.ProductId == product.Id));
             }
             form.Close();
+        }
+
+        [Fact]
+        public void A_purchase_return_of_one_product_from_two_stores_is_deleted_with_its_stock()
+        {
+            int storeA = NewStore(), storeB = NewStore();
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            long purchaseId = new PurchaseService().add(new PurchaseHeader { VendorId = vendorId, Date = DateTime.Today, TotalBefore = 20, TotalAfter = 20 },
+                new[] { storeA, storeB }.Select(s => new PurchaseDetail { ProductId = product.Id, StoreId = s, UnitId = 2, Count = 2, Price = 5, Total = 10, Serial = "" }).ToList());
+            PurchaseReturnService service = new PurchaseReturnService();
+            long id = service.add(new PurchaseReturnHeader { PurchaseHeaderId = purchaseId, VendorId = vendorId, Date = DateTime.Today, TotalBefore = 10, TotalAfter = 10 },
+                new[] { storeA, storeB }.Select(s => new PurchaseReturnDetail { ProductId = product.Id, StoreId = s, UnitId = 2, Count = 1, Price = 5, Total = 5 }).ToList());
+
+            Assert.Equal("Success", service.Delete((int)id));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+            {
+                Assert.False(db.Transactions.Any(x => x.ActionType == "Pur" && x.ActionId == id));
+                Assert.Equal(4, db.Products.Find(product.Id).ProductAvailableQuantity_SmallestUnit);
+            }
         }
 
         [Fact]
@@ -256,6 +282,31 @@ namespace Advanced_JALDELIX.Tests
             Assert.Equal(new[] { "هل تريد حذف طلب الشراء بالفعل ؟", "تمت عملية الحذف بنجاح ." }, Click(form, "btnDelete"));
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
                 Assert.Null(db.PurchaseOrderHeaders.Find(id));
+            form.Close();
+        }
+
+        [Fact]
+        public void An_order_line_takes_its_new_unit_and_an_order_deleted_elsewhere_is_neither_saved_nor_deleted()
+        {
+            Product product = NewProduct();
+            int vendorId = NewVendor();
+            FRM_PurchaseOrders form = Shown(new FRM_PurchaseOrders());
+            Set(form, "cbVendor", vendorId);
+            form.dgvPurchase.Rows[form.dgvPurchase.Rows.Add()].Cells["ProductId"].Value = product.Id;
+            Assert.Equal(new[] { "لقد تم الحفظ بنجاح" }, Click(form, "btnSave"));
+            int id = int.Parse(Field<TextBox>(form, "tbId").Text);
+
+            PurchaseOrderController other = new PurchaseOrderController();
+            PurchaseOrderHeader order = other.Purchases.Single(x => x.Id == id);
+            PurchaseOrderDetail line = order.PurchaseOrderDetails.Single();
+            line.UnitId = 1;
+            Assert.Equal(id, other.Update(order, new List<PurchaseOrderDetail> { line }));
+            using (var db = new AdvancedJALDELIX_WinFormsEntities())
+                Assert.Equal(1, db.PurchaseOrderDetails.Single(x => x.PurchaseOrderHeaderId == id).UnitId);
+
+            Assert.Equal("Success", other.Delete(id));
+            Assert.Equal(new[] { "عفوا ... لم يتم الحفظ ، يرجى إعادة المحاولة مرة أخرى ." }, Click(form, "btnSave"));
+            Assert.Equal(new[] { "هل تريد حذف طلب الشراء بالفعل ؟", "عفوا ... لم تكتمل عملية الحذف ، يرجى إعادة المحاولة مرة أخرى ." }, Click(form, "btnDelete"));
             form.Close();
         }
 
