@@ -35,10 +35,9 @@ namespace Advanced_JALDELIX.Controller
         /// </summary>
         internal List<ComboBoxItem<long>> get_ComboBox_Products_For_Return(int VendorId)
         {
-            using (var db = new AdvancedJALDELIX_WinFormsEntities())
-            {
-                return db.PurchaseDetails.Where(x=>x.PurchaseHeader.VendorId == VendorId).Select(x => new ComboBoxItem<long>() { Display = x.Product.Name.ToString(), Value = x.Product.Id }).Distinct().ToList();
-            }
+            using var db = new AdvancedJALDELIX_WinFormsEntities();
+
+            return db.PurchaseDetails.Where(x=>x.PurchaseHeader.VendorId == VendorId).Select(x => new ComboBoxItem<long>() { Display = x.Product.Name.ToString(), Value = x.Product.Id }).Distinct().ToList();
         }
         #endregion
 

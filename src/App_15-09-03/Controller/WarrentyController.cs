@@ -258,18 +258,18 @@ namespace Advanced_JALDELIX.Controller
 
         internal static List<SalesInvoiceDetail> getSalesInvoiceDetailBySerialNo(string serial)
         {
-            using (AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities())
-                return context.SalesInvoiceDetails
-                    .Include(c => c.Product)
-                    .Include(x => x.SalesInvoiceHeader.Customer)
-                    .Where(x => x.Serial.Contains(serial) && x.Product.IsWarrenty == true).ToList();
+            using AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
+            return context.SalesInvoiceDetails
+                .Include(c => c.Product)
+                .Include(x => x.SalesInvoiceHeader.Customer)
+                .Where(x => x.Serial.Contains(serial) && x.Product.IsWarrenty == true).ToList();
         }
 
         internal static List<SalesInvoiceDetail> getSalesInvoiceDetailBy_ProductName_CustomerId_Date(string productName, long CustomerId, DateTime? DateFrom, DateTime? DateTo)
         {
-            List<SalesInvoiceDetail> Result;
-            using (AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities())
-                Result =
+            using AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
+
+            List<SalesInvoiceDetail> Result = 
                 context.SalesInvoiceDetails
                 .Include(c => c.Product)
                 .Include(x => x.SalesInvoiceHeader.Customer)
