@@ -36,10 +36,10 @@ namespace Advanced_JALDELIX.DataBaseAccess
         }
         public static void BackUpDatabase(string FilePath)
         {
-            string GetFileName = Path.Combine(FilePath, "AdvancedJALDELIX _ ") + DateTime.Now.ToShortDateString().Replace("/", "-") + " _ " + DateTime.Now.ToShortTimeString().Replace(":", "-");
+            string fileName = Path.Combine(FilePath, "AdvancedJALDELIX _ ") + DateTime.Now.ToShortDateString().Replace("/", "-") + " _ " + DateTime.Now.ToShortTimeString().Replace(":", "-");
             if (!Directory.Exists(FilePath))
                 Directory.CreateDirectory(FilePath);
-            RunPgTool("pg_dump", "-F c -f \"" + GetFileName + ".bak\"");
+            RunPgTool("pg_dump", "-F c -f \"" + fileName + ".bak\"");
         }
         public static void RestoreDatabase(string FilePath)
         {

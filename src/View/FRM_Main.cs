@@ -128,7 +128,7 @@ namespace Advanced_JALDELIX.View
                     }
                     tbProductCode.Text = product.ProductCode;
                     tbProductName.Text = product.ProductName;
-                    tbProductPrice.Text = ((double)product.Level1Price.Value).ToString("N2");
+                    tbProductPrice.Text = product.Level1Price.Value.ToString("N2");
                 }
             }
         }

@@ -46,7 +46,7 @@ namespace Advanced_JALDELIX.Tests
             }
             foreach (string view in new[] { "gvMain", "gvDetail" })
             {
-                string file = Path.Combine(LayoutHelper.p, "LayoutGrid", WorkContext.CurrentUser.UserName + "_" + name + "_" + view + ".xml");
+                string file = Path.Combine(LayoutHelper.LayoutFolder, "LayoutGrid", WorkContext.CurrentUser.UserName + "_" + name + "_" + view + ".xml");
                 Assert.True(File.Exists(file), file);
             }
             using (Form again = Screen(out DataGridView rows))

@@ -10,7 +10,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
             get { return "العربية"; }
         }
 
-        public override string GetLocalizedString(DevExpress.XtraTreeList.Localization.TreeListStringId id)
+        public override string GetLocalizedString(TreeListStringId id)
         {
             switch (id)
             {

@@ -15,28 +15,28 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
     {
 
 
-        #region  Loyot Use
-        private static string _p;
-        public static string p
+        #region  Layout Use
+        private static string _layoutFolder;
+        public static string LayoutFolder
         {
             get {
-                if (!String.IsNullOrEmpty(_p))return _p;
-                _p = WorkContext.SysSetting.LayoutReportFolderPath;
-                if (String.IsNullOrEmpty(_p))
-                    _p = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                if (!String.IsNullOrEmpty(_layoutFolder))return _layoutFolder;
+                _layoutFolder = WorkContext.SysSetting.LayoutReportFolderPath;
+                if (String.IsNullOrEmpty(_layoutFolder))
+                    _layoutFolder = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         
-                if (!System.IO.Directory.Exists(_p)) System.IO.Directory.CreateDirectory(_p);
-                return _p; }
+                if (!System.IO.Directory.Exists(_layoutFolder)) System.IO.Directory.CreateDirectory(_layoutFolder);
+                return _layoutFolder; }
         }
         static private string getLayoutFile(Control c, string _name)
         {
             string folder = string.Empty;
             _name = Combine_UserName(_name);
-            if (c.GetType() == typeof(GridControl)) folder = Path.Combine(p, "LayoutGrid");
-            else if (c.GetType() == typeof(TreeList)) folder = Path.Combine(p, "LayoutTreeList");
-            else if (c.GetType() == typeof(NavBarControl)) folder = Path.Combine(p, "LayoutNavBar");
-            else if (c.GetType() == typeof(RibbonControl)) folder = Path.Combine(p, "LayoutRibbon");
-            else if (c.GetType() == typeof(TabPageControl)) folder = Path.Combine(p, "LayoutTabPage");
+            if (c.GetType() == typeof(GridControl)) folder = Path.Combine(LayoutFolder, "LayoutGrid");
+            else if (c.GetType() == typeof(TreeList)) folder = Path.Combine(LayoutFolder, "LayoutTreeList");
+            else if (c.GetType() == typeof(NavBarControl)) folder = Path.Combine(LayoutFolder, "LayoutNavBar");
+            else if (c.GetType() == typeof(RibbonControl)) folder = Path.Combine(LayoutFolder, "LayoutRibbon");
+            else if (c.GetType() == typeof(TabPageControl)) folder = Path.Combine(LayoutFolder, "LayoutTabPage");
             if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
             return Path.Combine(folder, _name + ".xml");
         }
@@ -53,7 +53,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
             {
                 string file = getLayoutFile(c,_name);
 
-                if (c.GetType() == typeof(Panel)) SaveLayout((Control)c, _name);
+                if (c.GetType() == typeof(Panel)) SaveLayout(c, _name);
                 if (c.GetType() == typeof(GridControl))
                 {
                     GridControl gc = (GridControl)c;
@@ -79,8 +79,8 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                 }
                 else if (c.GetType() == typeof(TabPageControl))
                 {
-                    TabPageControl r = (TabPageControl)c;
-                    r.SaveLayoutToXml(file);
+                    TabPageControl tabs = (TabPageControl)c;
+                    tabs.SaveLayoutToXml(file);
                 }
 
                 if (c.GetType() != typeof(Panel) && c.GetType().BaseType != typeof(Form))
@@ -93,10 +93,10 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
         {
 
             
-                 ArLocalizer.Active = (DevExpress.Utils.Localization.XtraLocalizer<DevExpress.XtraEditors.Controls.StringId>)new ArLocalizer();
-                        DevExpress.XtraGrid.Localization.GridLocalizer .Active = (DevExpress.Utils.Localization.XtraLocalizer<DevExpress.XtraGrid.Localization.GridStringId>)new ArGridLocalizer();
-                        DevExpress.XtraVerticalGrid.Localization.VGridLocalizer .Active = (DevExpress.Utils.Localization.XtraLocalizer<DevExpress.XtraVerticalGrid.Localization.VGridStringId>)new ArVGridLocalizer();
-                        DevExpress.XtraTreeList.Localization.TreeListLocalizer .Active = (DevExpress.Utils.Localization.XtraLocalizer<DevExpress.XtraTreeList.Localization.TreeListStringId>)new ArTreeLocalizer();
+                 ArLocalizer.Active = new ArLocalizer();
+                        DevExpress.XtraGrid.Localization.GridLocalizer .Active = new ArGridLocalizer();
+                        DevExpress.XtraVerticalGrid.Localization.VGridLocalizer .Active = new ArVGridLocalizer();
+                        DevExpress.XtraTreeList.Localization.TreeListLocalizer .Active = new ArTreeLocalizer();
 
             restoreLayout(_control, _name);
 
@@ -107,7 +107,7 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
             foreach (Control c in _control.Controls)
             {
                 string file = getLayoutFile(c,_name);
-                if (c.GetType() == typeof(Panel)) restoreLayout((Control)c, _name);
+                if (c.GetType() == typeof(Panel)) restoreLayout(c, _name);
 
                 if (c.GetType() == typeof(GridControl))
                 {
@@ -139,8 +139,8 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                  
                 if (c.GetType() == typeof(TabPageControl))
                 {
-                    TabPageControl r = (TabPageControl)c;
-                    r.RestoreLayoutFromXml(file);
+                    TabPageControl tabs = (TabPageControl)c;
+                    tabs.RestoreLayoutFromXml(file);
                 }
                 if (c.GetType() == typeof(RibbonControl))
                 {

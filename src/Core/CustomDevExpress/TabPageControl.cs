@@ -11,13 +11,13 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
     {
         public TabPageControl()
         {
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(AtTabBageControl_KeyDown);
+            this.KeyDown += new KeyEventHandler(TabPageControl_KeyDown);
         }
-        private void AtTabBageControl_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void TabPageControl_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == (System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control))
+            if (e.KeyData == (Keys.Left | Keys.Control))
                 TabPages.Move(SelectedTabPageIndex - 1, SelectedTabPage);
-            else if (e.KeyData == (System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control))
+            else if (e.KeyData == (Keys.Right | Keys.Control))
                 TabPages.Move(SelectedTabPageIndex + 2, SelectedTabPage);
         }
 
@@ -65,9 +65,9 @@ namespace Advanced_JALDELIX.Core.CustomDevExpress
                        TabPages.Move(index, page);
                }
        }
-        public XtraTabPage GetPageFromName(string Name)
+        public XtraTabPage GetPageFromName(string name)
         {
-            foreach (XtraTabPage tp in TabPages) if (tp.Name == Name) return tp;
+            foreach (XtraTabPage tp in TabPages) if (tp.Name == name) return tp;
             return null;
 
         }
