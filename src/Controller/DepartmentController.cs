@@ -24,7 +24,7 @@ namespace Advanced_JALDELIX.Controller
             }).ToList();
         }
 
-        internal List<Advanced_JALDELIX.Model.dgvCategories> getAllJobs_For_DataGridView()
+        internal List<Advanced_JALDELIX.Model.dgvCategories> getAllDepartments_For_DataGridView()
         {
             return Departments.Select(x => new Advanced_JALDELIX.Model.dgvCategories
             {
@@ -33,7 +33,7 @@ namespace Advanced_JALDELIX.Controller
             }).ToList();
         }
 
-        internal int add(string name, string number,bool isnotactive)
+        internal int add(string name, string number,bool isactive)
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -41,7 +41,7 @@ namespace Advanced_JALDELIX.Controller
                 {
                     Name = name,
                     Number = number,
-                    IsActive = isnotactive,
+                    IsActive = isactive,
                 };
                 db.Departments.Add(department);
                 db.SaveChanges();
@@ -50,7 +50,7 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal int Update(int Id,string name,string number, bool isnotactive)
+        internal int Update(int Id,string name,string number, bool isactive)
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -59,7 +59,7 @@ namespace Advanced_JALDELIX.Controller
                 {
                     department.Name = name;
                     department.Number = number;
-                    department.IsActive = isnotactive;
+                    department.IsActive = isactive;
                     db.SaveChanges();
                     UpdateDepartmentsProperty();
                 }
@@ -71,27 +71,27 @@ namespace Advanced_JALDELIX.Controller
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                string x = "Failed";
+                string result = "Failed";
                 var department = db.Departments.Find(Id);
                 if (department != null)
                 {
                     if (department.Employees.Count > 0)
                     {
-                        x = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+                        result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
                     }
                     else
                     {
                         db.Departments.Remove(department);
                         db.SaveChanges();
                         UpdateDepartmentsProperty();
-                        x = "Success";
+                        result = "Success";
                     }
                 }
-                return x;
+                return result;
             }
         }
 
-        internal bool IsJobPresent_For_New(string name)
+        internal bool IsDepartmentPresent_For_New(string name)
         {
             var item = Departments.Where(x => x.Name == name).FirstOrDefault();
 
@@ -103,7 +103,7 @@ namespace Advanced_JALDELIX.Controller
             return false;
         }
 
-        internal bool IsJobPresent_For_Update(int Id, string name)
+        internal bool IsDepartmentPresent_For_Update(int Id, string name)
         {
             var item = Departments.Where(x => x.Name == name && x.Id != Id).FirstOrDefault();
             if (item != null)
@@ -128,15 +128,15 @@ namespace Advanced_JALDELIX.Controller
         }
         public int getDepartmentIndex(int Id)
         {
-            int jobPosition = 0;
+            int index = 0;
             for (int i = 0; i < Departments.Count; i++)
             {
                 if (Departments[i].Id == Id)
                 {
-                    jobPosition = i;
+                    index = i;
                 }
             }
-            return jobPosition;
+            return index;
         }
 
     }

@@ -43,7 +43,7 @@ namespace Advanced_JALDELIX.View
 
         void Bind_dgvDepartments()
         {
-            dgvDepartments.DataSource = departments.getAllJobs_For_DataGridView();
+            dgvDepartments.DataSource = departments.getAllDepartments_For_DataGridView();
         }
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -58,7 +58,7 @@ namespace Advanced_JALDELIX.View
             string name = tbName.Text.Trim();
             if (string.IsNullOrEmpty(name))
                 ErrorNotification("اسم القسم لا يجب أن يكون فارغا !", "تنبيه");
-            else if (Id == 0 ? departments.IsJobPresent_For_New(name) : departments.IsJobPresent_For_Update(Id, name))
+            else if (Id == 0 ? departments.IsDepartmentPresent_For_New(name) : departments.IsDepartmentPresent_For_Update(Id, name))
                 ErrorNotification("اسم القسم موجود مسبقا .. لا يمكن تكرار البيانات", "تنبيه");
             else
             {
