@@ -62,24 +62,24 @@ namespace Advanced_JALDELIX.Controller
         {
             using (AdvancedJALDELIX_WinFormsEntities entity = new AdvancedJALDELIX_WinFormsEntities())
             {
-                string flag = "Failed";
+                string result = "Failed";
                 Job job = entity.Jobs.Find(Id);
 
                 if (job != null)
                 {
                     if (job.Employees.Count > 0 || job.JobRoles.Count > 0)
                     {
-                        flag = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+                        result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
                     }
                     else
                     {
                         entity.Jobs.Remove(job);
                         entity.SaveChanges();
                         UpdateJobsProperty();
-                        flag = "Success";
+                        result = "Success";
                     }
                 }
-                return flag;
+                return result;
             }
         }
         internal bool IsJobPresent_For_New(string name)

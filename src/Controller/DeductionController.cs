@@ -47,7 +47,7 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal int Update(int Id, string name, double amount, bool isnotactive)
+        internal int Update(int Id, string name, double amount, bool isactive)
         {
             using (var context = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -55,7 +55,7 @@ namespace Advanced_JALDELIX.Controller
                 if (tblDeduction != null)
                 {
                     tblDeduction.Name = name;
-                    tblDeduction.IsActive = isnotactive;
+                    tblDeduction.IsActive = isactive;
                     tblDeduction.Amount = amount;
                     context.SaveChanges();
                     UpdateDeductionsProperty();
@@ -90,7 +90,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal bool IsDeductionPresent_For_New(string name)
         {
-            Deduction tblDeduction = Deductions.Where(x => x.Name == name).FirstOrDefault() as Deduction;
+            Deduction tblDeduction = Deductions.Where(x => x.Name == name).FirstOrDefault();
             if (tblDeduction != null)
             {
                 return true;
@@ -100,7 +100,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal bool IsDeductionPresent_For_Update(int Id, string name)
         {
-            Deduction tblDeduction = Deductions.Where(x => x.Name == name && x.Id != Id).FirstOrDefault() as Deduction;
+            Deduction tblDeduction = Deductions.Where(x => x.Name == name && x.Id != Id).FirstOrDefault();
             if (tblDeduction != null)
             {
                 return true;

@@ -91,9 +91,9 @@ namespace Advanced_JALDELIX.Controller
             }).ToList();
         }
 
-        internal List<Advanced_JALDELIX.Model.dgvEmployee> getAllEmployees_For_DataGridView()
+        internal List<dgvEmployee> getAllEmployees_For_DataGridView()
         {
-            return Employees.Select(x => new Advanced_JALDELIX.Model.dgvEmployee
+            return Employees.Select(x => new dgvEmployee
             {
                 ID = x.Id.ToString(),
                 Name = x.Name,
@@ -124,13 +124,13 @@ namespace Advanced_JALDELIX.Controller
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                string x = "Failed";
+                string result = "Failed";
                 var employee = db.Employees.Find(Id);
                 if (employee != null)
                 {
                     if (db.Warrenties.Any(w => w.EmployeeId == Id))
                     {
-                        x = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+                        result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
                     }
                     else
                     {
@@ -138,10 +138,10 @@ namespace Advanced_JALDELIX.Controller
                         db.Employees.Remove(employee);
                         db.SaveChanges();
                         UpdateEmployeesProperty();
-                        x = "Success";
+                        result = "Success";
                     }
                 }
-                return x;
+                return result;
             }
         }
 
@@ -193,15 +193,15 @@ namespace Advanced_JALDELIX.Controller
 
         public int getEmployeeIndex(int Id)
         {
-            var employee = 0;
+            var index = 0;
             for (int i = 0; i < Employees.Count; i++)
             {
                 if (Employees[i].Id == Id)
                 {
-                    employee = i;
+                    index = i;
                 }
             }
-            return employee;
+            return index;
         }
 
 

@@ -33,7 +33,7 @@ namespace Advanced_JALDELIX.Controller
         {
             using (var db = new AdvancedJALDELIX_WinFormsEntities())
             {
-                var tblEvent = new Z.Data.Model.Event
+                var tblEvent = new Event
                 {
                     PersonTypeId = PersonTypeId,
                     PersonTypeName = PersonTypeName,
@@ -47,7 +47,6 @@ namespace Advanced_JALDELIX.Controller
                 db.Events.Add(tblEvent);
                 db.SaveChanges();
 
-                Transaction tblEventsTransaction;
                 Transaction EventsTransaction = new Transaction();
                 EventsTransaction.ActionId = tblEvent.Id;
                 EventsTransaction.ActionType = "EV";
@@ -55,8 +54,7 @@ namespace Advanced_JALDELIX.Controller
                 EventsTransaction.Amount = 0;
                 EventsTransaction.Description = "-  حدث - " + tblEvent.EventType + " - " + tblEvent.PersonTypeName + " : " + tblEvent.PersonName;
                 EventsTransaction.OtherDescription = tblEvent.EventText;
-                tblEventsTransaction = EventsTransaction;
-                db.Transactions.Add(tblEventsTransaction);
+                db.Transactions.Add(EventsTransaction);
                 db.SaveChanges();
 
                 UpdateEventsProperty();
@@ -127,15 +125,15 @@ namespace Advanced_JALDELIX.Controller
         }
         public int getEventIndex(long EventId)
         {
-            var evento = 0;
+            var index = 0;
             for (int i = 0; i < Events.Count; i++)
             {
                 if (Events[i].Id == EventId)
                 {
-                    evento = i;
+                    index = i;
                 }
             }
-            return evento;
+            return index;
         }
     }
 }
