@@ -338,7 +338,7 @@ namespace Advanced_JALDELIX.View
             cbGender.SelectedValue = Employee.Employees[Index].GenderId;
             cbJob.SelectedValue = Employee.Employees[Index].JobId;
             cbDepartment.SelectedValue = Employee.Employees[Index].DepartmentId;
-            cbManger.SelectedValue = (object)Employee.Employees[Index].ManagerId ?? -1;
+            cbManger.SelectedValue = Employee.Employees[Index].ManagerId ?? -1;
             cbCountry.SelectedValue = Employee.Employees[Index].CountryId;
             cbCity.SelectedValue = Employee.Employees[Index].CityId;
             tbArea.Text = Employee.Employees[Index].Region;
@@ -369,7 +369,7 @@ namespace Advanced_JALDELIX.View
             tbFixedSalaryAmount.Text = Employee.Employees[Index].FixedSalary.ToString();
             tbBasicSalary.Text = Employee.Employees[Index].BasicSalary.ToString();
             chHasPercent.Checked = Employee.Employees[Index].IsHasPercentSalary;
-            cbPercentForWork.SelectedValue = (object)Employee.Employees[Index].SalaryPercentWorkId ?? -1;
+            cbPercentForWork.SelectedValue = Employee.Employees[Index].SalaryPercentWorkId ?? -1;
             tbPercentAmount.Text = Employee.Employees[Index].PercentSalary.ToString();
             tbMaxSolfa.Text = Employee.Employees[Index].MaxSolfa.ToString();
             chHasInsurance.Checked = Employee.Employees[Index].IsHasInsurance;

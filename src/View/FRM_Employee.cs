@@ -285,7 +285,7 @@ namespace Advanced_JALDELIX.View
             OpenFileDialog open = new OpenFileDialog();
             open.Filter = "ملفات الصور | *.jpg; *.png; *.gif; *.bmp";
 
-            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (open.ShowDialog() == DialogResult.OK)
             {
                 Image old = pbCapabilityPhoto.Image;
                 using (Image image = Image.FromFile(open.FileName))
@@ -299,7 +299,7 @@ namespace Advanced_JALDELIX.View
             OpenFileDialog open = new OpenFileDialog();
             open.Filter = "ملفات الصور | *.jpg; *.png; *.gif; *.bmp";
 
-            if (open.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (open.ShowDialog() == DialogResult.OK)
             {
                 Image old = pbPersonalPicture.Image;
                 using (Image image = Image.FromFile(open.FileName))
