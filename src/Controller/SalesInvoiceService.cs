@@ -8,7 +8,6 @@ using Npgsql;
 using Z.Data;
 using Z.Data.Core;
 using Z.Data.Model;
-using Advanced_JALDELIX.Model;
 using Z.Data.Domains;
 
 namespace Advanced_JALDELIX.Controller
@@ -195,7 +194,7 @@ namespace Advanced_JALDELIX.Controller
                     sb.Append(@"(""Number"",""CategoryNumber"",""Date"",""TransactionId"",""FinancialYearId"",""JournalEntryCategoryId"",
                             ""Description"",""CompanyId"",""BranchId"",""UserId"",""WorkFieldId"",""IsAutomatic"",""IsPosted"" ) " + Environment.NewLine);
                     sb.Append($"Values ( acc.\"FN_Get_JournalEntryHeader_MaxNumber\"({WorkContext.CurrentFinancialYear.Id} , NULL),");
-                    sb.Append($"acc.\"FN_Get_JournalEntryHeader_MaxNumber\"({WorkContext.CurrentFinancialYear.Id},{1}),");
+                    sb.Append($"acc.\"FN_Get_JournalEntryHeader_MaxNumber\"({WorkContext.CurrentFinancialYear.Id},{(int)JournalEntryCategoryEnum.SalesInvoice}),");
                     sb.Append($"'{sh.Date.ToString("MM/dd/yyyy")}', {transactionKey} ,{WorkContext.CurrentFinancialYear.Id},");
                     sb.Append($"{(int)JournalEntryCategoryEnum.SalesInvoice},");
                     sb.Append($"'فاتورة بيع رقم ' || {salesInvoiceHeaderKey} || ' - ' || @CustomerName,");
@@ -327,7 +326,7 @@ namespace Advanced_JALDELIX.Controller
                         UnitOfWork.SaveChanges();
 
                         var customer = UnitOfWork.Customers.Find(sh.CustomerId);
-                        var salesTransaction = UnitOfWork.Transactions.Add(new Z.Data.Model.Transaction()
+                        var salesTransaction = UnitOfWork.Transactions.Add(new Transaction()
                         {
                             ActionId = sh.Id,
                             ActionType = "Sa",
@@ -368,7 +367,7 @@ namespace Advanced_JALDELIX.Controller
                                 double remindedCount = item.Count;
                                 foreach (var availableItem in availableStock)
                                 {
-                                    var stock = new Z.Data.Model.Stock();
+                                    var stock = new Stock();
                                     stock.StockParentId = availableItem.Id;
                                     stock.StoreId = item.StoreId;
                                     stock.UnitId = item.UnitId;
@@ -411,7 +410,7 @@ namespace Advanced_JALDELIX.Controller
                             else if (ViewProducts.FirstOrDefault(x => x.ProductId == item.ProductId).ProductOptionId == (int)ProductOption.Service)
                             {
                                 prodIds.Remove(item.ProductId);
-                                salesTransaction.Stocks.Add(new Z.Data.Model.Stock
+                                salesTransaction.Stocks.Add(new Stock
                                                         {
                                                             StockParentId = null,
                                                             StoreId = item.StoreId,
@@ -526,7 +525,7 @@ namespace Advanced_JALDELIX.Controller
                                 double remindedCount = item.Count;
                                 foreach (var availableItem in availableStock)
                                 {
-                                    var stock = new Z.Data.Model.Stock();
+                                    var stock = new Stock();
                                     stock.StockParentId = availableItem.Id;
                                     stock.StoreId = item.StoreId;
                                     stock.UnitId = item.UnitId;
@@ -561,7 +560,7 @@ namespace Advanced_JALDELIX.Controller
                             }
                             else if (ViewProducts.FirstOrDefault(x => x.ProductId == item.ProductId).ProductOptionId == (int)ProductOption.Service)
                             {
-                                oldTransaction.Stocks.Add(new Z.Data.Model.Stock
+                                oldTransaction.Stocks.Add(new Stock
                                 {
                                     StockParentId = null,
                                     StoreId = item.StoreId,
@@ -636,7 +635,7 @@ namespace Advanced_JALDELIX.Controller
                                                            .OrderBy(e => e.PurchaseDate).ToList();
                                     foreach (var availableItem in availableStock)
                                     {
-                                        var stock = new Z.Data.Model.Stock();
+                                        var stock = new Stock();
                                         stock.StockParentId = availableItem.Id;
                                         stock.StoreId = item.StoreId;
                                         stock.UnitId = item.UnitId;
