@@ -5,6 +5,7 @@ using System.Linq;
 using Advanced_JALDELIX.Controller;
 using Advanced_JALDELIX.Model;
 using Z.Data.Core;
+using Z.Data.Domains;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Controller
@@ -144,7 +145,7 @@ namespace Advanced_JALDELIX.Controller
                             {
                                 ProductSerial ser = UnitOfWork.ProductSerials.FirstOrDefault(x => x.Serial == itemserial && x.ProductId == item.ProductId);
 
-                                ser.ProductStateId = 1; // active
+                                ser.ProductStateId = (int)ProductStatus.Available; // active
 
                             }
                         }
