@@ -1,4 +1,5 @@
 using Advanced_JALDELIX.Model;
+using Advanced_JALDELIX.Controller.Setting;
 using Z.Core.Db;
 using Z.Core.Models;
 using System;
@@ -13,8 +14,8 @@ namespace Advanced_JALDELIX.Controller
 {
     public class CustomerService
     {
-        private List<Z.Data.Model.Customer> _customers { get; set; }
-        public List<Z.Data.Model.Customer> Customers
+        private List<Customer> _customers { get; set; }
+        public List<Customer> Customers
         {
             get
             {
@@ -83,12 +84,12 @@ namespace Advanced_JALDELIX.Controller
             list.Add(new ComboBoxItem<int>
             {
                 Display = "كاش فقط",
-                Value = 1
+                Value = CLS_PaymentType.Cash
             });
             list.Add(new ComboBoxItem<int>
             {
                 Display = "كاش وآجل",
-                Value = 2
+                Value = CLS_PaymentType.NonCash
             });
             return list.Select(x => x).ToList();
         }
@@ -115,7 +116,7 @@ namespace Advanced_JALDELIX.Controller
             return false;
         }
 
-        internal long add(string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsNotActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
+        internal long add(string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
         {
             NpgsqlConnection con = DbClass.InitNewCon();
             NpgsqlTransaction trans = con.BeginTransaction();
@@ -144,7 +145,7 @@ namespace Advanced_JALDELIX.Controller
                 }, con, trans);
 
 
-                Z.Data.Model.Customer customer = CustomerRepository.Insert(new Z.Data.Model.Customer
+                Customer customer = CustomerRepository.Insert(new Customer
                 {
                     Name = name,
                     AdditionalDiscountPercent = additionaldiscount,
@@ -188,7 +189,7 @@ namespace Advanced_JALDELIX.Controller
                     Telephone2 = Telephone2,
                     ZipCode1 = ZipCode1,
                     ZipCode2 = ZipCode2,
-                    IsActive = IsNotActive,
+                    IsActive = IsActive,
                     CompanyName = companyName,
                     PaymentTypeID = PaymentTypeID,
                     SalePriceLevel = customerLevel,
@@ -196,7 +197,7 @@ namespace Advanced_JALDELIX.Controller
                     AccountChartId = account_chart.Id
                 }, con, trans);
 
-                TransactionRepository.Insert(new Z.Data.Model.Transaction
+                TransactionRepository.Insert(new Transaction
                 {
                     ActionId = customer.Id,
                     ActionType = "Obc",
@@ -221,13 +222,13 @@ namespace Advanced_JALDELIX.Controller
             }
         }
 
-        internal long Update(int CustomerId, string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsNotActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
+        internal long Update(int CustomerId, string name, double additionaldiscount, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsActive, string companyName, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID, int DueLimitinDays, int customerLevel)
         {
             NpgsqlConnection con = DbClass.InitNewCon();
             NpgsqlTransaction trans = con.BeginTransaction();
             try
             {
-                Z.Data.Model.Customer customer = CustomerRepository.GetById(CustomerId, con, trans);
+                Customer customer = CustomerRepository.GetById(CustomerId, con, trans);
                 if (customer != null)
                 {
                     customer.Name = name;
@@ -275,7 +276,7 @@ namespace Advanced_JALDELIX.Controller
                     customer.Telephone2 = Telephone2;
                     customer.ZipCode1 = ZipCode1;
                     customer.ZipCode2 = ZipCode2;
-                    customer.IsActive = IsNotActive;
+                    customer.IsActive = IsActive;
                     customer.CompanyName = companyName;
                     customer.PaymentTypeID = PaymentTypeID;
                     customer.SalePriceLevel = customerLevel;
@@ -295,7 +296,7 @@ namespace Advanced_JALDELIX.Controller
 
                     if (transaction == null)
                     {
-                        TransactionRepository.Insert(new Z.Data.Model.Transaction
+                        TransactionRepository.Insert(new Transaction
                         {
                             ActionId = customer.Id,
                             ActionType = "Obc",
@@ -336,7 +337,7 @@ namespace Advanced_JALDELIX.Controller
             using (var context = new AdvancedJALDELIX_WinFormsEntities())
             {
                 string result = "Failed";
-                Z.Data.Model.Customer tblcustomer = context.Customers.Find(personId);
+                Customer tblcustomer = context.Customers.Find(personId);
                 if (tblcustomer != null)
                 {
                     if (tblcustomer.Incomes.Count > 0 || tblcustomer.SalesInvoiceHeaders.Count > 0)
@@ -388,7 +389,7 @@ namespace Advanced_JALDELIX.Controller
         /// <summary>
         /// رصيد العميل الدائن بالسالب والمدين بالموجب
         /// </summary>
-        public static double getCustomerBalance(Z.Data.Model.Customer customer, NpgsqlConnection con, NpgsqlTransaction trans)
+        public static double getCustomerBalance(Customer customer, NpgsqlConnection con, NpgsqlTransaction trans)
         {
             var list = JournalEntryDetailRepository.Search(new sJournalEntryDetail
             {
@@ -401,10 +402,10 @@ namespace Advanced_JALDELIX.Controller
                 return list.Sum(x => x.AccountedDebit - x.AccountedCredit);
         }
 
-        internal List<Z.Data.Model.SalesInvoiceHeader> get_CustomerUnPaidInvoices(int CustomerId)
+        internal List<SalesInvoiceHeader> get_CustomerUnPaidInvoices(int CustomerId)
         {
             DbContext db = new AdvancedJALDELIX_WinFormsEntities();
-            var list = db.Set<Z.Data.Model.SalesInvoiceHeader>()
+            var list = db.Set<SalesInvoiceHeader>()
                        .Include(x => x.Customer)
                        .Where(x => x.CustomerId == CustomerId && x.IsFullPaid == false);
 
@@ -469,7 +470,7 @@ namespace Advanced_JALDELIX.Controller
             return index;
         }
 
-        public Z.Data.Model.Customer getCustomerById(int CustomerId)
+        public Customer getCustomerById(int CustomerId)
         {
             return Customers.Where(x => x.Id == CustomerId).FirstOrDefault();
         }
