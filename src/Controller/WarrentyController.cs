@@ -123,7 +123,7 @@ namespace Advanced_JALDELIX.Controller
                     Date = wy.WarrentyReciptDateFromCustomer,
                     Description = "ضمان رقم السجل : " + wy.Id + " - للعميل : " + customer.Name,
                     OtherDescription = customer.Name,
-                    Amount = (double)wy.ShippingCostForCustomer
+                    Amount = wy.ShippingCostForCustomer
                 };
                 context.Transactions.Add(transaction);
                 context.SaveChanges();
@@ -136,17 +136,17 @@ namespace Advanced_JALDELIX.Controller
         {
             using (AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities())
             {
-                Warrenty item_Deleted = context.Warrenties.Find(warrentId);
+                Warrenty oldWarrenty = context.Warrenties.Find(warrentId);
 
-                if (item_Deleted != null)
+                if (oldWarrenty != null)
                 {
-                    context.Entry(item_Deleted).State = EntityState.Detached;
+                    context.Entry(oldWarrenty).State = EntityState.Detached;
                     context.Entry(wy).State = EntityState.Modified;
                     context.SaveChanges();
                 }
                 this.UpdatetblWarrentiesProperty();
 
-                return item_Deleted.Id;
+                return oldWarrenty.Id;
             }
         }
 
