@@ -101,9 +101,9 @@ namespace Advanced_JALDELIX.Controller
             }
             return false;
         }
-        internal Tuple<bool, long, string> add(string name, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool IsNotActive, string VendorCompany, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID)
+        internal Tuple<bool, long, string> add(string name, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool isActive, string VendorCompany, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID)
         {
-            using (var context = this.UnitOfWork.Database.BeginTransaction())
+            using (var dbContextTransaction = this.UnitOfWork.Database.BeginTransaction())
             {
                 try
                 {
@@ -128,7 +128,7 @@ namespace Advanced_JALDELIX.Controller
                         IsDebit = true
                     };
 
-                    Vendor customerEntitiy = this.UnitOfWork.Vendors.Add(new Vendor()
+                    Vendor vendorEntity = this.UnitOfWork.Vendors.Add(new Vendor()
                     {
                         Name = name,
                         Address = address,
@@ -170,7 +170,7 @@ namespace Advanced_JALDELIX.Controller
                         Telephone2 = Telephone2,
                         ZipCode1 = ZipCode1,
                         ZipCode2 = ZipCode2,
-                        IsActive = IsNotActive,
+                        IsActive = isActive,
                         CompanyName = VendorCompany,
                         PaymentTypeId = PaymentTypeID,
                         AccountChart = accountChart
@@ -179,31 +179,31 @@ namespace Advanced_JALDELIX.Controller
 
                     Transaction transaction = this.UnitOfWork.Transactions.Add(new Transaction()
                     {
-                        ActionId = customerEntitiy.Id,
+                        ActionId = vendorEntity.Id,
                         ActionType = "Obv",
-                        Date = customerEntitiy.Date,
-                        Amount = customerEntitiy.OpeningBalance,
-                        Description = "رصيد افتتاحى - مورد - " + customerEntitiy.Name,
+                        Date = vendorEntity.Date,
+                        Amount = vendorEntity.OpeningBalance,
+                        Description = "رصيد افتتاحى - مورد - " + vendorEntity.Name,
                         OtherDescription = ""
                     });
 
-                    JournalEntryController.PrepareJournalEntry_OpeningBalanceVendor(UnitOfWork, customerEntitiy);
+                    JournalEntryController.PrepareJournalEntry_OpeningBalanceVendor(UnitOfWork, vendorEntity);
                     UnitOfWork.SaveChanges();
-                    context.Commit();
+                    dbContextTransaction.Commit();
                     
                     UpdateVendorsProperty();
-                    return new Tuple<bool, long, string>(true, customerEntitiy.Id, "");
+                    return new Tuple<bool, long, string>(true, vendorEntity.Id, "");
                 }
                 catch (Exception ex)
                 {
-                    context.Rollback();
+                    dbContextTransaction.Rollback();
                     return new Tuple<bool, long, string>(false, 0, ex.Message);
                 }
             }
         }
-        internal long Update(int VendorId, string name, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool isNotActive, string VendorCompany, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID)
+        internal long Update(int VendorId, string name, string address, string mobile1, string mail, double openingBalance, DateTime date, string bankName, string bankAccountNumber, string ZipCode2, string ZipCode1, string Area, string City, string CorrespondenceArea1, string CorrespondenceArea2, string CorrespondenceCity1, string CorrespondenceCity2, string CorrespondenceCountry1, string CorrespondenceCountry2, string CorrespondenceStreet1, string CorrespondenceStreet2, string Country, string Mobile2, string Telephone1, string Telephone2, bool isActive, string VendorCompany, string ShippingZipCode, string ShippingZipCode1, string ShippingArea, string ShippingCity, string ShippingArea1, string ShippingCity1, string ShippingCountry1, string ShippingCountry, string ShippingStreet1, string ShippingStreet, string ShippingMobile, string ShippingTelephone1, string ShippingTelephone, string ShippingMobile1, string ShippingMail1, string ShippingMail, int PaymentTypeID)
         {
-            using (var context = this.UnitOfWork.Database.BeginTransaction())
+            using (var dbContextTransaction = this.UnitOfWork.Database.BeginTransaction())
             {
                 try
                 {
@@ -251,7 +251,7 @@ namespace Advanced_JALDELIX.Controller
                         vendor.Telephone2 = Telephone2;
                         vendor.ZipCode1 = ZipCode1;
                         vendor.ZipCode2 = ZipCode2;
-                        vendor.IsActive = isNotActive;
+                        vendor.IsActive = isActive;
                         vendor.CompanyName = VendorCompany;
                         vendor.PaymentTypeId = PaymentTypeID;
 
@@ -283,13 +283,13 @@ namespace Advanced_JALDELIX.Controller
                     }
 
                     UnitOfWork.SaveChanges();
-                    context.Commit();
+                    dbContextTransaction.Commit();
                     UpdateVendorsProperty();
                     return vendor != null ? vendor.Id : 0;
                 }
                 catch
                 {
-                    context.Rollback();
+                    dbContextTransaction.Rollback();
                     return 0;
                 }
             }
@@ -435,7 +435,7 @@ namespace Advanced_JALDELIX.Controller
             return VendorId;
         }
 
-        public Vendor getVendorBalance(int VendorId)
+        public Vendor getVendorById(int VendorId)
         {
             return Vendors.Where(x => x.Id == VendorId).FirstOrDefault();
         }

@@ -165,7 +165,7 @@ namespace Advanced_JALDELIX.Tests
             FRM_Vendor form = new FRM_Vendor();
             form.Show();
             Assert.Contains("اسم المورد لا يجب أن يكون فارغا !", Click(form, "btnSave")[0]);
-            Set(form, "tbName", form.vendorService.getVendorBalance(vendorId).Name);
+            Set(form, "tbName", form.vendorService.getVendorById(vendorId).Name);
             Assert.Equal(new[] { "اسم المورد موجود مسبقا .. لا يمكن تكرار البيانات" }, Click(form, "btnSave"));
             Assert.Equal(0, form.vendorService.GetVendorIDbyVendorName(SignedIn.Unique("مورد")));
 
