@@ -71,7 +71,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal long add(PurchaseHeader ph, List<PurchaseDetail> pd)
         {
-            using (var context = UnitOfWork.Database.BeginTransaction())
+            using (var dbContextTransaction = UnitOfWork.Database.BeginTransaction())
             {
                 try
                 {
@@ -143,11 +143,11 @@ namespace Advanced_JALDELIX.Controller
                     ProductService.Update_Product_AverageCost_LastCost_Quantity_StockTotal(UnitOfWork, prodIds);
                     VendorProductController.AddRange(UnitOfWork, prodIds, ph.VendorId);
                     UnitOfWork.SaveChanges();
-                    context.Commit();
+                    dbContextTransaction.Commit();
                 }
                 catch (Exception)
                 {
-                    context.Rollback();
+                    dbContextTransaction.Rollback();
                     UnitOfWork.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
                     return 0;
                 }
@@ -161,7 +161,7 @@ namespace Advanced_JALDELIX.Controller
         {
             List<long> updatedProdIds = new List<long>();
 
-            using (var context = UnitOfWork.Database.BeginTransaction())
+            using (var dbContextTransaction = UnitOfWork.Database.BeginTransaction())
             {
                 try
                 {
@@ -169,20 +169,20 @@ namespace Advanced_JALDELIX.Controller
 
                     updatedProdIds.AddRange(pd.Select(x => x.ProductId));
 
-                    PurchaseHeader mainFor_I_PH = UnitOfWork.PurchaseHeaders.Include(x => x.PurchaseDetails).FirstOrDefault(x => x.Id == ph.Id);
+                    PurchaseHeader purchaseHeader = UnitOfWork.PurchaseHeaders.Include(x => x.PurchaseDetails).FirstOrDefault(x => x.Id == ph.Id);
                     var vendor = UnitOfWork.Vendors.Find(ph.VendorId);
 
-                    mainFor_I_PH.Id = ph.Id;
-                    mainFor_I_PH.VendorId = ph.VendorId;
-                    mainFor_I_PH.Date = ph.Date;
-                    mainFor_I_PH.Number = ph.Number;
-                    mainFor_I_PH.Note = ph.Note;
-                    mainFor_I_PH.TotalAfter = ph.TotalAfter;
-                    mainFor_I_PH.TotalBefore = ph.TotalBefore;
-                    mainFor_I_PH.DiscountFixed = ph.DiscountFixed;
-                    mainFor_I_PH.DiscountPercent = ph.DiscountPercent;
-                    mainFor_I_PH.TotalDiscount = ph.TotalDiscount;
-                    mainFor_I_PH.Paid = ph.Paid;
+                    purchaseHeader.Id = ph.Id;
+                    purchaseHeader.VendorId = ph.VendorId;
+                    purchaseHeader.Date = ph.Date;
+                    purchaseHeader.Number = ph.Number;
+                    purchaseHeader.Note = ph.Note;
+                    purchaseHeader.TotalAfter = ph.TotalAfter;
+                    purchaseHeader.TotalBefore = ph.TotalBefore;
+                    purchaseHeader.DiscountFixed = ph.DiscountFixed;
+                    purchaseHeader.DiscountPercent = ph.DiscountPercent;
+                    purchaseHeader.TotalDiscount = ph.TotalDiscount;
+                    purchaseHeader.Paid = ph.Paid;
 
                     Transaction tbltransaction = UnitOfWork.Transactions.Include(x => x.Stocks).FirstOrDefault(x => x.ActionId == ph.Id && x.ActionType == "Pu");
                     tbltransaction.Date = ph.Date;
@@ -220,7 +220,7 @@ namespace Advanced_JALDELIX.Controller
                                 Price_SmallestUnit = (item.Price - item.Discount) / viewProd.Unit_ValueOfSmallest
                             });
 
-                            mainFor_I_PH.PurchaseDetails.Add(new PurchaseDetail()
+                            purchaseHeader.PurchaseDetails.Add(new PurchaseDetail()
                             {
                                 StoreId = item.StoreId,
                                 UnitId = item.UnitId,
@@ -262,7 +262,7 @@ namespace Advanced_JALDELIX.Controller
                             stk.Credit_SmallestUnit = 0;
                             stk.Price_SmallestUnit = (item.Price - item.Discount) / viewProd.Unit_ValueOfSmallest;
 
-                            var purDetail = mainFor_I_PH.PurchaseDetails
+                            var purDetail = purchaseHeader.PurchaseDetails
                                 .FirstOrDefault(x => x.ProductId == item.ProductId && x.UnitId == item.UnitId && x.StoreId == item.StoreId);
                             List<string> oldSerials = purDetail.Serial.Split(',').ToList();
 
@@ -317,7 +317,7 @@ namespace Advanced_JALDELIX.Controller
                         }
                     }
 
-                    List<PurchaseDetail> prevDetails = mainFor_I_PH.PurchaseDetails.ToList();
+                    List<PurchaseDetail> prevDetails = purchaseHeader.PurchaseDetails.ToList();
                     foreach (PurchaseDetail oldItem in prevDetails)
                     {
                         if (!updatedProdIds.Contains(oldItem.ProductId))
@@ -338,13 +338,13 @@ namespace Advanced_JALDELIX.Controller
                     VendorProductController.AddRange(UnitOfWork, updatedProdIds, ph.VendorId);
 
                     UnitOfWork.SaveChanges();
-                    context.Commit();
+                    dbContextTransaction.Commit();
 
                     #endregion
                 }
                 catch
                 {
-                    context.Rollback();
+                    dbContextTransaction.Rollback();
                     UnitOfWork.ChangeTracker.Entries().ToList().ForEach(x => x.State = EntityState.Detached);
                     return 0;
                 }
@@ -357,7 +357,7 @@ namespace Advanced_JALDELIX.Controller
 
         public string Delete(int Id)
         {
-            using (var dbe = new Z.Data.Model.AdvancedJALDELIX_WinFormsEntities())
+            using (var dbe = new AdvancedJALDELIX_WinFormsEntities())
             {
                 string returnStatus = "Failed";
                 List<Store> stores = dbe.Stores.ToList();
@@ -477,7 +477,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal List<dgvPurchaseOrderPrepares> getPurchaseDetailsIDs(int purchaseHeaderId, int ProductId)
         {
-            using (var dbe = new Z.Data.Model.AdvancedJALDELIX_WinFormsEntities())
+            using (var dbe = new AdvancedJALDELIX_WinFormsEntities())
             {
                 return dbe.PurchaseDetails
                 .Where(s => s.PurchaseHeaderId == purchaseHeaderId && s.ProductId == ProductId)
