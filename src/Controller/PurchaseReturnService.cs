@@ -83,7 +83,7 @@ namespace Advanced_JALDELIX.Controller
                     var vendor = UnitOfWork.Vendors.Find(ph.VendorId);
 
                     #region Create Transaction and Add to UnitOfWork
-                    var tbltransaction = new Z.Data.Model.Transaction() // adding transaction
+                    var tbltransaction = new Transaction() // adding transaction
                     {
                         ActionId = ph.Id,
                         ActionType = "Pur",
@@ -103,17 +103,17 @@ namespace Advanced_JALDELIX.Controller
 
                     #region تعديل الحركات الخاصة بالفاتورة - إضافة حركة جديدة في الجدول
                     //to detect the parent stock record of the purchase
-                    var last_StockRecordFirst = (from x in transaction.Stocks select x).ToList();
+                    var purchaseStocks = (from x in transaction.Stocks select x).ToList();
                     foreach (var item in pd)
                     {
                         item.PurchaseReturnHeaderId = ph.Id;
 
                         var prod = products.FirstOrDefault(x => x.ProductId == item.ProductId && x.StoreId == item.StoreId && x.UnitId == item.UnitId);
 
-                        var currStock = last_StockRecordFirst.FirstOrDefault(x => x.ProductId == item.ProductId
+                        var currStock = purchaseStocks.FirstOrDefault(x => x.ProductId == item.ProductId
                                                     && x.StoreId == item.StoreId && x.UnitId == item.UnitId);
                         //add new record in stock with result
-                        Z.Data.Model.Stock new_Stock = new Z.Data.Model.Stock()
+                        Stock new_Stock = new Stock()
                         {
                             StockParentId = currStock.Id,
                             ProductId = item.ProductId,
