@@ -104,12 +104,12 @@ namespace Advanced_JALDELIX.Controller
                     transaction.Amount = ph.TotalAfter;
 
 
-                    List<long> positions = new List<long>();
+                    List<long> productIds = new List<long>();
 
                     foreach (var item in pd)
                     {
                         {
-                            positions.Add(item.ProductId);
+                            productIds.Add(item.ProductId);
                             PurchaseOrderDetail entitiyPd = entity.PurchaseOrderDetails
                                             .Where(x => x.ProductId == item.ProductId && x.PurchaseOrderHeaderId == ph.Id)
                                             .FirstOrDefault();
@@ -142,7 +142,7 @@ namespace Advanced_JALDELIX.Controller
 
                     foreach (var item in dbpd)
                     {
-                        if (!positions.Contains(item.ProductId))
+                        if (!productIds.Contains(item.ProductId))
                         {
                             PurchaseOrderDetail delete = entity.PurchaseOrderDetails.Find(item.Id);
                             entity.PurchaseOrderDetails.Remove(delete);
@@ -160,12 +160,12 @@ namespace Advanced_JALDELIX.Controller
         {
             using (AdvancedJALDELIX_WinFormsEntities entity = new AdvancedJALDELIX_WinFormsEntities())
             {
-                string flag = "Failed";
+                string returnStatus = "Failed";
                 PurchaseOrderHeader ph = entity.PurchaseOrderHeaders.Where(c => c.Id == Id).FirstOrDefault();
                 IQueryable<PurchaseOrderDetail> pd = entity.PurchaseOrderDetails.Where(c => c.PurchaseOrderHeaderId == Id);
                 Transaction transaction = entity.Transactions.Where(x => x.ActionId == Id && x.ActionType == "PuO").FirstOrDefault();
                 if (ph == null)
-                    return flag;
+                    return returnStatus;
                 foreach (PurchaseOrderDetail item in pd)
                 {
                     entity.PurchaseOrderDetails.Remove(item);
@@ -175,8 +175,8 @@ namespace Advanced_JALDELIX.Controller
                 entity.PurchaseOrderHeaders.Remove(ph);
                 entity.SaveChanges();
                 UpdatePurchaseOrdersProperty();
-                flag = "Success";
-                return flag;
+                returnStatus = "Success";
+                return returnStatus;
             }
         }
         internal void SetPurchaseIsFinished_true(int PurchaseId)
