@@ -14,7 +14,7 @@ using Z.Core.Models;
 
 namespace Advanced_JALDELIX.View
 {
-    public partial class FRM_PurchaseOrderPrepare : DevExpress.XtraEditors.XtraForm
+    public partial class FRM_PurchaseOrderPrepare : XtraForm
     {
         private static FRM_PurchaseOrderPrepare frmPurchaseOrderPrepare;
         public DataGridView dgvPurchaseOrderPrepare;
@@ -96,7 +96,7 @@ namespace Advanced_JALDELIX.View
                                 break;
                             }
                             Cursor = Cursors.WaitCursor;
-                            FRM_PurchaseOrders getFRMP = new FRM_PurchaseOrders();
+                            FRM_PurchaseOrders frmPurchaseOrders = new FRM_PurchaseOrders();
                             var dgvLastAverageRow = (from DataGridViewRow r in dgvPurchaseOrderPrepare.Rows where r.HeaderCell.Value != null && r.HeaderCell.Value.ToString() == POP_Operations.Average select r).LastOrDefault().Index;
                             for (int i = 0; i < dgvLastAverageRow; i++)
                             {
@@ -104,26 +104,26 @@ namespace Advanced_JALDELIX.View
                                 {
                                     int vendorID = int.Parse(dgvPurchaseOrderPrepare.Columns[e.ColumnIndex].Name.ToString());
                                     long productID = product.GetProductIDbyProductName(dgvPurchaseOrderPrepare.Rows[i].HeaderCell.Value.ToString());
-                                    getFRMP.cbVendor.SelectedValue = vendorID;
-                                    getFRMP.dtpDate.Value = DateTime.Today;
-                                    int rIndex = getFRMP.dgvPurchase.Rows.Add();
-                                    var pId = (DataGridViewComboBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["ProductId"];
+                                    frmPurchaseOrders.cbVendor.SelectedValue = vendorID;
+                                    frmPurchaseOrders.dtpDate.Value = DateTime.Today;
+                                    int rIndex = frmPurchaseOrders.dgvPurchase.Rows.Add();
+                                    var pId = (DataGridViewComboBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["ProductId"];
                                     pId.Value = productID;
-                                    var cPrice = (DataGridViewTextBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["Price"];
+                                    var cPrice = (DataGridViewTextBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["Price"];
                                     cPrice.Value = dgvPurchaseOrderPrepare[e.ColumnIndex, i].Value == null ? 0 : Math.Round(decimal.Parse(dgvPurchaseOrderPrepare[e.ColumnIndex, i].Value.ToString()), 4);
-                                    var cQty = (DataGridViewTextBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["Quantity"];
+                                    var cQty = (DataGridViewTextBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["Quantity"];
                                     cQty.Value = 1;
-                                    var cDiscount = (DataGridViewTextBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["Discount"];
+                                    var cDiscount = (DataGridViewTextBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["Discount"];
                                     cDiscount.Value = 0;
-                                    var cTotal = (DataGridViewTextBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["Total"];
+                                    var cTotal = (DataGridViewTextBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["Total"];
                                     cTotal.Value = cPrice.Value;
-                                    var cStoreId = (DataGridViewComboBoxCell)getFRMP.dgvPurchase.Rows[rIndex].Cells["StoreId"];
-                                    cStoreId.Value = getFRMP.cbCompanyStore.SelectedValue;
+                                    var cStoreId = (DataGridViewComboBoxCell)frmPurchaseOrders.dgvPurchase.Rows[rIndex].Cells["StoreId"];
+                                    cStoreId.Value = frmPurchaseOrders.cbCompanyStore.SelectedValue;
                                 }
                             }
-                            getFRMP.CalculateOverAllTotals();
-                            getFRMP.ShowDialog();
-                            getFRMP.Dispose();
+                            frmPurchaseOrders.CalculateOverAllTotals();
+                            frmPurchaseOrders.ShowDialog();
+                            frmPurchaseOrders.Dispose();
                             Cursor = Cursors.Default;
                             break;
                     }
@@ -248,19 +248,19 @@ namespace Advanced_JALDELIX.View
 
         private void dgvCheckBoxCell()
         {
-            int rIndex = dgvPurchaseOrderPrepare.Columns.Add("chProCol", "اختر المنتج");
+            int columnIndex = dgvPurchaseOrderPrepare.Columns.Add("chProCol", "اختر المنتج");
             var dgvLastAverageRowIndex = (from DataGridViewRow r in dgvPurchaseOrderPrepare.Rows where r.HeaderCell.Value != null && r.HeaderCell.Value.ToString() == POP_Operations.Average select r).LastOrDefault().Index;
             for (int i = 0; i < dgvLastAverageRowIndex; i++)
             {
                 DataGridViewCheckBoxCell checkCell = new DataGridViewCheckBoxCell();
                 checkCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgvPurchaseOrderPrepare[rIndex, i] = checkCell;
+                dgvPurchaseOrderPrepare[columnIndex, i] = checkCell;
             }
         }
 
         private void dgvButtonCell_DeleteProductRow()
         {
-            int rIndex = dgvPurchaseOrderPrepare.Columns.Add("", POP_Operations.DeleteProduct);
+            int columnIndex = dgvPurchaseOrderPrepare.Columns.Add("", POP_Operations.DeleteProduct);
             var dgvLastAverageRowIndex = (from DataGridViewRow r in dgvPurchaseOrderPrepare.Rows where r.HeaderCell.Value != null && r.HeaderCell.Value.ToString() == POP_Operations.Average select r).LastOrDefault().Index;
             for (int i = 0; i < dgvLastAverageRowIndex; i++)
             {
@@ -269,7 +269,7 @@ namespace Advanced_JALDELIX.View
                 buttonCell.FlatStyle = FlatStyle.Flat;
                 buttonCell.Style.BackColor = Color.Red;
                 buttonCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgvPurchaseOrderPrepare[rIndex, i] = buttonCell;
+                dgvPurchaseOrderPrepare[columnIndex, i] = buttonCell;
             }
         }
     }
