@@ -79,8 +79,8 @@ namespace Advanced_JALDELIX.Controller
                 JournalEntryHeader tblJEH = new JournalEntryHeader()
                 {
                     Number = JournalEntryController.getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = JournalEntryController.getMaxNumber(WorkContext.CurrentFinancialYear.Id, 15),
-                    JournalEntryCategoryId = 15,
+                    CategoryNumber = JournalEntryController.getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.Expense),
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.Expense,
                     TransactionId = tbltransaction.Id,
                     FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                     CompanyId = WorkContext.CurrentCompany.Id,

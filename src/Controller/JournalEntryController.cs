@@ -26,7 +26,7 @@ namespace Advanced_JALDELIX.Controller
         internal List<dgvJournalEntry> getJournalEntries_For_DataGridView(DateTime? DateFrom = null, DateTime? DateTo = null, int? JournalEntryCategoryID = null)
         {
             var journalEntries = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { Date_From = DateFrom, Date_To = DateTo, JournalEntryCategoryId = JournalEntryCategoryID });
-            return journalEntries.Select(x => new Model.dgvJournalEntry
+            return journalEntries.Select(x => new dgvJournalEntry
             {
                 JournalEntryHeaderID = x.Id,
                 Number = x.Number.ToString(),
@@ -108,14 +108,14 @@ namespace Advanced_JALDELIX.Controller
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
-            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 11);
+            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.MoneyRecieptOut);
             if (jeh == null)
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader()
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 11),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.MoneyRecieptOut),
                     IsPosted = false,
-                    JournalEntryCategoryId = 11,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.MoneyRecieptOut,
                     Date = rh.Date,
                     IsAutomatic = true,
                     WorkFieldId = 0,
@@ -169,14 +169,14 @@ namespace Advanced_JALDELIX.Controller
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
-            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 10);
+            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.MoneyRecieptIn);
             if (jeh == null)
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader()
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 10),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.MoneyRecieptIn),
                     IsPosted = false,
-                    JournalEntryCategoryId = 10,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.MoneyRecieptIn,
                     Date = rh.Date,
                     IsAutomatic = true,
                     WorkFieldId = 0,
@@ -284,9 +284,9 @@ namespace Advanced_JALDELIX.Controller
         {
             return JournalEntryHeaderRepository.Insert(new JournalEntryHeader()
             {
-                JournalEntryCategoryId = 8,
+                JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance,
                 Number = getMaxNumber(con, trans, WorkContext.CurrentFinancialYear.Id),
-                CategoryNumber = getMaxNumber(con, trans, WorkContext.CurrentFinancialYear.Id, 8),
+                CategoryNumber = getMaxNumber(con, trans, WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.OpenningBalance),
                 IsAutomatic = true,
                 FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                 CompanyId = WorkContext.CurrentCompany.Id,
@@ -301,9 +301,9 @@ namespace Advanced_JALDELIX.Controller
         {
             return unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader()
             {
-                JournalEntryCategoryId = 8,
+                JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance,
                 Number = getMaxNumber(unitOfWork, WorkContext.CurrentFinancialYear.Id),
-                CategoryNumber = getMaxNumber(unitOfWork, WorkContext.CurrentFinancialYear.Id, 8),
+                CategoryNumber = getMaxNumber(unitOfWork, WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.OpenningBalance),
                 IsAutomatic = true,
                 FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                 CompanyId = WorkContext.CurrentCompany.Id,
@@ -318,14 +318,14 @@ namespace Advanced_JALDELIX.Controller
         public static void PrepareJournalEntry_SalesInvoice(AdvancedJALDELIX_WinFormsEntities unitOfWork, Transaction tbltransaction, SalesInvoiceHeader sh, List<SalesInvoiceDetail> sid, Customer customer)
         {
             var accounts = getIntegrationAccounts();
-            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 1);
+            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.SalesInvoice);
             if (jeh == null)
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader()
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 1),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.SalesInvoice),
                     IsPosted = false,
-                    JournalEntryCategoryId = 1,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.SalesInvoice,
                     Date = sh.Date,
                     IsAutomatic = true,
                     WorkFieldId = 0,
@@ -440,14 +440,14 @@ namespace Advanced_JALDELIX.Controller
             Transaction tbltransaction, SalesInvoiceReturnHeader sh, List<SalesInvoiceReturnDetail> sid)
         {
             var accounts = getIntegrationAccounts();
-            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 2);
+            var jeh = unitOfWork.JournalEntryHeaders.Include(x => x.JournalEntryDetails).FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.SalesInvoiceReturn);
             if (jeh == null)
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader()
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 2),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.SalesInvoiceReturn),
                     IsPosted = false,
-                    JournalEntryCategoryId = 2,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.SalesInvoiceReturn,
                     Date = sh.Date,
                     IsAutomatic = true,
                     WorkFieldId = 0,
@@ -562,15 +562,15 @@ namespace Advanced_JALDELIX.Controller
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
-            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { TransactionId = tbltransaction.Id, JournalEntryCategoryId = 3 }).FirstOrDefault();
+            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { TransactionId = tbltransaction.Id, JournalEntryCategoryId = (int)JournalEntryCategoryEnum.Purchase }).FirstOrDefault();
             if (jeh == null)
             {
                 jeh = JournalEntryHeaderRepository.Insert(new JournalEntryHeader
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 3),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.Purchase),
                     IsPosted = false,
-                    JournalEntryCategoryId = 3,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.Purchase,
                     TransactionId = tbltransaction.Id,
                     FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                     CompanyId = WorkContext.CurrentCompany.Id,
@@ -659,15 +659,15 @@ namespace Advanced_JALDELIX.Controller
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
-            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 3);
+            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.Purchase);
             if (jeh == null)
             {
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 3),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.Purchase),
                     IsPosted = false,
-                    JournalEntryCategoryId = 3,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.Purchase,
                     TransactionId = tbltransaction.Id,
                     FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                     CompanyId = WorkContext.CurrentCompany.Id,
@@ -749,15 +749,15 @@ namespace Advanced_JALDELIX.Controller
         {
             IntegrationModel accounts = getIntegrationAccounts();
 
-            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == 4);
+            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.TransactionId == tbltransaction.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.PurchaseReturn);
             if (jeh == null)
             {
                 jeh = unitOfWork.JournalEntryHeaders.Add(new JournalEntryHeader
                 {
                     Number = getMaxNumber(WorkContext.CurrentFinancialYear.Id),
-                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, 4),
+                    CategoryNumber = getMaxNumber(WorkContext.CurrentFinancialYear.Id, (int)JournalEntryCategoryEnum.PurchaseReturn),
                     IsPosted = false,
-                    JournalEntryCategoryId = 4,
+                    JournalEntryCategoryId = (int)JournalEntryCategoryEnum.PurchaseReturn,
                     TransactionId = tbltransaction.Id,
                     FinancialYearId = WorkContext.CurrentFinancialYear.Id,
                     CompanyId = WorkContext.CurrentCompany.Id,
@@ -842,7 +842,7 @@ namespace Advanced_JALDELIX.Controller
         public static void PrepareJournalEntry_OpeningBalanceCustomer(NpgsqlConnection con, NpgsqlTransaction trans, Customer customer)
         {
             IntegrationModel accounts = getIntegrationAccounts();
-            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();
+            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance }, con, trans).FirstOrDefault();
             if (jeh == null)
                 jeh = PrepareJournalEntryHeader_OpeningBalance(con, trans);
 
@@ -906,7 +906,7 @@ namespace Advanced_JALDELIX.Controller
             var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader
             {
                 FinancialYearId = WorkContext.CurrentFinancialYear.Id,
-                JournalEntryCategoryId = 8
+                JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance
             }, con, trans).FirstOrDefault();
             if (jeh == null)
                 jeh = PrepareJournalEntryHeader_OpeningBalance(con, trans);
@@ -965,7 +965,7 @@ namespace Advanced_JALDELIX.Controller
         internal static void PrepareJournalEntry_OpeningBalanceVendor(AdvancedJALDELIX_WinFormsEntities unitOfWork, Vendor vendor)
         {
             IntegrationModel accounts = getIntegrationAccounts(unitOfWork);
-            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.FinancialYearId == WorkContext.CurrentFinancialYear.Id && x.JournalEntryCategoryId == 8);
+            var jeh = unitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.FinancialYearId == WorkContext.CurrentFinancialYear.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.OpenningBalance);
             if (jeh == null)
                 jeh = PrepareJournalEntryHeader_OpeningBalance(unitOfWork);
 
@@ -1022,7 +1022,7 @@ namespace Advanced_JALDELIX.Controller
         internal static void PrepareJournalEntry_OpeningBalanceProduct(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             IntegrationModel accounts = getIntegrationAccounts();
-            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();
+            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance }, con, trans).FirstOrDefault();
             if (jeh == null)
                 jeh = PrepareJournalEntryHeader_OpeningBalance(con, trans);
 
@@ -1088,7 +1088,7 @@ namespace Advanced_JALDELIX.Controller
         internal static void PrepareJournalEntry_OpeningBalanceAccounts(NpgsqlConnection con, NpgsqlTransaction trans, int AccountChartId, double Debit, double Credit)
         {
             var AccountChart = AccountChartRepository.GetById(AccountChartId);
-            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = 8 }, con, trans).FirstOrDefault();
+            var jeh = JournalEntryHeaderRepository.Search(new sJournalEntryHeader { FinancialYearId = WorkContext.CurrentFinancialYear.Id, JournalEntryCategoryId = (int)JournalEntryCategoryEnum.OpenningBalance }, con, trans).FirstOrDefault();
             if (jeh == null)
                 jeh = PrepareJournalEntryHeader_OpeningBalance(con, trans);
 
