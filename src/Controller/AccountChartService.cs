@@ -14,7 +14,7 @@ namespace Advanced_JALDELIX.Controller
         {
             using (AdvancedJALDELIX_WinFormsEntities imsEntities = new AdvancedJALDELIX_WinFormsEntities())
             {
-                List<AccountChart> tblchartOfAccounts = AccountChartRepository.Search(new Z.Data.sAccountChart() { IsParent = false });
+                List<AccountChart> tblchartOfAccounts = AccountChartRepository.Search(new sAccountChart() { IsParent = false });
                 return tblchartOfAccounts.Select(x => new ComboBoxItem<int>() { Display = x.Name.ToString(), Value = x.Id }).ToList();
             }
         }
@@ -128,9 +128,9 @@ namespace Advanced_JALDELIX.Controller
             double sum = 0;
             if (accountChartId == accounts.Customers || accountChartId == accounts.Vendors || accountChartId == accounts.Inventory)
             {
-                List<AccountChart> createsdataAccountChart = AccountChartRepository.Search(new sAccountChart() { AccountChartId = accountChartId });
+                List<AccountChart> childAccounts = AccountChartRepository.Search(new sAccountChart() { AccountChartId = accountChartId });
 
-                IEnumerable<Int32> childIDs = createsdataAccountChart.Select(x => x.Id);
+                IEnumerable<Int32> childIDs = childAccounts.Select(x => x.Id);
                 IEnumerable<JournalEntryDetail> JournalEntryDetailbyaccounts = JournalEntryDetails.Where(x => childIDs.Contains(x.AccountChartId));
                 if (JournalEntryDetailbyaccounts.Any())
                     sum = IsDebit ? JournalEntryDetailbyaccounts.Sum(y => y.AccountedDebit) : JournalEntryDetailbyaccounts.Sum(x => x.AccountedCredit);

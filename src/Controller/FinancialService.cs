@@ -8,7 +8,7 @@ namespace Advanced_JALDELIX.Controller
 {
     public class FinancialService
     {
-        public static void ResetDataBase(Npgsql.NpgsqlConnection con, Npgsql.NpgsqlTransaction trans)
+        public static void ResetDataBase(NpgsqlConnection con, NpgsqlTransaction trans)
         {
             Z.Core.Db.DbClass.ExecuteNonQuery(con, trans,
             @"

@@ -170,7 +170,7 @@ namespace Advanced_JALDELIX.Controller
                 var tblreceiptoutheader = dbe.ReceiptOutHeaders.Find(ReceiptOutID);
                 if (tblreceiptoutheader != null)
                 {
-                    var customer = UnitOfWork.Vendors.Find(tblreceiptoutheader.VendorId);
+                    var vendor = UnitOfWork.Vendors.Find(tblreceiptoutheader.VendorId);
 
                     var receiptoutdetaillist = dbe.ReceiptOutDetails
                                                 .Where(x => x.ReceiptOutHeaderId == tblreceiptoutheader.Id);
@@ -183,7 +183,7 @@ namespace Advanced_JALDELIX.Controller
                     if (transaction != null)
                     {
                         var JEH = dbe.JournalEntryHeaders.SingleOrDefault(x => x.TransactionId == transaction.Id);
-                        var JEDC = dbe.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == customer.AccountChartId);
+                        var JEDC = dbe.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == vendor.AccountChartId);
                         var JEDT = dbe.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == companyAccounts.Cash);
 
                         if (JEDT != null) dbe.JournalEntryDetails.Remove(JEDT);

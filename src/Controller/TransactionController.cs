@@ -24,8 +24,7 @@ namespace Advanced_JALDELIX.Controller
         internal void OpenForm(int TransactionId)
         {
             using AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
-            Transaction transactionn = new Transaction();
-            transactionn = context.Transactions.Find((long)TransactionId);
+            Transaction transactionn = context.Transactions.Find((long)TransactionId);
             if (transactionn != null)
             {
                 int index = 0;
@@ -170,8 +169,7 @@ namespace Advanced_JALDELIX.Controller
             get
             {
                 AdvancedJALDELIX_WinFormsEntities context = new AdvancedJALDELIX_WinFormsEntities();
-                List<JournalEntryDetail> data = context.JournalEntryDetails.Include(x => x.AccountChart).ToList();
-                return data;
+                return context.JournalEntryDetails.Include(x => x.AccountChart).ToList();
             }
         }
     }
