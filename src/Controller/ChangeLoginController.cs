@@ -7,7 +7,7 @@ namespace Advanced_JALDELIX.Controller
     {
         internal bool Save(string name, string Password)
         {
-            bool flag = false;
+            bool saved = false;
 
             using (AdvancedJALDELIX_WinFormsEntities db = new AdvancedJALDELIX_WinFormsEntities())
             {
@@ -17,9 +17,9 @@ namespace Advanced_JALDELIX.Controller
                     user.UserName = name;
                     user.Password = Password;
                     db.SaveChanges();
-                    flag = true;
+                    saved = true;
                 }
-                return flag;
+                return saved;
             }
         }
     }
