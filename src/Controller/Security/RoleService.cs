@@ -11,18 +11,18 @@ namespace Advanced_JALDELIX.Controller.Security
 {
    internal class RoleService: BaseService
     {
-        private List<Z.Data.Model.Role> _Roles { get; set; }
+        private List<Role> _Roles { get; set; }
 
-        public List<Z.Data.Model.Role> Roles
+        public List<Role> Roles
         {
             get { if (_Roles == null) UpdateRolesProperty();  return _Roles; }
             set { _Roles = value; }
         }
 
 
-        private List<Z.Data.Model.RoleGroup> _RoleGroups { get; set; }
+        private List<RoleGroup> _RoleGroups { get; set; }
 
-        public List<Z.Data.Model.RoleGroup> RoleGroups
+        public List<RoleGroup> RoleGroups
         {
             get { if (_RoleGroups == null) UpdateRoleGroupsProperty();  return _RoleGroups; }
             set { _RoleGroups = value; }
@@ -39,7 +39,7 @@ namespace Advanced_JALDELIX.Controller.Security
   
         }
 
-        internal Tuple<bool,string> SaveRoles(List<Z.Data.Model.Role> roles)
+        internal Tuple<bool,string> SaveRoles(List<Role> roles)
         {
             try
             {
@@ -52,7 +52,7 @@ namespace Advanced_JALDELIX.Controller.Security
             }
             return new Tuple<bool, string>(true, "تمت عملية الحفظ بنجاح");
         }
-        internal Tuple<bool, string> SaveGroup(Z.Data.Model.RoleGroup rolegroup)
+        internal Tuple<bool, string> SaveGroup(RoleGroup rolegroup)
         {
             try
             {

@@ -12,8 +12,8 @@ namespace Advanced_JALDELIX.Controller.Security
     class UserService : BaseService
     {
 
-        private List<Z.Data.Model.User> _Users { get; set; }
-        public List<Z.Data.Model.User> Users
+        private List<User> _Users { get; set; }
+        public List<User> Users
         {
             get { if (_Users == null) UpdateUsersProperty(); return _Users; }
             set { _Users = value; }
@@ -31,7 +31,7 @@ namespace Advanced_JALDELIX.Controller.Security
         {
             return Users.Select(x => new dgvUsers { ID = x.Id, Name = x.UserName }).ToList();
         }
-        internal Tuple<bool, string> add(Z.Data.Model.User user)
+        internal Tuple<bool, string> add(User user)
         {
             try
             {
@@ -46,7 +46,7 @@ namespace Advanced_JALDELIX.Controller.Security
                 return new Tuple<bool, string>(false, "عفوا حدث خطأ أثناء الحفظ");
             }
         }
-        internal Tuple<bool, string> Update(Z.Data.Model.User userToUpdate)
+        internal Tuple<bool, string> Update(User userToUpdate)
         {
             try
             {
