@@ -34,17 +34,17 @@ namespace Advanced_JALDELIX.Controller
 
 
 
-                IQueryable<AccountChart> createsdataAccountChart = dbe.AccountCharts.Where(x => x.BranchId == tblBranch.Id);
+                IQueryable<AccountChart> branchAccountCharts = dbe.AccountCharts.Where(x => x.BranchId == tblBranch.Id);
                 int SalesID = 0;
                 int CostOfGoedSoldID = 0;
                 int InventoryID = 0;
                 IntegrationModel accounts = JournalEntryController.getIntegrationAccounts();
-                if (createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.Sales) != null)
-                    SalesID = createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.Sales).Id;
-                if (createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.CostofGoodsSold_Account) != null)
-                    CostOfGoedSoldID = createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.CostofGoodsSold_Account).Id;
-                if (createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.Inventory) != null)
-                    InventoryID = createsdataAccountChart.FirstOrDefault(x => x.Number == accounts.Inventory).Id;
+                if (branchAccountCharts.FirstOrDefault(x => x.Number == accounts.Sales) != null)
+                    SalesID = branchAccountCharts.FirstOrDefault(x => x.Number == accounts.Sales).Id;
+                if (branchAccountCharts.FirstOrDefault(x => x.Number == accounts.CostofGoodsSold_Account) != null)
+                    CostOfGoedSoldID = branchAccountCharts.FirstOrDefault(x => x.Number == accounts.CostofGoodsSold_Account).Id;
+                if (branchAccountCharts.FirstOrDefault(x => x.Number == accounts.Inventory) != null)
+                    InventoryID = branchAccountCharts.FirstOrDefault(x => x.Number == accounts.Inventory).Id;
                 dbe.ProductDefaults.Add(new ProductDefault()
                 {
                 
@@ -104,8 +104,8 @@ namespace Advanced_JALDELIX.Controller
                 Branch tblBranch = dbe.Branches.Find(BranchID);
                 if (tblBranch != null)
                 {
-                    IQueryable<AccountChart> createsdataAccountChart = dbe.AccountCharts.Where(x => x.BranchId == tblBranch.Id);
-                    dbe.AccountCharts.RemoveRange(createsdataAccountChart);
+                    IQueryable<AccountChart> branchAccountCharts = dbe.AccountCharts.Where(x => x.BranchId == tblBranch.Id);
+                    dbe.AccountCharts.RemoveRange(branchAccountCharts);
 
                     dbe.Branches.Remove(tblBranch);
                     dbe.SaveChanges();
