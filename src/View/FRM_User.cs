@@ -261,7 +261,7 @@ namespace Advanced_JALDELIX.View
                 MessageBox.Show( Validate_Fields(),
                                 "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Stop );
             else {
-                User SaveResult = new User {
+                User user = new User {
                     Id = string.IsNullOrEmpty( tbId.Text.Trim() )? 0 : int.Parse( tbId.Text ),
                     EnterDate = DateTime.Now,
                     IsActive = chIsActive.Checked,
@@ -274,19 +274,19 @@ namespace Advanced_JALDELIX.View
                         foreach ( Control Cb in GroubBox.Controls) {
                             if (Cb is CheckBox && ((CheckBox)Cb).Checked) {
                                 int roleId = roleService.Roles.FirstOrDefault( x => x.Name == Cb.Name ).Id;
-                                SaveResult.UserRoles.Add(new UserRole {
-                                    RoleId = roleId, UserId = SaveResult.Id, Value = "true"
+                                user.UserRoles.Add(new UserRole {
+                                    RoleId = roleId, UserId = user.Id, Value = "true"
                                 });
                             }
                         }
                     }
                 }
                 
-                if ( SaveResult.Id > 0 ) {
-                    if ( userService.IsUserPresent( SaveResult.UserName,SaveResult.Id ) )
+                if ( user.Id > 0 ) {
+                    if ( userService.IsUserPresent( user.UserName,user.Id ) )
                         MessageBox.Show( "اسم المستخدم موجود مسبقا .. لا يمكن تكرار البيانات", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Error );
                     else {
-                        Tuple<bool, string> UpdateResult = userService.Update( SaveResult );
+                        Tuple<bool, string> UpdateResult = userService.Update( user );
                         if ( UpdateResult.Item1 ) {
                             Result = "success";
                             DataRefresh();
@@ -296,11 +296,11 @@ namespace Advanced_JALDELIX.View
                             ErrorNotification( UpdateResult.Item2, "حفظ المستخدم" );
                         }
                     }
-                } else if ( SaveResult.Id == 0 ) {
-                    if ( userService.IsUserPresent( SaveResult.UserName, 0 ) )
+                } else if ( user.Id == 0 ) {
+                    if ( userService.IsUserPresent( user.UserName, 0 ) )
                         MessageBox.Show( "اسم الوظيفه موجود مسبقا .. لا يمكن تكرار البيانات", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Error );
                     else {
-                        Tuple<bool, string> AddResult = userService.add( SaveResult );
+                        Tuple<bool, string> AddResult = userService.add( user );
                         if ( AddResult.Item1 ) {
                             tbId.Text = AddResult.Item2;
                             Result = "success";
