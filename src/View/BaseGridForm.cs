@@ -20,7 +20,7 @@ namespace Advanced_JALDELIX.View
 {
     public abstract class BaseGridForm : XtraForm
     {
-        Controller.ProductService product = new Controller.ProductService();
+        ProductService product = new ProductService();
         internal GridControl gControl;
         internal GridView gView;
         public class GridViewColumnButtonMenu : GridViewMenu
@@ -44,9 +44,9 @@ namespace Advanced_JALDELIX.View
                         break;
                     case "PrintPreview":
                         FRM_Report frm = new FRM_Report();
-                        ReportGenerationOptions r = new ReportGenerationOptions();
-                        r.PrintGroupSummaryFooter = DefaultBoolean.True;
-                        frm.dv.DocumentSource = ReportGenerator.GenerateReport(View, r);
+                        ReportGenerationOptions options = new ReportGenerationOptions();
+                        options.PrintGroupSummaryFooter = DefaultBoolean.True;
+                        frm.dv.DocumentSource = ReportGenerator.GenerateReport(View, options);
                         frm.dv.RightToLeft = RightToLeft.Yes;
                         frm.Show();
                         break;
@@ -65,7 +65,7 @@ namespace Advanced_JALDELIX.View
         {
             Core.CustomDevExpress.LayoutHelper.SaveLayout(this, getLayoutName());
         }
-        private void gvProduct_MouseDown(object sender, MouseEventArgs e)
+        private void gView_MouseDown(object sender, MouseEventArgs e)
         {
             GridView view = sender as GridView;
             if (e.Button == MouseButtons.Right) ShowCustomMenu(view.CalcHitInfo(new Point(e.X, e.Y)));
@@ -115,7 +115,7 @@ namespace Advanced_JALDELIX.View
             this.gView.OptionsPrint.PrintPreview = true;
             this.gView.OptionsView.ShowAutoFilterRow = true;
             this.gView.OptionsView.ShowFooter = true;
-            this.gView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gvProduct_MouseDown);
+            this.gView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gView_MouseDown);
             // 
             // BaseGridForm
             // 
