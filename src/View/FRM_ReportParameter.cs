@@ -169,8 +169,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_ActualStock();
                         var ds = new Reports.Dataset.DS_ActualStock();
-                        var PELVEVOActualStockAdapter = new Reports.Dataset.DS_ActualStockTableAdapters.SP_RPT_ActualStockTableAdapter();
-                        PELVEVOActualStockAdapter.Fill(ds.SP_RPT_ActualStock, ProductID, StoreID, UnitID);
+                        var actualStockAdapter = new Reports.Dataset.DS_ActualStockTableAdapters.SP_RPT_ActualStockTableAdapter();
+                        actualStockAdapter.Fill(ds.SP_RPT_ActualStock, ProductID, StoreID, UnitID);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -179,8 +179,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_StockEvaluation();
                         var ds = new Reports.Dataset.DS_ActualStock();
-                        var PELVEVOActualStockAdapter = new Reports.Dataset.DS_ActualStockTableAdapters.SP_RPT_ActualStockTableAdapter();
-                        PELVEVOActualStockAdapter.Fill(ds.SP_RPT_ActualStock, ProductID, StoreID, UnitID);
+                        var actualStockAdapter = new Reports.Dataset.DS_ActualStockTableAdapters.SP_RPT_ActualStockTableAdapter();
+                        actualStockAdapter.Fill(ds.SP_RPT_ActualStock, ProductID, StoreID, UnitID);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -194,8 +194,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_ProductMovement();
                         var ds = new Reports.Dataset.DS_ProductMovement();
-                        var PELVEVOProductMovementAdapter = new Reports.Dataset.DS_ProductMovementTableAdapters.SP_RPT_ProductMovementTableAdapter();
-                        PELVEVOProductMovementAdapter.Fill(ds.SP_RPT_ProductMovement, ProductID, _BranchID, StoreID, DateFrom, DateTo);
+                        var productMovementAdapter = new Reports.Dataset.DS_ProductMovementTableAdapters.SP_RPT_ProductMovementTableAdapter();
+                        productMovementAdapter.Fill(ds.SP_RPT_ProductMovement, ProductID, _BranchID, StoreID, DateFrom, DateTo);
                         _Report.Parameters["ProductName"].Value = cbProduct.Text;
                         _Report.Parameters["StoreName"].Value = StoreID == null ? "كل المخازن" : cbStore.Text;
                         _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.Text;
@@ -209,8 +209,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_ProdcutPriceList();
                         var ds = new Reports.Dataset.DS_ProductPriceList();
-                        var PELVEVOProductPriceListAdapter = new Reports.Dataset.DS_ProductPriceListTableAdapters.SP_RPT_ProductPriceListTableAdapter();
-                        PELVEVOProductPriceListAdapter.Fill(ds.SP_RPT_ProductPriceList, ProductID, StoreID, ProductCategoryID);
+                        var productPriceListAdapter = new Reports.Dataset.DS_ProductPriceListTableAdapters.SP_RPT_ProductPriceListTableAdapter();
+                        productPriceListAdapter.Fill(ds.SP_RPT_ProductPriceList, ProductID, StoreID, ProductCategoryID);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -219,8 +219,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_LazyProducts();
                         var ds = new Reports.Dataset.DS_LazyProducts();
-                        var PELVEVOLazyProductsAdapter = new Reports.Dataset.DS_LazyProductsTableAdapters.SP_RPT_LazyProductsTableAdapter();
-                        PELVEVOLazyProductsAdapter.Fill(ds.SP_RPT_LazyProducts, WorkContext.CurrentCompany.Id, _BranchID, StoreID, Period, ProductCategoryID);
+                        var lazyProductsAdapter = new Reports.Dataset.DS_LazyProductsTableAdapters.SP_RPT_LazyProductsTableAdapter();
+                        lazyProductsAdapter.Fill(ds.SP_RPT_LazyProducts, WorkContext.CurrentCompany.Id, _BranchID, StoreID, Period, ProductCategoryID);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -231,8 +231,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_AccountChartBalance();
                         var ds = new Reports.Dataset.DS_AccountChartBalance();
-                        var PELVEVOAccountChartBalanceAdapter = new Reports.Dataset.DS_AccountChartBalanceTableAdapters.SP_RPT_AccountChartBalanceTableAdapter();
-                        PELVEVOAccountChartBalanceAdapter.Fill(ds.SP_RPT_AccountChartBalance);
+                        var accountChartBalanceAdapter = new Reports.Dataset.DS_AccountChartBalanceTableAdapters.SP_RPT_AccountChartBalanceTableAdapter();
+                        accountChartBalanceAdapter.Fill(ds.SP_RPT_AccountChartBalance);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -247,8 +247,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_CustomerBalance();
                         var ds = new Reports.Dataset.DS_CustomerBalance();
-                        var PELVEVOCustomerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
-                        PELVEVOCustomerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
+                        var customerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
+                        customerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
                         _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -265,8 +265,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_VendorBalance();
                         var ds = new Reports.Dataset.DS_VendorBalance();
-                        var PELVEVOVendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
-                        PELVEVOVendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
+                        var vendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
+                        vendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
                         _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -285,8 +285,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_CustomerMovements();
                         var ds = new Reports.Dataset.DS_CustomerBalance();
-                        var PELVEVOCustomerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
-                        PELVEVOCustomerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
+                        var customerBalanceAdapter = new Reports.Dataset.DS_CustomerBalanceTableAdapters.SP_RPT_CustomerBalanceTableAdapter();
+                        customerBalanceAdapter.Fill(ds.SP_RPT_CustomerBalance, CustomerID);
                         _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -302,8 +302,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_VendorMovements();
                         var ds = new Reports.Dataset.DS_VendorBalance();
-                        var PELVEVOVendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
-                        PELVEVOVendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
+                        var vendorBalanceAdapter = new Reports.Dataset.DS_VendorBalanceTableAdapters.SP_RPT_VendorBalanceTableAdapter();
+                        vendorBalanceAdapter.Fill(ds.SP_RPT_VendorBalance, VendorID);
                         _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -319,8 +319,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_CustomerProducts();
                         var ds = new Reports.Dataset.DS_CustomerProducts();
-                        var PELVEVOCustomerProductsAdapter = new Reports.Dataset.DS_CustomerProductsTableAdapters.SP_RPT_CustomerProductsTableAdapter();
-                        PELVEVOCustomerProductsAdapter.Fill(ds.SP_RPT_CustomerProducts, CustomerID);
+                        var customerProductsAdapter = new Reports.Dataset.DS_CustomerProductsTableAdapters.SP_RPT_CustomerProductsTableAdapter();
+                        customerProductsAdapter.Fill(ds.SP_RPT_CustomerProducts, CustomerID);
                         _Report.Parameters["CustomerName"].Value = cbCustomer.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -337,8 +337,8 @@ namespace Advanced_JALDELIX.View
                         }
                         _Report = new Reports.Report.RPT_VendorProducts();
                         var ds = new Reports.Dataset.DS_VendorProducts();
-                        var PELVEVOVendorProductsAdapter = new Reports.Dataset.DS_VendorProductsTableAdapters.SP_RPT_VendorProductsTableAdapter();
-                        PELVEVOVendorProductsAdapter.Fill(ds.SP_RPT_VendorProducts, VendorID);
+                        var vendorProductsAdapter = new Reports.Dataset.DS_VendorProductsTableAdapters.SP_RPT_VendorProductsTableAdapter();
+                        vendorProductsAdapter.Fill(ds.SP_RPT_VendorProducts, VendorID);
                         _Report.Parameters["VendorName"].Value = cbVendor.Text;
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
@@ -348,8 +348,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_CustomerContactList();
                         var ds = new Reports.Dataset.DS_CustomerContactList();
-                        var PELVEVOCustomerContactListAdapter = new Reports.Dataset.DS_CustomerContactListTableAdapters.SP_RPT_CustomerContactListTableAdapter();
-                        PELVEVOCustomerContactListAdapter.Fill(ds.SP_RPT_CustomerContactList);
+                        var customerContactListAdapter = new Reports.Dataset.DS_CustomerContactListTableAdapters.SP_RPT_CustomerContactListTableAdapter();
+                        customerContactListAdapter.Fill(ds.SP_RPT_CustomerContactList);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -359,8 +359,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_VendorContactList();
                         var ds = new Reports.Dataset.DS_VendorContactList();
-                        var PELVEVOVendorContactListAdapter = new Reports.Dataset.DS_VendorContactListTableAdapters.SP_RPT_VendorContactListTableAdapter();
-                        PELVEVOVendorContactListAdapter.Fill(ds.SP_RPT_VendorContactList);
+                        var vendorContactListAdapter = new Reports.Dataset.DS_VendorContactListTableAdapters.SP_RPT_VendorContactListTableAdapter();
+                        vendorContactListAdapter.Fill(ds.SP_RPT_VendorContactList);
                         _Report.DataSource = ds;
                         _Report.DataMember = ds.DataSetName;
                     }
@@ -371,8 +371,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_MoreProductsSelling();
                         var ds = new Reports.Dataset.DS_MoreProductsSelling();
-                        var PELVEVOMoreProductsSellingAdapter = new Reports.Dataset.DS_MoreProductsSellingTableAdapters.SP_RPT_MoreProductsSellingTableAdapter();
-                        PELVEVOMoreProductsSellingAdapter.Fill(ds.SP_RPT_MoreProductsSelling, DateFrom, DateTo);
+                        var moreProductsSellingAdapter = new Reports.Dataset.DS_MoreProductsSellingTableAdapters.SP_RPT_MoreProductsSellingTableAdapter();
+                        moreProductsSellingAdapter.Fill(ds.SP_RPT_MoreProductsSelling, DateFrom, DateTo);
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo.Value.ToString("dd/MM/yyyy");
                         _Report.DataSource = ds;
@@ -383,8 +383,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_Sales();
                         var ds = new Reports.Dataset.DS_Sales();
-                        var PELVEVOSalesAdapter = new Reports.Dataset.DS_SalesTableAdapters.SP_RPT_SalesTableAdapter();
-                        PELVEVOSalesAdapter.Fill(ds.SP_RPT_Sales, DateFrom, DateTo);
+                        var salesAdapter = new Reports.Dataset.DS_SalesTableAdapters.SP_RPT_SalesTableAdapter();
+                        salesAdapter.Fill(ds.SP_RPT_Sales, DateFrom, DateTo);
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo.Value.ToString("dd/MM/yyyy");
                         _Report.DataSource = ds;
@@ -397,8 +397,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_Purchases();
                         var ds = new Reports.Dataset.DS_Purchases();
-                        var PELVEVOPurchasesAdapter = new Reports.Dataset.DS_PurchasesTableAdapters.SP_RPT_PurchasesTableAdapter();
-                        PELVEVOPurchasesAdapter.Fill(ds.SP_RPT_Purchases, DateFrom, DateTo);
+                        var purchasesAdapter = new Reports.Dataset.DS_PurchasesTableAdapters.SP_RPT_PurchasesTableAdapter();
+                        purchasesAdapter.Fill(ds.SP_RPT_Purchases, DateFrom, DateTo);
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
                         _Report.Parameters["DateTo"].Value = DateTo.Value.ToString("dd/MM/yyyy");
                         _Report.DataSource = ds;
@@ -411,8 +411,8 @@ namespace Advanced_JALDELIX.View
                     {
                         _Report = new Reports.Report.RPT_ReceiptCash();
                         var ds = new Reports.Dataset.DS_ReceiptCash();
-                        var PELVEVOReceiptCashAdapter = new Reports.Dataset.DS_ReceiptCashTableAdapters.SP_RPT_ReceiptCashTableAdapter();
-                        PELVEVOReceiptCashAdapter.Fill(ds.SP_RPT_ReceiptCash, WorkContext.CurrentCompany.Id, FieldID, _BranchID, DateFrom, DateTo);
+                        var receiptCashAdapter = new Reports.Dataset.DS_ReceiptCashTableAdapters.SP_RPT_ReceiptCashTableAdapter();
+                        receiptCashAdapter.Fill(ds.SP_RPT_ReceiptCash, WorkContext.CurrentCompany.Id, FieldID, _BranchID, DateFrom, DateTo);
                         _Report.Parameters["BranchName"].Value = _BranchID == null ? "كل الفروع" : cbBranch.Text;
                         _Report.Parameters["FieldName"].Value = FieldID == null ? "كل النشاطات" : cbField.Text;
                         _Report.Parameters["DateFrom"].Value = DateFrom.Value.ToString("dd/MM/yyyy");
@@ -427,31 +427,31 @@ namespace Advanced_JALDELIX.View
                 {
                         double Net = 0;
                         _Report = new Reports.Report.RPT_IncomeStatement();
-                        var PELVEVOIncomeStatamentAdapter = new Reports.Dataset.DS_IncomeStatementTableAdapters.SP_RPT_IncomeStatementTableAdapter();
-                        var ds = new Reports.Dataset.DS_IncomeStatement();
-                        DetailReportBand detailReport = (DetailReportBand)_Report.FindControl("DetailReport_Incomes", false);
-                        PELVEVOIncomeStatamentAdapter.Fill(ds.SP_RPT_IncomeStatement, "Incomes", WorkContext.CurrentCompany.Id, _BranchID,  DateFrom, DateTo);
-                        detailReport.DataSource = ds;
-                        detailReport.DataMember = ds.DataSetName;
-                        Net += ds.SP_RPT_IncomeStatement.Sum(x => x.Balance);
-                        Reports.Dataset.DS_IncomeStatement ds2 = new Reports.Dataset.DS_IncomeStatement();
-                        DetailReportBand detailReport2 = (DetailReportBand)_Report.FindControl("DetailReport_CostOfSales", false);
-                        PELVEVOIncomeStatamentAdapter.Fill(ds2.SP_RPT_IncomeStatement, "CostofGoodsSold_Main", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
-                        detailReport2.DataSource = ds2;
-                        detailReport2.DataMember = ds2.DataSetName;
-                        Net -= ds2.SP_RPT_IncomeStatement.Sum(x => x.Balance);
-                        Reports.Dataset.DS_IncomeStatement ds3 = new Reports.Dataset.DS_IncomeStatement();
-                        DetailReportBand detailReport3 = (DetailReportBand)_Report.FindControl("DetailReport_Expenses", false);
-                        PELVEVOIncomeStatamentAdapter.Fill(ds3.SP_RPT_IncomeStatement, "Expenses", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
-                        detailReport3.DataSource = ds3;
-                        detailReport3.DataMember = ds3.DataSetName;
-                        Net -= ds3.SP_RPT_IncomeStatement.Sum(x => x.Balance);
-                        Reports.Dataset.DS_IncomeStatement ds4 = new Reports.Dataset.DS_IncomeStatement();
-                        DetailReportBand detailReport4 = (DetailReportBand)_Report.FindControl("DetailReport_OtherIncomes", false);
-                        PELVEVOIncomeStatamentAdapter.Fill(ds4.SP_RPT_IncomeStatement, "OtherIncome", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
-                        detailReport4.DataSource = ds4;
-                        detailReport4.DataMember = ds4.DataSetName;
-                        Net += ds4.SP_RPT_IncomeStatement.Sum(x => x.Balance);
+                        var incomeStatamentAdapter = new Reports.Dataset.DS_IncomeStatementTableAdapters.SP_RPT_IncomeStatementTableAdapter();
+                        var dsIncomes = new Reports.Dataset.DS_IncomeStatement();
+                        DetailReportBand detailReportIncomes = (DetailReportBand)_Report.FindControl("DetailReport_Incomes", false);
+                        incomeStatamentAdapter.Fill(dsIncomes.SP_RPT_IncomeStatement, "Incomes", WorkContext.CurrentCompany.Id, _BranchID,  DateFrom, DateTo);
+                        detailReportIncomes.DataSource = dsIncomes;
+                        detailReportIncomes.DataMember = dsIncomes.DataSetName;
+                        Net += dsIncomes.SP_RPT_IncomeStatement.Sum(x => x.Balance);
+                        Reports.Dataset.DS_IncomeStatement dsCostOfSales = new Reports.Dataset.DS_IncomeStatement();
+                        DetailReportBand detailReportCostOfSales = (DetailReportBand)_Report.FindControl("DetailReport_CostOfSales", false);
+                        incomeStatamentAdapter.Fill(dsCostOfSales.SP_RPT_IncomeStatement, "CostofGoodsSold_Main", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
+                        detailReportCostOfSales.DataSource = dsCostOfSales;
+                        detailReportCostOfSales.DataMember = dsCostOfSales.DataSetName;
+                        Net -= dsCostOfSales.SP_RPT_IncomeStatement.Sum(x => x.Balance);
+                        Reports.Dataset.DS_IncomeStatement dsExpenses = new Reports.Dataset.DS_IncomeStatement();
+                        DetailReportBand detailReportExpenses = (DetailReportBand)_Report.FindControl("DetailReport_Expenses", false);
+                        incomeStatamentAdapter.Fill(dsExpenses.SP_RPT_IncomeStatement, "Expenses", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
+                        detailReportExpenses.DataSource = dsExpenses;
+                        detailReportExpenses.DataMember = dsExpenses.DataSetName;
+                        Net -= dsExpenses.SP_RPT_IncomeStatement.Sum(x => x.Balance);
+                        Reports.Dataset.DS_IncomeStatement dsOtherIncomes = new Reports.Dataset.DS_IncomeStatement();
+                        DetailReportBand detailReportOtherIncomes = (DetailReportBand)_Report.FindControl("DetailReport_OtherIncomes", false);
+                        incomeStatamentAdapter.Fill(dsOtherIncomes.SP_RPT_IncomeStatement, "OtherIncome", WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
+                        detailReportOtherIncomes.DataSource = dsOtherIncomes;
+                        detailReportOtherIncomes.DataMember = dsOtherIncomes.DataSetName;
+                        Net += dsOtherIncomes.SP_RPT_IncomeStatement.Sum(x => x.Balance);
 
                         _Report.Parameters["Net"].Value = Net;
                 }
@@ -467,8 +467,8 @@ namespace Advanced_JALDELIX.View
                         var financialYear = FinancialYearRepository.GetById(FinancialYearID.Value);
                         _Report = new Reports.Report.RPT_TrialBalance();
                         var ds = new Reports.Dataset.DS_TrialBalance();
-                        var PELVEVOTrialBalanceAdapter = new Reports.Dataset.DS_TrialBalanceTableAdapters.SP_RPT_TrialBalanceTableAdapter();
-                        PELVEVOTrialBalanceAdapter.Fill(ds.SP_RPT_TrialBalance, FinancialYearID, WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
+                        var trialBalanceAdapter = new Reports.Dataset.DS_TrialBalanceTableAdapters.SP_RPT_TrialBalanceTableAdapter();
+                        trialBalanceAdapter.Fill(ds.SP_RPT_TrialBalance, FinancialYearID, WorkContext.CurrentCompany.Id, _BranchID, DateFrom, DateTo);
 
                         _Report.Parameters["BranchName"].Value = (_BranchID == null) ? "كل الفروع" : cbBranch.Text;
                         _Report.Parameters["FinancialYearName"].Value = cbFinancialYear.Text;
