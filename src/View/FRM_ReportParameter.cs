@@ -51,7 +51,7 @@ namespace Advanced_JALDELIX.View
         private System.Windows.Forms.GroupBox gbPeriod;
         private System.Windows.Forms.TextBox tbPeriod;
 
-        Advanced_JALDELIX.Controller.CLS_Job job = new Advanced_JALDELIX.Controller.CLS_Job();
+        CLS_Job job = new CLS_Job();
         public string ReportName = string.Empty;
         private System.ComponentModel.IContainer components = null;
 
@@ -492,7 +492,7 @@ namespace Advanced_JALDELIX.View
                 frmReportViewer.dv.DocumentSource = _Report;
                 frmReportViewer.Show();
                 ////إغلاق شاشة تحديد المعاملات
-                if (System.Windows.Forms.Application.OpenForms["FRM_ReportParameter"] != null)
+                if (Application.OpenForms["FRM_ReportParameter"] != null)
                     frmReportParameter.Close();
             }
         }
@@ -601,7 +601,7 @@ namespace Advanced_JALDELIX.View
                 if (frmReportParameter == null)
                 {
                     frmReportParameter = new FRM_ReportParameter();
-                    frmReportParameter.FormClosed += new System.Windows.Forms.FormClosedEventHandler(frmReportParameter_FormClosed);
+                    frmReportParameter.FormClosed += new FormClosedEventHandler(frmReportParameter_FormClosed);
                 }
                 return frmReportParameter;
             }
