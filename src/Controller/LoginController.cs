@@ -13,11 +13,8 @@ namespace Advanced_JALDELIX.Controller
             {
                 try
                 {
-                    var result = entity.Users.
+                    return entity.Users.
                              FirstOrDefault(x => x.UserName == user & x.Password == password & x.IsActive == true);
-
-
-                    return result;
                 }
                 catch (Exception)
                 {
