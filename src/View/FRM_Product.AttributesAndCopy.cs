@@ -56,8 +56,7 @@ namespace Advanced_JALDELIX.View
                     }
                 }
             }
-            var orderedList = list.OrderBy(c => c.Order).ToList();
-            return orderedList;
+            return list.OrderBy(c => c.Order).ToList();
         }
 
         private void cbCategory_SelectionChangeCommitted(object sender, EventArgs e)
@@ -97,10 +96,10 @@ namespace Advanced_JALDELIX.View
                 }
             }
             ProductModel.Product.AttributesIds = string.Join(",", bindedIds.ToArray());
-            ProductModel.Product.AttributesName = string.Join(" ", bindedStr.ToArray()); ;
+            ProductModel.Product.AttributesName = string.Join(" ", bindedStr.ToArray());
         }
 
-        private void refreshAttributes(Z.Data.Model.Product p)
+        private void refreshAttributes(Product p)
         {
             var listAttributes = getProductAttributes();
 
@@ -117,7 +116,7 @@ namespace Advanced_JALDELIX.View
             }
         }
 
-        private Dictionary<int, int> getAttributeValues(Z.Data.Model.Product p)
+        private Dictionary<int, int> getAttributeValues(Product p)
         {
             Dictionary<int, int> attrValues = new Dictionary<int, int>();
             if (!string.IsNullOrEmpty(p.AttributesIds))

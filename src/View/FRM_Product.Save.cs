@@ -12,7 +12,6 @@ using Z.Data.Model;
 using Advanced_JALDELIX.Tables;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
-using DevExpress.XtraTab;
 
 namespace Advanced_JALDELIX.View
 {
@@ -145,8 +144,8 @@ namespace Advanced_JALDELIX.View
 
             #region Opening Serial validation
 
-            int proId = Convert.ToInt32(cbProductOption.SelectedValue);
-            if (proId == 3 || proId == 4)
+            int productOption = Convert.ToInt32(cbProductOption.SelectedValue);
+            if (productOption == 3 || productOption == 4)
             {
                 foreach (DataGridViewRow row in dgvOpeningBalance.Rows)
                 {
@@ -309,19 +308,10 @@ namespace Advanced_JALDELIX.View
         /// </summary>
         private void New_Fields()
         {
-            XtraTabPage tbOppeningBalance = tabOppeningBalance;
-            XtraTabPage tbUnits = tabUnits;
-            XtraTabPage tbNotify = tabNotify;
-            XtraTabPage tbDiscount = tabDiscount;
-            XtraTabPage tbTax = tabTax;
-            XtraTabPage tbAccount = tabAccount;
-            TextBox tbWeigth = tbWeight;
-            Label lbWeight = lblWeight;
-
             #region Tabs
 
-            lblLength.Visible = lblWeight.Visible = tbLength.Visible = tbWeight.Visible = lbWeight.Visible = tbWeigth.Visible =
-            tbAccount.PageVisible = tbTax.PageVisible = tbDiscount.PageVisible = tbNotify.PageVisible = tbUnits.PageVisible = tbOppeningBalance.PageVisible
+            lblLength.Visible = lblWeight.Visible = tbLength.Visible = tbWeight.Visible =
+            tabAccount.PageVisible = tabTax.PageVisible = tabDiscount.PageVisible = tabNotify.PageVisible = tabUnits.PageVisible = tabOppeningBalance.PageVisible
             = true;
 
             #endregion

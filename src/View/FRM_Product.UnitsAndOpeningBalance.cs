@@ -553,56 +553,56 @@ namespace Advanced_JALDELIX.View
         }
         private void SerialFormOK(DataGridViewRow row)
         {
-            FRM_Serial r = new FRM_Serial();
+            FRM_Serial frmSerial = new FRM_Serial();
             DataGridViewTextBoxCell OBStockId = (DataGridViewTextBoxCell)row.Cells["dgvObStockId"];
             DataGridViewTextBoxCell OBQuantity = (DataGridViewTextBoxCell)row.Cells["dgvOBQuantity"];
             DataGridViewTextBoxCell OBStockName = (DataGridViewTextBoxCell)row.Cells["dgvOBStockName"];
             DataGridViewTextBoxCell OBUnitName = (DataGridViewTextBoxCell)row.Cells["dgvOBUnitName"];
             DataGridViewTextBoxCell OBUnitId = (DataGridViewTextBoxCell)row.Cells["dgvOBUnitId"];
 
-            r.cbStore.SelectedValue = OBStockId.Value;
-            r.cbUnit.SelectedValue = OBUnitId.Value;
-            r.cbStore.Enabled = false;
-            r.cbUnit.Enabled = false;
-            r.lblTotal.Text = OBQuantity.Value.ToString();
+            frmSerial.cbStore.SelectedValue = OBStockId.Value;
+            frmSerial.cbUnit.SelectedValue = OBUnitId.Value;
+            frmSerial.cbStore.Enabled = false;
+            frmSerial.cbUnit.Enabled = false;
+            frmSerial.lblTotal.Text = OBQuantity.Value.ToString();
             List<ModelProductSerial> tempOB = this.proSerials.Where(x => x.StoreId == int.Parse(OBStockId.Value.ToString())
                         && x.UnitId == int.Parse(OBUnitId.Value.ToString())).ToList();
 
             for (int i = 0; i < tempOB.Count(); i++)
             {
-                r.dgvSerials.Rows.Add();
-                DataGridViewTextBoxCell sn = (DataGridViewTextBoxCell)r.dgvSerials.Rows[i].Cells["sn"];
+                frmSerial.dgvSerials.Rows.Add();
+                DataGridViewTextBoxCell sn = (DataGridViewTextBoxCell)frmSerial.dgvSerials.Rows[i].Cells["sn"];
                 sn.Value = tempOB[i].Serial;
-                DataGridViewTextBoxCell store = (DataGridViewTextBoxCell)r.dgvSerials.Rows[i].Cells["store"];
+                DataGridViewTextBoxCell store = (DataGridViewTextBoxCell)frmSerial.dgvSerials.Rows[i].Cells["store"];
                 store.Value = OBStockName.Value;
-                DataGridViewTextBoxCell storeid = (DataGridViewTextBoxCell)r.dgvSerials.Rows[i].Cells["storeid"];
+                DataGridViewTextBoxCell storeid = (DataGridViewTextBoxCell)frmSerial.dgvSerials.Rows[i].Cells["storeid"];
                 storeid.Value = tempOB[i].StoreId;
-                DataGridViewTextBoxCell unit = (DataGridViewTextBoxCell)r.dgvSerials.Rows[i].Cells["unit"];
+                DataGridViewTextBoxCell unit = (DataGridViewTextBoxCell)frmSerial.dgvSerials.Rows[i].Cells["unit"];
                 unit.Value = OBUnitName.Value;
-                DataGridViewTextBoxCell unitid = (DataGridViewTextBoxCell)r.dgvSerials.Rows[i].Cells["unitid"];
+                DataGridViewTextBoxCell unitid = (DataGridViewTextBoxCell)frmSerial.dgvSerials.Rows[i].Cells["unitid"];
                 unitid.Value = tempOB[i].UnitId;
             }
 
-            r.frm_Serial_Serials = this.proSerials.Where(x => x.StoreId != int.Parse(OBStockId.Value.ToString())
+            frmSerial.frm_Serial_Serials = this.proSerials.Where(x => x.StoreId != int.Parse(OBStockId.Value.ToString())
                       && x.UnitId == int.Parse(OBUnitId.Value.ToString())).ToList();
 
 
 
 
-            if (r.ShowDialog() == DialogResult.OK)
+            if (frmSerial.ShowDialog() == DialogResult.OK)
             {
 
                 this.proSerials.RemoveAll(x => x.StoreId == int.Parse(OBStockId.Value.ToString())
                        && x.UnitId == int.Parse(OBUnitId.Value.ToString()));
 
 
-                foreach (DataGridViewRow RM in r.dgvSerials.Rows)
+                foreach (DataGridViewRow serialRow in frmSerial.dgvSerials.Rows)
                 {
                     this.proSerials.Add(new ModelProductSerial
                     {
-                        Serial = RM.Cells["sn"].Value.ToString(),
-                        StoreId = int.Parse(RM.Cells["storeid"].Value.ToString()),
-                        UnitId = int.Parse(RM.Cells["unitid"].Value.ToString())
+                        Serial = serialRow.Cells["sn"].Value.ToString(),
+                        StoreId = int.Parse(serialRow.Cells["storeid"].Value.ToString()),
+                        UnitId = int.Parse(serialRow.Cells["unitid"].Value.ToString())
                     });
                 }
 
@@ -617,7 +617,7 @@ namespace Advanced_JALDELIX.View
             flpAttributes.Controls.Clear();
             List<Attribute> _Attributes = getProductAttributes();
 
-            foreach (Attribute r in _Attributes)
+            foreach (Attribute attr in _Attributes)
             {
                 tabAttributes.PageVisible = true;
                 System.Windows.Forms.GroupBox gbAttr = new System.Windows.Forms.GroupBox();
@@ -627,22 +627,22 @@ namespace Advanced_JALDELIX.View
                 gbAttr.Controls.Add(cbAttr);
                 // gbAttr
                 gbAttr.Location = new System.Drawing.Point(415, 3);
-                gbAttr.Name = "gbAttr" + r.Name;
+                gbAttr.Name = "gbAttr" + attr.Name;
                 gbAttr.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 gbAttr.Size = new System.Drawing.Size(183, 55);
                 gbAttr.TabIndex = 148;
                 gbAttr.TabStop = false;
-                gbAttr.Text = r.Name;
+                gbAttr.Text = attr.Name;
                 // cbAttr
                 cbAttr.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 cbAttr.FormattingEnabled = true;
                 cbAttr.Location = new System.Drawing.Point(8, 19);
-                cbAttr.Name = "cbAttr" + r.Name;
+                cbAttr.Name = "cbAttr" + attr.Name;
                 cbAttr.Size = new System.Drawing.Size(169, 24);
                 cbAttr.TabIndex = 144;
 
 
-                LoadComboBox(cbAttr, r.AttributeValues.Select(x => new ComboBoxItem<int>
+                LoadComboBox(cbAttr, attr.AttributeValues.Select(x => new ComboBoxItem<int>
                 {
                     Display = x.Value,
                     Value = x.Id

@@ -377,7 +377,7 @@ namespace Advanced_JALDELIX.View
                 {
                     case 1:
                         break;
-                    case 5:
+                    case (int)ProductOptionEnum.Service:
                         tabOppeningBalance.PageVisible = tabUnits.PageVisible = tabNotify.PageVisible
                             = tabDiscount.PageVisible = tabTax.PageVisible = tabAccount.PageVisible = tbWeight.Visible
                                 = lblWeight.Visible = tbLength.Visible = lblLength.Visible = false;
