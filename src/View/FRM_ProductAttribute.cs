@@ -22,17 +22,17 @@ namespace Advanced_JALDELIX.View
     {
         #region Custom_Code
 
-        private Advanced_JALDELIX.Controller.AccountChartService
-            account = new Advanced_JALDELIX.Controller.AccountChartService();
+        private AccountChartService
+            account = new AccountChartService();
 
-        private Advanced_JALDELIX.Controller.CompanyBranchController
-             branch = new Advanced_JALDELIX.Controller.CompanyBranchController();
+        private CompanyBranchController
+             branch = new CompanyBranchController();
 
         private CategoryController _categorySvc = new CategoryController();
         private ProductService _productSvc = new ProductService();
         private ProductAttributeService _attributeSvc = new ProductAttributeService();
 
-        private static void frmAccount_FormClosed(object sender, FormClosedEventArgs e)
+        private static void frmProductAttribute_FormClosed(object sender, FormClosedEventArgs e)
         {
             frmProductAttribute = null;
         }
@@ -46,7 +46,7 @@ namespace Advanced_JALDELIX.View
                 if (frmProductAttribute == null)
                 {
                     frmProductAttribute = new FRM_ProductAttribute();
-                    frmProductAttribute.FormClosed += new FormClosedEventHandler(frmAccount_FormClosed);
+                    frmProductAttribute.FormClosed += new FormClosedEventHandler(frmProductAttribute_FormClosed);
                 }
                 return frmProductAttribute;
             }
@@ -93,11 +93,11 @@ namespace Advanced_JALDELIX.View
 
         private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            this.Cursor = Cursors.WaitCursor;
 
             Save();
 
-            this.Cursor = System.Windows.Forms.Cursors.Default;
+            this.Cursor = Cursors.Default;
         }
 
         private void btnSaveAndNew_ItemClick(object sender, ItemClickEventArgs e)
@@ -116,7 +116,7 @@ namespace Advanced_JALDELIX.View
                 DialogResult dr = MessageBox.Show("هل تريد حذف الحساب بالفعل ؟", "تأكيد عمليه الحذف!", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.Yes)
                 {
-                    this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                    this.Cursor = Cursors.WaitCursor;
 
                     string Result = _attributeSvc.Delete(int.Parse(tbId.Text));
 
@@ -134,7 +134,7 @@ namespace Advanced_JALDELIX.View
                             break;
                     }
 
-                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    this.Cursor = Cursors.Default;
                 }
             }
 
@@ -206,7 +206,7 @@ namespace Advanced_JALDELIX.View
             {
                 Z.Data.Model.Attribute model = new Z.Data.Model.Attribute
                 {
-                    Id = string.IsNullOrEmpty(tbId.Text.Trim()) ? 0 : int.Parse(tbId.Text.Trim().ToString()),
+                    Id = string.IsNullOrEmpty(tbId.Text.Trim()) ? 0 : int.Parse(tbId.Text.Trim()),
                     Name = tbName.Text.Trim(),
                     Note = tbNotes.Text.Trim(),
                     ControlType = (EnumControlType)cbControlType.SelectedValue,
@@ -309,8 +309,8 @@ namespace Advanced_JALDELIX.View
                 }
                 foreach (AttributeValue val in model.AttributeValues)
                 {
-                    int n = gvValues.Rows.Add();
-                    DataGridViewRow row = this.gvValues.Rows[n];
+                    int rowIndex = gvValues.Rows.Add();
+                    DataGridViewRow row = this.gvValues.Rows[rowIndex];
                     (row.Cells["colValues_Value"] as DataGridViewTextBoxCell).Value = val.Value;
                     (row.Cells["colValues_Id"] as DataGridViewTextBoxCell).Value = val.Id;
                 }
@@ -372,8 +372,8 @@ namespace Advanced_JALDELIX.View
                     }
                 }
 
-                int n = gvValues.Rows.Add();
-                DataGridViewRow row = this.gvValues.Rows[n];
+                int rowIndex = gvValues.Rows.Add();
+                DataGridViewRow row = this.gvValues.Rows[rowIndex];
                 (row.Cells["colValues_Value"] as DataGridViewTextBoxCell).Value = tbValue.Text;
                 (row.Cells["colValues_Id"] as DataGridViewTextBoxCell).Value = 0;
 
