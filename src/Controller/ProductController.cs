@@ -74,7 +74,7 @@ namespace Advanced_JALDELIX.Controller {
 		#region ComboBox
 
 		internal List<ComboBoxItem<long>> get_ComboBox_Products(bool includeService = true) {
-			return Products.Where(x => includeService || x.ProductOptionId != 5).Select(x => new ComboBoxItem<long> {
+			return Products.Where(x => includeService || x.ProductOptionId != (int)ProductOptionEnum.Service).Select(x => new ComboBoxItem<long> {
 				Display = x.NameWithAttr,
 				Value = x.Id
 			}).ToList();
@@ -131,7 +131,7 @@ namespace Advanced_JALDELIX.Controller {
 			if(WorkContext.LicenseAndConfigurations.Configurations.Contains("itoptnsvc"))
 			resault.Add(new ComboBoxItem<int> {
 				Display = "خدمة",
-				Value = 5
+				Value = (int)ProductOptionEnum.Service
 			});
 		
 			return resault.ToList();
@@ -175,7 +175,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProducts> getAllProducts_For_DataGridView(bool includeService = true) {
-			return Products.Where(x => includeService || x.ProductOptionId != 5).Select(x => new dgvProducts() {
+			return Products.Where(x => includeService || x.ProductOptionId != (int)ProductOptionEnum.Service).Select(x => new dgvProducts() {
 				ID = x.Id,
 				Name = x.NameWithAttr,
 				CategoryName = x.ProductCategory.Name
@@ -183,7 +183,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal List<dgvProductList> getProductList_For_DataGridView() {
-			return Z.Data.View_ProductRepository.GetAll().Where(c => c.Unit_ValueOfSmallest == 1).GroupBy(c => new {
+			return View_ProductRepository.GetAll().Where(c => c.Unit_ValueOfSmallest == 1).GroupBy(c => new {
 				ProductId = c.ProductId,
 				ProductCode = c.ProductCode,
 				ProductName = c.ProductName,
@@ -257,16 +257,16 @@ namespace Advanced_JALDELIX.Controller {
 					Serial = new List<string>();
 					sum += item.Cost * item.Quantity;
 					if(product.ProductOptionId == 3 || product.ProductOptionId == 4) {
-						var ser = ProductModel.ProductSerials.Where(c => c.StoreId == item.StoreId && c.UnitId == item.UnitId).ToList();
-						foreach(var item2 in ser) {
+						var storeSerials = ProductModel.ProductSerials.Where(c => c.StoreId == item.StoreId && c.UnitId == item.UnitId).ToList();
+						foreach(var storeSerial in storeSerials) {
 							ProductSerialRepository.Insert(new ProductSerial {
 								ProductId = product.Id,
 								StoreId = item.StoreId,
 								UnitId = item.UnitId,
 								ProductStateId = 1,
-								Serial = item2.Serial
+								Serial = storeSerial.Serial
 							}, proConect, Transaction);
-							Serial.Add(item2.Serial);
+							Serial.Add(storeSerial.Serial);
 						}
 					}
 					OpeningBalanceProductRepository.Insert(new OpeningBalanceProduct {
@@ -424,12 +424,12 @@ namespace Advanced_JALDELIX.Controller {
 							}, proConect, Transaction).FirstOrDefault();
 							List<string> Serial = new List<string>();
 							if(product.ProductOptionId == 3 || product.ProductOptionId == 4) {
-								var ser = ProductModel.ProductSerials.Where(c => c.StoreId == item.StoreId && c.UnitId == item.UnitId).ToList();
-								foreach(var item2 in ser) {
-									Serial.Add(item2.Serial);
+								var storeSerials = ProductModel.ProductSerials.Where(c => c.StoreId == item.StoreId && c.UnitId == item.UnitId).ToList();
+								foreach(var storeSerial in storeSerials) {
+									Serial.Add(storeSerial.Serial);
 
 									var newSer = ProductSerialRepository.Search(new sProductSerial {
-										Serial = item2.Serial,
+										Serial = storeSerial.Serial,
 										ProductId = product.Id,
 										StoreId = item.StoreId,
 										UnitId = item.UnitId
@@ -440,7 +440,7 @@ namespace Advanced_JALDELIX.Controller {
 											UnitId = item.UnitId,
 											ProductId = product.Id,
 											ProductStateId = 1,
-											Serial = item2.Serial
+											Serial = storeSerial.Serial
 										}, proConect, Transaction);
 
 									}
@@ -545,14 +545,14 @@ namespace Advanced_JALDELIX.Controller {
 
 		public string Delete(int ProductId) {
 			using(AdvancedJALDELIX_WinFormsEntities dbe = new AdvancedJALDELIX_WinFormsEntities()) {
-				string flag = "Failed";
+				string result = "Failed";
 				var product = dbe.Products.Find((long)ProductId);
 
 				if(product != null) {
 					var type = product.ProductOptionId;
 					// delete:
 					if(product.SalesInvoiceDetails.Count > 0 || product.PurchaseDetails.Count > 0 || product.PurchaseOrderDetails.Count > 0) {
-						flag = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
+						result = "لا يمكن حذف هذا السجل لأنة مرتبط بسجلات أخرى  .";
 					} else {
 
 						IntegrationModel model = JournalEntryController.getIntegrationAccounts();
@@ -584,10 +584,10 @@ namespace Advanced_JALDELIX.Controller {
 						}
 
 						UpdateProductsProperty(dbe);
-						flag = "Success";
+						result = "Success";
 					}
 				}
-				return flag;
+				return result;
 			}
 		}
 
@@ -598,7 +598,7 @@ namespace Advanced_JALDELIX.Controller {
 				List<Z.Data.Model.Transaction> Transactions = TransactionRepository.Search(new sTransaction { ActionType = "Obp", }, Con, Transaction);
 				List<Stock> Stocks = StockRepository.Search(new sStock() { });
 				List<StockTotal> StockTotals = StockTotalRepository.Search(new sStockTotal() { }, Con, Transaction);
-				List<Z.Data.Model.ProductUnit> ProductUnits = ProductUnitRepository.Search(new sProductUnit() { });
+				List<ProductUnit> ProductUnits = ProductUnitRepository.Search(new sProductUnit() { });
 				List<OpeningBalanceProduct> OpenBalanceProducts = OpeningBalanceProductRepository.Search(new sOpeningBalanceProduct() { }, Con, Transaction);
 				double Total = 0;
 				List<ItemStock> CurrentOpenBalanceProducts = new List<ItemStock>();
@@ -607,7 +607,7 @@ namespace Advanced_JALDELIX.Controller {
 
 					Z.Data.Model.Transaction trans = Transactions.Single(c => c.ActionId == data[i].ProductId);
 					Stock stock = Stocks.FirstOrDefault(x => x.ProductId == data[i].ProductId && x.UnitId == data[i].UnitId && x.StoreId == data[i].StoreId && x.TransactionId == trans.Id);
-					Z.Data.Model.ProductUnit proUnit = ProductUnits.Single(c => c.UnitId == data[i].UnitId && c.ProductId == data[i].ProductId);
+					ProductUnit proUnit = ProductUnits.Single(c => c.UnitId == data[i].UnitId && c.ProductId == data[i].ProductId);
 					OpeningBalanceProduct open_balance = OpenBalanceProducts.FirstOrDefault(c => c.ProductId == data[i].ProductId && c.StoreId == data[i].StoreId && c.UnitId == data[i].UnitId);
 					StockTotal stocktotal = StockTotals.FirstOrDefault(c => c.ProductId == data[i].ProductId && c.UnitId == data[i].UnitId && c.StoreId == data[i].StoreId);
 					double oldDebit = stock == null ? 0 : stock.Debit, oldDebit_SmallestUnit = stock == null ? 0 : stock.Debit_SmallestUnit;
@@ -697,11 +697,11 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal static void UpdateProduct_AverageCost_LastCost_Quantity(long ProductId) {
-			Z.Data.Model.Product product = ProductRepository.GetById(ProductId);
+			Product product = ProductRepository.GetById(ProductId);
 			UpdateProduct_AverageCost_LastCost_Quantity(product);
 		}
 
-		internal static void UpdateProduct_AverageCost_LastCost_Quantity(Z.Data.Model.Product product) {
+		internal static void UpdateProduct_AverageCost_LastCost_Quantity(Product product) {
 			#region Update Product AvailableQuantity / AverageCost , LastCost and LastQuantity 
 			//Calculate Product AvailableQuantity
 			product.ProductAvailableQuantity_SmallestUnit = calculateProductQuantity_SmallestUnit(product.Id, null);
@@ -713,14 +713,14 @@ namespace Advanced_JALDELIX.Controller {
 			product.LastInQuantity = product.ProductAvailableQuantity_SmallestUnit;
 
 			var pur = View_PurchaseRepository.Search(new sView_Purchase() { ProductId = product.Id });
-			var frtpur = pur.OrderByDescending(x => x.Date).ThenByDescending(x => x.PurchaseHeaderID)
+			var lastPurchase = pur.OrderByDescending(x => x.Date).ThenByDescending(x => x.PurchaseHeaderID)
 				.FirstOrDefault();
-			if(frtpur != null) {
-				var currentunit = View_ProductRepository.FirstOrDefault(new sView_Product { UnitId = frtpur.UnitId, ProductId = product.Id });
-				product.LastInUnitId = frtpur.UnitId;
-				product.LastInPrice = frtpur.Price / currentunit.Unit_ValueOfSmallest;
-				product.LastInDate = frtpur.Date;
-				product.LastInQuantity = frtpur.Count * currentunit.Unit_ValueOfSmallest;
+			if(lastPurchase != null) {
+				var currentunit = View_ProductRepository.FirstOrDefault(new sView_Product { UnitId = lastPurchase.UnitId, ProductId = product.Id });
+				product.LastInUnitId = lastPurchase.UnitId;
+				product.LastInPrice = lastPurchase.Price / currentunit.Unit_ValueOfSmallest;
+				product.LastInDate = lastPurchase.Date;
+				product.LastInQuantity = lastPurchase.Count * currentunit.Unit_ValueOfSmallest;
 			}
 			ProductRepository.Update(product);
 			#endregion
@@ -745,12 +745,12 @@ namespace Advanced_JALDELIX.Controller {
 				st.LastInQuantity = st.AvailableQuantity;
 
 				var pur = View_PurchaseRepository.Search(new sView_Purchase { ProductId = productId, StoreId = st.StoreId, UnitId = st.UnitId });
-				var frtpur = pur.OrderByDescending(x => x.Date).ThenByDescending(x => x.PurchaseHeaderID)
+				var lastPurchase = pur.OrderByDescending(x => x.Date).ThenByDescending(x => x.PurchaseHeaderID)
 					.FirstOrDefault();
-				if(frtpur != null) {
-					st.LastInPrice = frtpur.Price;
-					st.LastInDate = frtpur.Date;
-					st.LastInQuantity = frtpur.Count;
+				if(lastPurchase != null) {
+					st.LastInPrice = lastPurchase.Price;
+					st.LastInDate = lastPurchase.Date;
+					st.LastInQuantity = lastPurchase.Count;
 				}
 
 
@@ -803,13 +803,13 @@ namespace Advanced_JALDELIX.Controller {
 					double availableQuantity = 0;
 					double availableQuantity_SmallestUnit = 0;
 					var stocktotalStocks = product.Stocks.Where(x => x.StoreId == st.StoreId && x.UnitId == st.UnitId).ToList();
-					var stocktotalStocks2 = product.Stocks.Where(x => x.StoreId == st.StoreId).ToList();
+					var storeStocks = product.Stocks.Where(x => x.StoreId == st.StoreId).ToList();
 					var currentunit = proUnits.FirstOrDefault(x => x.UnitId == st.UnitId && x.ProductId == product.Id);
 					if(stocktotalStocks.Any()) {
 						availableQuantity = stocktotalStocks.Sum(x => x.Debit - x.Credit);
 					}
-					if(stocktotalStocks2.Any()) {
-						availableQuantity_SmallestUnit = stocktotalStocks2.Sum(x => x.Debit_SmallestUnit - x.Credit_SmallestUnit);
+					if(storeStocks.Any()) {
+						availableQuantity_SmallestUnit = storeStocks.Sum(x => x.Debit_SmallestUnit - x.Credit_SmallestUnit);
 					}
 					st.AvailableQuantity = availableQuantity;
 					st.AvailableQuantity_SmallestUnit = availableQuantity_SmallestUnit;
@@ -851,22 +851,21 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal bool IsProductPresent_For_New(string name, string attrName) {
-			var objectt = Products.Where(x => x.Name == name && x.AttributesName == attrName).FirstOrDefault();
-			if(objectt != null)
+			var product = Products.Where(x => x.Name == name && x.AttributesName == attrName).FirstOrDefault();
+			if(product != null)
 				return true;
 			return false;
 		}
 
 		internal bool IsProductPresent_For_Update(long Id, string name, string attrName) {
-			var objectt = Products.Where(x => x.Name == name && x.AttributesName == attrName && x.Id != Id).FirstOrDefault();
-			if(objectt != null)
+			var product = Products.Where(x => x.Name == name && x.AttributesName == attrName && x.Id != Id).FirstOrDefault();
+			if(product != null)
 				return true;
 			return false;
 		}
 
 		internal Product GetProductById(long ProductId) {
-			var objectt = Products.Where(x => x.Id == ProductId).FirstOrDefault();
-			return objectt;
+			return Products.Where(x => x.Id == ProductId).FirstOrDefault();
 		}
 
 		internal static double calculateProductQuantity_SmallestUnit(long productId, int? storeId) {
@@ -885,8 +884,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal static double getProductLastInPriceById(int ProductId, AdvancedJALDELIX_WinFormsEntities dbe) {
-			double result = 0;
-			result = (getCostOfProduct(ProductId, null, null));
+			double result = getCostOfProduct(ProductId, null, null);
 			var purchase = dbe.PurchaseDetails.Where(x => x.ProductId == ProductId).OrderByDescending(x => x.PurchaseHeader.Date).ThenByDescending(x => x.PurchaseHeaderId)
 								.FirstOrDefault();
 			if(purchase != null) {
@@ -896,8 +894,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		internal static DateTime? getProductLastInDateById(int ProductId, AdvancedJALDELIX_WinFormsEntities dbe) {
-			DateTime? result;
-			result = null;
+			DateTime? result = null;
 			var product = dbe.Products.Find((long)ProductId);
 			if(product != null) {
 				result = product.EnterDate;
@@ -995,14 +992,13 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		public int getProductIndex(long ProductId) {
-			int flag;
-			flag = 0;
+			int index = 0;
 			for(int i = 0; i < Products.Count; i++) {
 				if(Products[i].Id == ProductId) {
-					flag = i;
+					index = i;
 				}
 			}
-			return flag;
+			return index;
 		}
 		#endregion
 
