@@ -24,9 +24,7 @@ namespace Advanced_JALDELIX.Controller
 
         internal List<dgvCategories> getAllCategories_For_DataGridView()
         {
-            List<dgvCategories> itemlist = new List<dgvCategories>();
-            itemlist = Categories.Select(x => new dgvCategories() { ID = x.Id, Name = x.Name }).ToList();
-            return itemlist;
+            return Categories.Select(x => new dgvCategories() { ID = x.Id, Name = x.Name }).ToList();
         }
 
         internal int add(ProductCategory ProductCategory)
