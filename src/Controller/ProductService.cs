@@ -9,6 +9,7 @@ using Z.Data;
 using System.Linq;
 using Z.Core.Models;
 using Z.Data.Core;
+using Z.Data.Domains;
 using Z.Core.Db;
 
 namespace Advanced_JALDELIX.Controller {
@@ -19,7 +20,7 @@ namespace Advanced_JALDELIX.Controller {
 			get {
 				if(_availableSerials == null) {
 					using(AdvancedJALDELIX_WinFormsEntities dbe = new AdvancedJALDELIX_WinFormsEntities()) {
-						_availableSerials = dbe.ProductSerials.Where(x => x.ProductStateId == 1).Select(c => new ModelSerial {
+						_availableSerials = dbe.ProductSerials.Where(x => x.ProductStateId == (int)ProductStatus.Available).Select(c => new ModelSerial {
 							ProductId = c.ProductId,
 							Serial = c.Serial,
 							StoreId = c.StoreId,
@@ -263,7 +264,7 @@ namespace Advanced_JALDELIX.Controller {
 								ProductId = product.Id,
 								StoreId = item.StoreId,
 								UnitId = item.UnitId,
-								ProductStateId = 1,
+								ProductStateId = (int)ProductStatus.Available,
 								Serial = storeSerial.Serial
 							}, proConect, Transaction);
 							Serial.Add(storeSerial.Serial);
@@ -439,7 +440,7 @@ namespace Advanced_JALDELIX.Controller {
 											StoreId = item.StoreId,
 											UnitId = item.UnitId,
 											ProductId = product.Id,
-											ProductStateId = 1,
+											ProductStateId = (int)ProductStatus.Available,
 											Serial = storeSerial.Serial
 										}, proConect, Transaction);
 
@@ -977,7 +978,7 @@ namespace Advanced_JALDELIX.Controller {
 		}
 
 		private void UpdateAvailableSerialsProperty(AdvancedJALDELIX_WinFormsEntities dbe) {
-			AvailableSerials = dbe.ProductSerials.Where(x => x.ProductStateId == 1).Select(c => new ModelSerial {
+			AvailableSerials = dbe.ProductSerials.Where(x => x.ProductStateId == (int)ProductStatus.Available).Select(c => new ModelSerial {
 				ProductId = c.ProductId,
 				Serial = c.Serial,
 				StoreId = c.StoreId,

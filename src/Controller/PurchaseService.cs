@@ -5,6 +5,7 @@ using System.Data.Entity;
 using System.Linq;
 using Z.Data;
 using Z.Data.Core;
+using Z.Data.Domains;
 using Z.Data.Model;
 
 namespace Advanced_JALDELIX.Controller
@@ -134,7 +135,7 @@ namespace Advanced_JALDELIX.Controller
                         {
                             if (!string.IsNullOrEmpty(sn.Trim()))
                             {
-                                UnitOfWork.ProductSerials.Add(new ProductSerial() { ProductId = item.ProductId, StoreId = item.StoreId, UnitId = item.UnitId, ProductStateId = 1, Serial = sn });
+                                UnitOfWork.ProductSerials.Add(new ProductSerial() { ProductId = item.ProductId, StoreId = item.StoreId, UnitId = item.UnitId, ProductStateId = (int)ProductStatus.Available, Serial = sn });
                             }
                         }
                     }
@@ -244,7 +245,7 @@ namespace Advanced_JALDELIX.Controller
                                         ProductId = item.ProductId,
                                         StoreId = item.StoreId,
                                         UnitId = item.UnitId,
-                                        ProductStateId = 1,
+                                        ProductStateId = (int)ProductStatus.Available,
                                         Serial = sn
                                     });
                                 }
@@ -295,7 +296,7 @@ namespace Advanced_JALDELIX.Controller
                                             ProductId = item.ProductId,
                                             StoreId = item.StoreId,
                                             UnitId = item.UnitId,
-                                            ProductStateId = 1,
+                                            ProductStateId = (int)ProductStatus.Available,
                                             Serial = sn
                                         });
                                     }

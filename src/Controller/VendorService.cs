@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using Advanced_JALDELIX.Model;
+using Advanced_JALDELIX.Controller.Setting;
 using DevExpress.XtraEditors;
 using Z.Core.Models;
 using Z.Data;
@@ -42,8 +43,8 @@ namespace Advanced_JALDELIX.Controller
         {
             List<ComboBoxItem<int>> result = new List<ComboBoxItem<int>>();
 
-            result.Add(new ComboBoxItem<int>() { Display = "كاش فقط", Value = 1 });
-            result.Add(new ComboBoxItem<int>() { Display = "كاش وآجل", Value = 2 });
+            result.Add(new ComboBoxItem<int>() { Display = "كاش فقط", Value = CLS_PaymentType.Cash });
+            result.Add(new ComboBoxItem<int>() { Display = "كاش وآجل", Value = CLS_PaymentType.NonCash });
 
             return result.ToList();
         }
