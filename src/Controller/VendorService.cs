@@ -314,7 +314,7 @@ namespace Advanced_JALDELIX.Controller
                     if (Transaction != null)
                     {
                         IntegrationModel accounts = JournalEntryController.getIntegrationAccounts(this.UnitOfWork);
-                        JournalEntryHeader JEH = this.UnitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.FinancialYearId == WorkContext.CurrentFinancialYear.Id && x.JournalEntryCategoryId == 8);
+                        JournalEntryHeader JEH = this.UnitOfWork.JournalEntryHeaders.FirstOrDefault(x => x.FinancialYearId == WorkContext.CurrentFinancialYear.Id && x.JournalEntryCategoryId == (int)JournalEntryCategoryEnum.OpenningBalance);
 
                         JournalEntryDetail debit = this.UnitOfWork.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == vendor.AccountChartId);
                         JournalEntryDetail credit = this.UnitOfWork.JournalEntryDetails.SingleOrDefault(x => x.JournalEntryHeaderId == JEH.Id && x.AccountChartId == accounts.Capital);
